@@ -83,7 +83,7 @@ namespace BraneBex.Playback
 
             // Only the story's trigger unit drives progress; the other total is tracked but
             // ignored.
-            double value = Story.TriggerMode == StoryTriggerMode.Time
+            double value = Story.TriggerMode == WeatherTriggerMode.Time
                 ? ElapsedSeconds
                 : DistanceMeters;
             WeatherAnchor finalAnchor =

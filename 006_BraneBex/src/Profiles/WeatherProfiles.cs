@@ -101,8 +101,7 @@ namespace BraneBex.Profiles
     {
         public static double Resolve(WeatherProfileDefinition definition, Random random)
         {
-            // Blizzard profiles never produce automatic fog, whatever their chance level.
-            if (definition.ProfileType == WeatherProfileType.Blizzard || definition.FogChanceLevel == FogChanceLevel.None)
+            if (definition.FogChanceLevel == FogChanceLevel.None)
             {
                 return 0.0;
             }

@@ -27,7 +27,7 @@ namespace TSWData.Helpers.TSWData.Classes
         /// An unknown feature key yields (null, null); callers must check before invoking either
         /// function.
         /// </summary>
-        public static (Func<List<Node>, string> NodeSearch, Func<List<Endpoint>, string> EndpointSearch) GetSearchFunctions(string featureKey)
+        public static (Func<List<Node>, string> nodeSearchFunc, Func<List<Endpoint>, string> endpointSearchFunc) GetSearchFunctions(string featureKey)
         {
             return featureKey switch
             {
