@@ -15,17 +15,21 @@ internal static class Constants {
     /// </summary>
     public static readonly string TSWMainformName = "Train Sim World 5®  ";
     public static readonly string TSWProcessName = "TrainSimWorld";
-    public static readonly string RADARBaseUrl = "https://www.railradar.example";
-    public static readonly string TRMServerUrl = "https://www.railradar.example/Default.aspx";
-    public static readonly string TRMFeedUrl = "https://www.railradar.example/Feed.aspx?NoAds=no";
-    public static readonly string TRMAccountUrl = "https://www.railradar.example/Account.aspx";
+    /// <summary>
+    /// The radar server's base address, from the environment variable THIRDRAILS_RADAR_URL when it
+    /// is set (for example the stand-in in stubs/RadarServer); the addresses below are built on it.
+    /// </summary>
+    public static readonly string RADARBaseUrl = (System.Environment.GetEnvironmentVariable("THIRDRAILS_RADAR_URL") ?? "https://www.railradar.example").TrimEnd('/');
+    public static readonly string TRMServerUrl = RADARBaseUrl + "/Default.aspx";
+    public static readonly string TRMFeedUrl = RADARBaseUrl + "/Feed.aspx?NoAds=no";
+    public static readonly string TRMAccountUrl = RADARBaseUrl + "/Account.aspx";
     /// <summary>
     /// Ends with "=" so the identifier is appended by plain concatenation.
     /// </summary>
-    public static readonly string TRMRefererRadarUrl = "https://www.railradar.example/?RefererViewId=";
-    public static readonly string TRMGroupRadarUrl = "https://www.railradar.example/?tag=";
-    public static readonly string VersionCheckUrl = "https://www.railradar.example/version/current.html";
-    public static readonly string ServiceStatusUrl = "https://www.railradar.example/status.html";
+    public static readonly string TRMRefererRadarUrl = RADARBaseUrl + "/?RefererViewId=";
+    public static readonly string TRMGroupRadarUrl = RADARBaseUrl + "/?tag=";
+    public static readonly string VersionCheckUrl = RADARBaseUrl + "/version/current.html";
+    public static readonly string ServiceStatusUrl = RADARBaseUrl + "/status.html";
     public static readonly string TRMProductUrl = "https://www.trainportal.example/Downloads.html";
     public static readonly string TSNUrl = "https://railradar.example/tsn/index.html?v=4";
     /// <summary>
@@ -121,6 +125,6 @@ internal static class Constants {
     public static readonly string URL_SZ = "https://trainportal.example/radarportal.aspx?radar=SZ";
     public static readonly string URL_UK = "https://trainportal.example/radarportal.aspx?radar=UK";
     public static readonly string URL_RADARPORTAL = "https://trainportal.example/radarportal.aspx";
-    public static readonly string URL_THIRDRAILSRADAR = "https://www.railradar.example";
+    public static readonly string URL_THIRDRAILSRADAR = RADARBaseUrl;
 }
 }

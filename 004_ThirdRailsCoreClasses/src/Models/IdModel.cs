@@ -1,0 +1,7 @@
+namespace ThirdRailsCore.Models
+{
+    public class IdModel
+    {
+        public string ID { get; set; }
+    }
+}
