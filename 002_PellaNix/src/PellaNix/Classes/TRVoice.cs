@@ -1,4 +1,4 @@
-using VelsaVikCore.Helpers;
+using ThirdRailsCore.Helpers;
 
 namespace PellaNix.Classes
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Speech.Synthesis;
-using VelsaVikCore.Classes;
+using ThirdRailsCore.Classes;
 
 namespace PellaNix.Classes
 {
@@ -110,18 +110,18 @@ namespace PellaNix.Classes
             {
                 var countryCode = GetCountryCodeFromCulture(voice.VoiceInfo.Culture.Name);
                 // Only German, Dutch and English map to a specific language; any other prefix
-                // gives OTHER.
+                // gives NotSupported.
                 if (countryCode.ToUpper() == "DE")
-                    return AnnouncementLanguage.GERMAN;
+                    return AnnouncementLanguage.German;
                 else if (countryCode.ToUpper() == "NL")
-                    return AnnouncementLanguage.DUTCH;
+                    return AnnouncementLanguage.Dutch;
                 else if (countryCode.ToUpper() == "EN")
-                    return AnnouncementLanguage.ENGLISH;
+                    return AnnouncementLanguage.Englisch;
                 else
-                    return AnnouncementLanguage.OTHER;
+                    return AnnouncementLanguage.NotSupported;
             }
             // An unknown voice name falls back to English.
-            return AnnouncementLanguage.ENGLISH;
+            return AnnouncementLanguage.Englisch;
         }
 
         public override void Speak(string text)
