@@ -15,7 +15,6 @@ using ThirdRailsCore.Classes;
 using ThirdRailsCore.Enums;
 using ThirdRailsCore.Helpers;
 using BraneBex.Model;
-using WindowScrape.Static;
 using WindowScrape.Types;
 
 

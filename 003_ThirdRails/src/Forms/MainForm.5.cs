@@ -1,5 +1,4 @@
 using CefSharp;
-using CefSharp.Web;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGauges.Core.Drawing;
 using HtmlAgilityPack;

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using ThirdRails.Classes;
-using WindowScrape.Constants;
 using WindowScrape.Types;
 
 namespace ThirdRails.Helpers
