@@ -90,8 +90,12 @@ namespace DevExpress.XtraEditors
             ShowValueSafe();
         }
 
+        // Takes text still being typed into EditValue.
+        internal virtual void Post() { }
+
         public bool DoValidate()
         {
+            Post();
             var e = new CancelEventArgs();
             OnValidating(e);
             if (e.Cancel) return false;
@@ -107,6 +111,7 @@ namespace DevExpress.XtraEditors
             inner.KeyDown += (s, e) => OnKeyDown(e);
             inner.KeyUp += (s, e) => OnKeyUp(e);
             inner.KeyPress += (s, e) => OnKeyPress(e);
+            inner.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
             inner.Click += (s, e) => OnClick(e);
             inner.DoubleClick += (s, e) => OnDoubleClick(e);
             inner.MouseDown += (s, e) => OnMouseDown(e);

@@ -277,6 +277,12 @@ namespace DevExpress.XtraEditors
             Refresh(false);
         }
 
+        internal override void Post()
+        {
+            if (Inner is NumericUpDown spin && decimal.TryParse(spin.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var typed))
+                SetValue(Math.Min(spin.Maximum, Math.Max(spin.Minimum, typed)), false);
+        }
+
         internal override void ShowValue()
         {
             if (Inner is NumericUpDown spin) spin.Value = Math.Min(spin.Maximum, Math.Max(spin.Minimum, Value));
