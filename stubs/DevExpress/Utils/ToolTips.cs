@@ -108,11 +108,11 @@ namespace DevExpress.Utils
         }
 
         // A control that names this controller shows its hint on hover.
-        internal void Attach(Control control, Func<string> text)
+        internal void Attach(Control control, Func<string> text, Control owner = null)
         {
             control.MouseHover += (s, e) =>
             {
-                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control) { Info = new ToolTipControlInfo { Text = text() } };
+                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(owner ?? control) { Info = new ToolTipControlInfo { Text = text() } };
                 GetActiveObjectInfo?.Invoke(this, args);
                 var show = new ToolTipControllerShowEventArgs { SelectedObject = control, ToolTip = args.Info?.Text };
                 BeforeShow?.Invoke(this, show);
