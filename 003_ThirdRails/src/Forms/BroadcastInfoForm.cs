@@ -94,33 +94,33 @@ namespace ThirdRails.Forms
             {
                 switch (_requestedDirectRealDriveRegion)
                 {
-                    case RealDriveRegion.RTTService:
+                    case RealDriveRegion.NROfromHTML:
                         thirdRailsControl1.OpenFromRTTService();
                         break;
 
-                    case RealDriveRegion.RTTSearch:
+                    case RealDriveRegion.ProRailfromJSON:
                         thirdRailsControl1.OpenFromSearch();
                         break;
 
-                    case RealDriveRegion.TimeTableServices:
+                    case RealDriveRegion.ScenarioCatalog:
                         thirdRailsControl1.OpenFromTS();
                         break;
 
-                    case RealDriveRegion.TimeTableService:
+                    case RealDriveRegion.ServiceFile:
                         thirdRailsControl1.LoadService();
                         break;
 
-                    case RealDriveRegion.OpenTimeTableFile:
+                    case RealDriveRegion.TimetableFile:
                         thirdRailsControl1.LoadTimetable();
                         break;
 
                     case RealDriveRegion.Logbook:
                         thirdRailsControl1.OpenFromLogbook();
                         break;
-                    case RealDriveRegion.AnnouncementTimetable:
+                    case RealDriveRegion.OnlyAnnouncements:
                         thirdRailsControl1.LoadOnlyAnnouncementTimetable();
                         break;
-                    case RealDriveRegion.RouteXBriefing:
+                    case RealDriveRegion.RouteX:
                         if (RouteXModel != null)
                         {
                             thirdRailsControl1.OpenRouteXBriefing(RouteXModel);
@@ -128,7 +128,7 @@ namespace ThirdRails.Forms
                         break;
                 }
                 // The region is cleared only after the open returns, so later calls do nothing. If
-                // the open throws, the region stays set. A RouteXBriefing request with a null
+                // the open throws, the region stays set. A RouteX request with a null
                 // RouteXModel opens nothing but is still cleared.
                 _requestedDirectRealDriveRegion = RealDriveRegion.None;
             }

@@ -50,11 +50,11 @@ namespace ThirdRails.Forms
 
         private async Task<string> GetLocoNameAsync()
         {
-            if (ActiveSimulatorType == SimulatorType.TS2018)
+            if (ActiveSimulatorType == SimulatorType.TSC)
             {
                 return RailDriver.GetLoco();
             }
-            else if (ActiveSimulatorType == SimulatorType.TSW2)
+            else if (ActiveSimulatorType == SimulatorType.TSW)
             {
                 var locoName = "Unknown Loco";
                 var tswDataService = await GetTSWDataService();
@@ -116,7 +116,7 @@ namespace ThirdRails.Forms
                         var timefromstart = CommonUtils.GetTimeFromStart(timestamp, GetTimeStampStart());
                         newLocation.TimeStamp = timestamp;
                         newLocation.TimeFromStart = timefromstart;
-                        RegisterBroadcastingSimulator(SimulatorType.TSW2);
+                        RegisterBroadcastingSimulator(SimulatorType.TSW);
                         // A location that fails IsValid is returned as Location.Empty, and the
                         // tick then skips it like a failed read.
                         return newLocation.IsValid() ? newLocation : Location.Empty;
@@ -153,7 +153,7 @@ namespace ThirdRails.Forms
         private Location GetCurrentLocation()
 
         {
-            if (ActiveSimulatorType == SimulatorType.TS2018)
+            if (ActiveSimulatorType == SimulatorType.TSC)
             {
                 var ok = StartRailDriver();
                 if (!ok)
@@ -184,7 +184,7 @@ namespace ThirdRails.Forms
                 var timefromstart = CommonUtils.GetTimeFromStart(timestamp, GetTimeStampStart());
                 // The broadcast is marked with the simulator only after all values were read
                 // without throwing.
-                RegisterBroadcastingSimulator(SimulatorType.TS2018);
+                RegisterBroadcastingSimulator(SimulatorType.TSC);
                 return new Location
                 {
                     Lat = lat,
@@ -195,7 +195,7 @@ namespace ThirdRails.Forms
                     Elevation = elevation
                 };
             }
-            else if (ActiveSimulatorType == SimulatorType.TSW2)
+            else if (ActiveSimulatorType == SimulatorType.TSW)
             {
                 // Same pattern as GetLocoName: the async read runs on a pool thread and this call
                 // blocks until it finishes.
@@ -339,11 +339,11 @@ namespace ThirdRails.Forms
                 {
                     if (ProcessHelper.TSIsrunning())
                     {
-                        result = SimulatorType.TS2018;
+                        result = SimulatorType.TSC;
                     }
                     else if (ProcessHelper.TSWIsrunning())
                     {
-                        result = SimulatorType.TSW2;
+                        result = SimulatorType.TSW;
                     }
                 }
                 // Reading this property also switches the simulator icons, so even a plain check
@@ -355,8 +355,8 @@ namespace ThirdRails.Forms
 
         private void SetActiveSimulatorOptions(SimulatorType simulatorType)
         {
-            imgSimulatorTSC.Visibility = simulatorType == SimulatorType.TS2018 ? BarItemVisibility.Always : BarItemVisibility.Never;
-            imgSimulatorTSW.Visibility = simulatorType == SimulatorType.TSW2 ? BarItemVisibility.Always : BarItemVisibility.Never;
+            imgSimulatorTSC.Visibility = simulatorType == SimulatorType.TSC ? BarItemVisibility.Always : BarItemVisibility.Never;
+            imgSimulatorTSW.Visibility = simulatorType == SimulatorType.TSW ? BarItemVisibility.Always : BarItemVisibility.Never;
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -366,7 +366,7 @@ namespace ThirdRails.Forms
                 // Each read of ActiveSimulatorType re-checks the running processes and updates the
                 // simulator icons, so this tick may call it several times and see different
                 // results if a simulator starts or stops mid-tick.
-                if (ActiveSimulatorType == SimulatorType.TS2018)
+                if (ActiveSimulatorType == SimulatorType.TSC)
                 {
                     if (_zeusRuntimeBridge.IsPrepared || _zeusRuntimeBridge.IsWaitingForSeason)
                     {
@@ -470,12 +470,12 @@ namespace ThirdRails.Forms
                 bool alarmActive = false;
                 bool alarmWarning = false;
                 // Only TS2018 provides an AFB speed, so it stays null for TSW2.
-                if (ActiveSimulatorType == SimulatorType.TS2018)
+                if (ActiveSimulatorType == SimulatorType.TSC)
                 {
                     afbSpeed = RailDriver.GetAFBValue(_currentLocoControllerKeys);
                     alarmActive = RailDriver.GetAWSAlarmActive(_currentLocoControllerKeys, Convert.ToInt32(location.Speed), out alarmWarning);
                 }
-                else if (ActiveSimulatorType == SimulatorType.TSW2 && _tswDataService != null)
+                else if (ActiveSimulatorType == SimulatorType.TSW && _tswDataService != null)
                 {
                     CheckTSWAutoStockInfo();
                     alarmActive = Task.Run(async () => await _tswDataService.IsAWSFlowerActive()).Result;
@@ -721,10 +721,10 @@ namespace ThirdRails.Forms
                 {
                     return;
                 }
-                // Only "MR" points of interest trigger an announcement, and only while the live
+                // Only Announcement points of interest trigger an announcement, and only while the live
                 // form exists.
                 var hitPoi = HitPOI(location);
-                if (hitPoi != null && hitPoi.POIType == POIType.MR && liveForm != null)
+                if (hitPoi != null && hitPoi.POIType == POIType.Announcement && liveForm != null)
                 {
                     liveForm.Announce(hitPoi.ExtraInfo);
                 }
@@ -877,45 +877,45 @@ namespace ThirdRails.Forms
             HotKeysTypes hotkeyType = HotKeysTypes.None;
             if (e.Key == Keys.T)
             {
-                // t = window tracking
+                // t = calling at (arriving)
                 var loc = GetCurrentLocation();
-                // Only a speed that rounds to 0 turns T into Stop; at any other speed the key
+                // Only a speed that rounds to 0 turns T into Arriving; at any other speed the key
                 // sends None.
                 if (loc != null)
                 {
                     var roundedSpeed = loc.Speed.GetRoundedSpeed();
                     if (roundedSpeed == 0)
                     {
-                        hotkeyType = HotKeysTypes.Stop;
+                        hotkeyType = HotKeysTypes.Arriving;
                     }
                 }
             }
             else if (e.Key == Keys.Oemcomma)
             {
-                // < = frown
-                hotkeyType = HotKeysTypes.Frown;
+                // < = next stop
+                hotkeyType = HotKeysTypes.NextStop;
             }
             else if (e.Key == Keys.OemPeriod)
             {
-                // > = smile
+                // > = approach (with Ctrl: minimal approach)
                 if (e.Modifiers == KeyModifiers.Alt)
                 {
-                    hotkeyType = HotKeysTypes.Smile;
+                    hotkeyType = HotKeysTypes.Approach;
                 }
                 else if (e.Modifiers == (KeyModifiers.Alt | KeyModifiers.Control))
                 {
-                    hotkeyType = HotKeysTypes.SmileFast;
+                    hotkeyType = HotKeysTypes.ApproachMinimal;
                 }
             }
             else if (e.Key == Keys.OemOpenBrackets)
             {
-                // [ = clear frown/smile
-                hotkeyType = HotKeysTypes.ClearFrownSmile;
+                // [ = doors on the left
+                hotkeyType = HotKeysTypes.AnnounceLeftSideDoors;
             }
             else if (e.Key == Keys.OemCloseBrackets)
             {
-                // ] = toggle spam mode
-                hotkeyType = HotKeysTypes.ToggleSpamMode;
+                // ] = doors on the right
+                hotkeyType = HotKeysTypes.AnnounceRightSideDoors;
             }
             // Keys with no mapping still reach the live form as HotKeysTypes.None.
             if (liveForm != null)

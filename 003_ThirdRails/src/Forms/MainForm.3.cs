@@ -439,7 +439,7 @@ namespace ThirdRails.Forms
                     timer1.Enabled = false;
                     try
                     {
-                        OpenBroadcastInfoForm(RealDriveRegion.Unknown, true, out broadCastResult, false);
+                        OpenBroadcastInfoForm(RealDriveRegion.None, true, out broadCastResult, false);
                     }
                     finally
                     {
@@ -484,7 +484,7 @@ namespace ThirdRails.Forms
                 // Stopping the follow also ends the broadcast, clears the active simulator and
                 // reloads the radar so no trains remain on it.
                 StopBroadCast(true);
-                SetActiveSimulatorOptions(SimulatorType.None);
+                SetActiveSimulatorOptions(SimulatorType.Unknown);
                 LoadRadar();//clear the trains
             }
             btnAddPOI.Enabled = btnFollow.Checked;
@@ -591,9 +591,9 @@ namespace ThirdRails.Forms
         private string GetCalloutText(POI poi)
         {
             string description = poi.Description;
-            if (poi.POIType == POIType.Announce && string.IsNullOrEmpty(description))
+            if (poi.POIType == POIType.Announcement && string.IsNullOrEmpty(description))
             {
-                // An Announce POI with no description uses its extra info as the label. Text
+                // An Announcement POI with no description uses its extra info as the label. Text
                 // longer than 21 characters is cut to 20 plus "...", so 25 characters become 23.
                 description = poi.ExtraInfo.Length > 21 ? (poi.ExtraInfo.Substring(0, 20) + "...") : poi.ExtraInfo;
             }
@@ -623,8 +623,8 @@ namespace ThirdRails.Forms
             // The tooltip placeholders match the attribute names added above, so renaming an
             // attribute breaks the tooltip.
             callOut.ToolTipPattern = "{Id}. <b>{Description}</b>\r\n@{Timestamp} elapsed {Elapsed}";
-            // Adding any Announce POI turns announcements on.
-            if (poi.POIType == POIType.Announce)
+            // Adding any Announcement POI turns announcements on.
+            if (poi.POIType == POIType.Announcement)
             {
                 AnnouncementsActive = true;
             }
@@ -736,7 +736,7 @@ namespace ThirdRails.Forms
                 FocusMap();
 
                 // The automatic announcement state is checked again after loading, since the
-                // loaded POIs may include Announce types.
+                // loaded POIs may include Announcement types.
                 CheckAutomaticAnnouncementState();// make sure we change the state as necessary
             }
         }

@@ -276,7 +276,7 @@ namespace ThirdRails.Forms
             _hudForm?.SetWeatherEntryAvailability(weatherAvailable);
         }
 
-        bool OpenBroadcastInfoForm(RealDriveRegion realDriveRegion = RealDriveRegion.Zeus, bool showWeather = false)
+        bool OpenBroadcastInfoForm(RealDriveRegion realDriveRegion = RealDriveRegion.None, bool showWeather = false)
         {
             return OpenBroadcastInfoForm(realDriveRegion, false, out _, showWeather);
         }
@@ -772,7 +772,7 @@ namespace ThirdRails.Forms
         {
             if (BroadCastInfo != null && BroadCastInfo.HasLiveTimetable)
             {
-                BroadCastInfo.RealDriveType = e.DrivingInRealTime ? ThirdRailsCore.Enums.RealDriveType.StandardRealTime : ThirdRailsCore.Enums.RealDriveType.Standard;
+                BroadCastInfo.RealDriveType = e.DrivingInRealTime ? ThirdRailsCore.Enums.RealDriveType.RealTime : ThirdRailsCore.Enums.RealDriveType.Standard;
             }            
         }
 

@@ -564,7 +564,7 @@ namespace ThirdRails.Forms
             this.BeginInvoke(new Action(() =>
             {
                 _pendingRouteXBriefing = routeXBriefing;
-                this.DriveNow(RealDriveRegion.OEBBfromJSON);
+                this.DriveNow(RealDriveRegion.RouteX);
             }));
         }
 

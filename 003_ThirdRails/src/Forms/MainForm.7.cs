@@ -122,7 +122,7 @@ namespace ThirdRails.Forms
 
         private void btnFormNewService_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DriveNow(RealDriveRegion.CreateNewService);
+            DriveNow(RealDriveRegion.None);
         }
 
         private void btnLiveBrowser_ItemClick(object sender, ItemClickEventArgs e)

@@ -45,7 +45,7 @@ namespace ThirdRails.Forms
             this.thirdRailsControl1.Name = "thirdRailsControl1";
             this.thirdRailsControl1.Origin = "";
             this.thirdRailsControl1.PersonalName = "";
-            this.thirdRailsControl1.RealDriveType = RealDriveType.FreeRoam;
+            this.thirdRailsControl1.RealDriveType = RealDriveType.Freeroam;
             this.thirdRailsControl1.RollingStock = "";
             this.thirdRailsControl1.SelectedRouteScenario = null;
             this.thirdRailsControl1.ServiceType = ServiceType.Passenger;

@@ -542,7 +542,7 @@ namespace ThirdRails.UserControls
                 _realDriveType = value;
                 if (value != RealDriveType.None)
                 {
-                    SetRealtimeLabel(value == RealDriveType.Realtime);
+                    SetRealtimeLabel(value == RealDriveType.RealTime);
                 }
                 //This button is only active when the realtime drive is set to "none"
                 txtTagName.Properties.Buttons[0].Enabled = _realDriveType == RealDriveType.None;
@@ -583,7 +583,7 @@ namespace ThirdRails.UserControls
                         LiveServiceId = "-1";
                         IsRTTUKDrive = false;
                         IsScenarioFromTS = false; ;
-                        RealDriveType = realdrive ? RealDriveType.Realtime : RealDriveType.Adhoc;
+                        RealDriveType = realdrive ? RealDriveType.RealTime : RealDriveType.Adhoc;
                         RouteDuration = TimetableHelper.GetTotalDuration(timetableRows);
                         RouteContextChanged?.Invoke(this, EventArgs.Empty);
                     }
@@ -616,7 +616,7 @@ namespace ThirdRails.UserControls
                         LiveServiceId = "-1";
                         IsRTTUKDrive = false;
                         IsScenarioFromTS = false;
-                        RealDriveType = realdrive ? RealDriveType.Realtime : RealDriveType.Adhoc;
+                        RealDriveType = realdrive ? RealDriveType.RealTime : RealDriveType.Adhoc;
                         RouteDuration = TimetableHelper.GetTotalDuration(timetableRows);
                         // The logbook activity carries its own distance. The search, scenario and
                         // live rail sources do not set one.
@@ -790,7 +790,7 @@ namespace ThirdRails.UserControls
                         // Only the live rail service sets this flag to true.
                         IsRTTUKDrive = true;
                         IsScenarioFromTS = false;
-                        RealDriveType = dlg.RealTimeDrive ? RealDriveType.Realtime : RealDriveType.Adhoc;
+                        RealDriveType = dlg.RealTimeDrive ? RealDriveType.RealTime : RealDriveType.Adhoc;
                         RouteDuration = TimetableHelper.GetTotalDuration(timetableRows);
                         RouteContextChanged?.Invoke(this, EventArgs.Empty);
                     }

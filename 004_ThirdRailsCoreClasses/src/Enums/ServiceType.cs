@@ -1,0 +1,10 @@
+namespace ThirdRailsCore.Enums
+{
+    public enum ServiceType
+    {
+        Passenger,
+        Freight,
+        FreightOperation,
+        Regulating
+    }
+}
