@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -240,8 +241,8 @@ internal static class WindowPlacementStore
     {
         try
         {
-            // .NET 4.7+ helps you
-            return (float)f.DeviceDpi;
+            // .NET 4.7+ helps you; Mono lacks DeviceDpi, which then fails inside this try
+            return ReadDeviceDpi(f);
         }
         catch
         {
@@ -249,6 +250,9 @@ internal static class WindowPlacementStore
                 return g.DpiX; // e.g., 96, 144, 192...
         }
     }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private static float ReadDeviceDpi(Form f) => f.DeviceDpi;
 
     /// <summary>
     /// Returns the desired rectangle when it overlaps any working area; otherwise centres it on the
