@@ -1,5 +1,4 @@
 using CefSharp;
-using CefSharp.Web;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGauges.Core.Drawing;
 using HtmlAgilityPack;
@@ -276,7 +275,7 @@ namespace ThirdRails.Forms
             _hudForm?.SetWeatherEntryAvailability(weatherAvailable);
         }
 
-        bool OpenBroadcastInfoForm(RealDriveRegion realDriveRegion = RealDriveRegion.Zeus, bool showWeather = false)
+        bool OpenBroadcastInfoForm(RealDriveRegion realDriveRegion = RealDriveRegion.None, bool showWeather = false)
         {
             return OpenBroadcastInfoForm(realDriveRegion, false, out _, showWeather);
         }
@@ -772,7 +771,7 @@ namespace ThirdRails.Forms
         {
             if (BroadCastInfo != null && BroadCastInfo.HasLiveTimetable)
             {
-                BroadCastInfo.RealDriveType = e.DrivingInRealTime ? ThirdRailsCore.Enums.RealDriveType.StandardRealTime : ThirdRailsCore.Enums.RealDriveType.Standard;
+                BroadCastInfo.RealDriveType = e.DrivingInRealTime ? ThirdRailsCore.Enums.RealDriveType.RealTime : ThirdRailsCore.Enums.RealDriveType.Standard;
             }            
         }
 
