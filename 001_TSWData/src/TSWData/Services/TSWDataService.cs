@@ -47,9 +47,17 @@ namespace TSWData.Services
 
             if (!isAvailable)
             {
-                var location = await GetPlayerLocationAsync();
-                if (location != null)
-                    isAvailable = true;
+                try
+                {
+                    var location = await GetPlayerLocationAsync();
+                    if (location != null)
+                        isAvailable = true;
+                }
+                catch (Exception ex)
+                {
+                    // A refused key or a stopped game means no actor, as the LatLon check reports it.
+                    Console.WriteLine("[IsDriveableActorAvailableAsync] Error: " + ex.Message);
+                }
             }
 
             return isAvailable;
