@@ -37,7 +37,7 @@ namespace ThirdRailsCore.Classes
             error = string.Empty;
             try
             {
-                XDocument scenario = XDocument.Load(ScenarioXMLFile);
+                XDocument scenario = XDocument.Load(ScenarioXMLFile, LoadOptions.PreserveWhitespace);
                 var drivers = TSXml.All(scenario, "cDriver").ToList();
                 if (!drivers.Any(n => TSXml.Localised(TSXml.First(n, "ServiceName")) == serviceName))
                 {
@@ -50,11 +50,11 @@ namespace ThirdRailsCore.Classes
                 }
 
                 Backup(ScenarioBinFile);
-                scenario.Save(ScenarioXMLFile);
+                scenario.Save(ScenarioXMLFile, SaveOptions.DisableFormatting);
 
                 if (File.Exists(PropertiesFile))
                 {
-                    XDocument properties = XDocument.Load(PropertiesFile);
+                    XDocument properties = XDocument.Load(PropertiesFile, LoadOptions.PreserveWhitespace);
                     var details = TSXml.All(properties, "sDriverFrontEndDetails").ToList();
                     if (details.Any(n => TSXml.Localised(TSXml.First(n, "ServiceName")) == serviceName))
                     {
@@ -70,7 +70,7 @@ namespace ThirdRailsCore.Classes
                             startTime.Value = startTimeSeconds.ToString();
                     }
                     Backup(PropertiesFile);
-                    properties.Save(PropertiesFile);
+                    properties.Save(PropertiesFile, SaveOptions.DisableFormatting);
                 }
                 return true;
             }
