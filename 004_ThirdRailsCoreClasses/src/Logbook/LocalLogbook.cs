@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using LiteDB;
+
+namespace ThirdRailsLogbook.Classes
+{
+    /// <summary>
+    /// The rides of the local logbook in a LiteDB file. Each method opens the file and closes it
+    /// before returning. T is ActivityBase for the list and Activity for the whole ride.
+    /// </summary>
+    public class LocalLogbook
+    {
+        private readonly string _dbFilePath;
+        private readonly string _activityCollection = "activities";
+
+        public LocalLogbook(string dbFilePath)
+        {
+            _dbFilePath = dbFilePath;
+        }
+
+        public List<T> GetActivitiesByYear<T>(int year) where T : ActivityBase
+        {
+            using (LiteDatabase db = new LiteDatabase(_dbFilePath))
+            {
+                return db.GetCollection<T>(_activityCollection)
+                    .Find(Query.And(Query.GTE("Date", new DateTime(year, 1, 1)), Query.LT("Date", new DateTime(year + 1, 1, 1))))
+                    .ToList();
+            }
+        }
+
+        public List<T> GetAllActivities<T>() where T : ActivityBase
+        {
+            using (LiteDatabase db = new LiteDatabase(_dbFilePath))
+            {
+                return db.GetCollection<T>(_activityCollection).FindAll().ToList();
+            }
+        }
+
+        /// <summary>
+        /// Returns null when no ride has this Id.
+        /// </summary>
+        public T GetActivityById<T>(int id) where T : ActivityBase
+        {
+            using (LiteDatabase db = new LiteDatabase(_dbFilePath))
+            {
+                return db.GetCollection<T>(_activityCollection).FindById(id);
+            }
+        }
+
+        /// <summary>
+        /// Stores a new ride; its Id is given here.
+        /// </summary>
+        public void AddActivity(Activity activity)
+        {
+            using (LiteDatabase db = new LiteDatabase(_dbFilePath))
+            {
+                db.GetCollection<Activity>(_activityCollection).Insert(activity);
+            }
+        }
+
+        public bool Update(Activity activity)
+        {
+            using (LiteDatabase db = new LiteDatabase(_dbFilePath))
+            {
+                return db.GetCollection<Activity>(_activityCollection).Update(activity);
+            }
+        }
+
+        public bool Delete(Activity activity)
+        {
+            using (LiteDatabase db = new LiteDatabase(_dbFilePath))
+            {
+                return db.GetCollection<Activity>(_activityCollection).Delete(activity.Id);
+            }
+        }
+    }
+}
