@@ -119,21 +119,21 @@ namespace ThirdRails.Forms
                         RegisterBroadcastingSimulator(SimulatorType.TSW);
                         // A location that fails IsValid is returned as Location.Empty, and the
                         // tick then skips it like a failed read.
-                        return newLocation.IsValid() ? newLocation : Location.Empty;
+                        return newLocation.IsValid() ? newLocation : ThirdRailsCore.Classes.Location.Empty;
                     }
                     else
                     {
-                        return Location.Empty;
+                        return ThirdRailsCore.Classes.Location.Empty;
                     }
                 }
                 catch
                 {
-                    return Location.Empty;
+                    return ThirdRailsCore.Classes.Location.Empty;
                 }
             }
             else
             {
-                return Location.Empty;
+                return ThirdRailsCore.Classes.Location.Empty;
             }
         }
 
@@ -165,7 +165,7 @@ namespace ThirdRails.Forms
                     {
                         _shownRailDriverNotStarted = true;
                         OpenRailDriverSettingForm("RailDriver not Found!");
-                        return Location.Empty;
+                        return ThirdRailsCore.Classes.Location.Empty;
                     }
                 }
 
@@ -173,7 +173,7 @@ namespace ThirdRails.Forms
                 // values are read from a RailDriver that did not start.
                 if (!ok)
                 {
-                    return Location.Empty;
+                    return ThirdRailsCore.Classes.Location.Empty;
                 }
 
                 var lat = RailDriver.GetControllerValue(400, 0);
@@ -203,7 +203,7 @@ namespace ThirdRails.Forms
             }
             else
             {
-                return Location.Empty;
+                return ThirdRailsCore.Classes.Location.Empty;
             }
         }
 
