@@ -141,10 +141,8 @@ namespace ThirdRails.Classes
                 GuardConfig = guardconfig != "" ? Convert.ToInt32(guardconfig) : (int?)null;
                 TSWAPI = inifile.IniReadValue(Constants.SETTINGTSWSECTION, Constants.SETTINGTSWAPIKEY);
 
-                // The value read here is not used; OpenHUDRadarAuto is always set to true on load,
-                // whatever the file holds.
                 var openradarauto = inifile.IniReadValue(Constants.SETTINGTHIRDRAILSSECTION, Constants.SETTINGTHIRDRAILSOPENRADARAUTO);
-                OpenHUDRadarAuto = true;
+                OpenHUDRadarAuto = openradarauto != "0";
                 var openspeedometerauto = inifile.IniReadValue(Constants.SETTINGTHIRDRAILSSECTION, Constants.SETTINGTHIRDRAILSOPENSPEEDOMETERAUTO);
                 OpenHUDSpeedometerAuto = openspeedometerauto == "1" ? true : false;
                 var stockbc = inifile.IniReadValue(Constants.SETTINGTSWSECTION, Constants.TSWSTOCKINFOBROADCASTTEMPLATE);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ThirdRails.Classes;
 using ThirdRailsCore.Classes;
 using ThirdRailsCore.Enums;
-using BraneBex.Enums;
 
 namespace ThirdRails.Helpers
 {

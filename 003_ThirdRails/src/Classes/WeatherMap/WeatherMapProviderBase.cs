@@ -19,7 +19,7 @@ namespace ThirdRails.Classes.WeatherMap
         #region Constants
 
         /// <summary>
-        /// The interval is two minutes.
+        /// Two minutes, when the configuration gives no recenter interval.
         /// </summary>
         private const int DefaultRecenterIntervalMilliseconds = 120000;
 
@@ -57,7 +57,9 @@ namespace ThirdRails.Classes.WeatherMap
 
             _recenterTimer = new Timer
             {
-                Interval = DefaultRecenterIntervalMilliseconds
+                Interval = configuration.RecenterIntervalSeconds > 0
+                    ? configuration.RecenterIntervalSeconds * 1000
+                    : DefaultRecenterIntervalMilliseconds
             };
 
             _recenterTimer.Tick += RecenterTimer_Tick;

@@ -67,7 +67,7 @@ namespace ThirdRailsCore.Classes
 
                 if (index == -1)
                 {
-                    index = text.IndexOf(" " + abbreviation, StringComparison.CurrentCultureIgnoreCase);
+                    index = text.LastIndexOf(" " + abbreviation, StringComparison.CurrentCultureIgnoreCase);
 
                     // Keeps the match only when the word ends the text. A failed search gives -1,
                     // which also fails this test and stays -1.
@@ -111,11 +111,11 @@ namespace ThirdRailsCore.Classes
 
                     if (foundIndex > -1)
                     {
-                        // The substring can include the leading space, and Replace changes every
-                        // exact-case occurrence of it in the text.
-                        string result = text.Substring(foundIndex, pair.Key.Length);
+                        // The match can start at the leading space; only the abbreviation found
+                        // is replaced.
+                        int start = text.IndexOf(pair.Key, foundIndex, StringComparison.CurrentCultureIgnoreCase);
 
-                        text = text.Replace(result, pair.Value);
+                        text = text.Remove(start, pair.Key.Length).Insert(start, pair.Value);
                     }
                 }
             }
