@@ -145,7 +145,7 @@ namespace DevExpress.XtraGrid.Views.Base
             _needsBind = false;
             if (_list is IBindingList bindingList) bindingList.ListChanged -= OnListChanged;
             if (_list is INotifyCollectionChanged observable) observable.CollectionChanged -= OnCollectionChanged;
-            object source = DataSource;
+            object source = GridControl?.MainView == this ? DataSource : null;
             _list = source == null ? null : ListBindingHelper.GetList(source) as IList
                 ?? (ListBindingHelper.GetList(source) is IEnumerable items ? items.Cast<object>().ToList() : null);
             _properties = _list == null ? null : ListBindingHelper.GetListItemProperties(_list);
@@ -178,14 +178,21 @@ namespace DevExpress.XtraGrid.Views.Base
             ShowColumns();
         }
 
-        private void OnListChanged(object sender, ListChangedEventArgs e) => OnSourceChanged(e.ListChangedType == ListChangedType.ItemChanged);
-        private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => OnSourceChanged(false);
+        private void OnListChanged(object sender, ListChangedEventArgs e) => OnSourceChanged(e.ListChangedType);
+        private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => OnSourceChanged(ListChangedType.Reset);
 
-        private void OnSourceChanged(bool itemOnly)
+        private void OnSourceChanged(ListChangedType change)
         {
             Control control = ViewControl;
-            if (control.InvokeRequired) { control.BeginInvoke((Action)(() => OnSourceChanged(itemOnly))); return; }
-            if (itemOnly) control.Invalidate(); else RefreshData();
+            if (control.InvokeRequired) { control.BeginInvoke((Action)(() => OnSourceChanged(change))); return; }
+            if (change == ListChangedType.ItemChanged) { control.Invalidate(); return; }
+            if (change == ListChangedType.Reset || change >= ListChangedType.PropertyDescriptorAdded)
+            {
+                // A BindingSource may have been handed another list: its items' properties are read again.
+                _properties = ListBindingHelper.GetListItemProperties(_list);
+                OnColumnsChanged();
+            }
+            RefreshData();
         }
 
         // Shows the rows, columns and focus on the view's control.

@@ -35,6 +35,8 @@ namespace DevExpress.XtraGrid
             Controls.Add(EmbeddedNavigator.Strip);
         }
 
+        protected override Size DefaultSize => new Size(400, 200);
+
         public object DataSource
         {
             get => _dataSource;
@@ -47,8 +49,10 @@ namespace DevExpress.XtraGrid
             set
             {
                 if (_mainView == value) return;
-                if (_mainView != null) Controls.Remove(_mainView.ViewControl);
+                var old = _mainView;
+                if (old != null) Controls.Remove(old.ViewControl);
                 _mainView = value;
+                old?.OnDataSourceChanged();
                 if (value == null) return;
                 if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
                 Controls.Add(value.ViewControl);
@@ -110,13 +114,17 @@ namespace DevExpress.XtraGrid
         internal MouseEventArgs ToGrid(Control source, MouseEventArgs e) =>
             new MouseEventArgs(e.Button, e.Clicks, e.X + source.Left, e.Y + source.Top, e.Delta);
 
+        // Clicks come as mouse events with the pointer's place, as the callers read them.
+        internal MouseEventArgs ToGrid(Control source, EventArgs e) =>
+            e is MouseEventArgs m ? ToGrid(source, m) : new MouseEventArgs(MouseButtons.Left, 1, PointToClient(MousePosition).X, PointToClient(MousePosition).Y, 0);
+
         internal void HookEvents(Control source)
         {
             source.MouseDown += (s, e) => OnMouseDown(ToGrid(source, e));
             source.MouseUp += (s, e) => OnMouseUp(ToGrid(source, e));
             source.MouseMove += (s, e) => OnMouseMove(ToGrid(source, e));
-            source.Click += (s, e) => OnClick(e is MouseEventArgs m ? ToGrid(source, m) : e);
-            source.DoubleClick += (s, e) => OnDoubleClick(e is MouseEventArgs m ? ToGrid(source, m) : e);
+            source.Click += (s, e) => OnClick(ToGrid(source, e));
+            source.DoubleClick += (s, e) => OnDoubleClick(ToGrid(source, e));
             source.KeyDown += (s, e) => OnKeyDown(e);
             source.KeyUp += (s, e) => OnKeyUp(e);
             source.KeyPress += (s, e) => OnKeyPress(e);

@@ -388,7 +388,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     _control.CurrentCell = _control[column, index];
                 }
             }
-            catch (InvalidOperationException) { }
+            catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentOutOfRangeException) { }
             finally { _syncing--; }
         }
 
@@ -534,7 +534,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             c.MouseDown += (s, e) => MouseDown?.Invoke(this, GridControl?.ToGrid(c, e) ?? e);
             c.MouseMove += (s, e) => MouseMove?.Invoke(this, GridControl?.ToGrid(c, e) ?? e);
-            c.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e is MouseEventArgs m && GridControl != null ? GridControl.ToGrid(c, m) : e);
+            c.DoubleClick += (s, e) => DoubleClick?.Invoke(this, GridControl?.ToGrid(c, e) ?? e);
             c.ParentChanged += (s, e) => { if (c.Parent is GridControl grid && !c.EventsHooked) { c.EventsHooked = true; grid.HookEvents(c); } };
         }
 
