@@ -111,7 +111,8 @@ namespace DevExpress.XtraBars
         internal virtual void ApplyTo(ToolStripItem view)
         {
             var link = view.Tag as BarItemLink;
-            view.Text = Caption;
+            // A hosted editor's text is its value, not the caption.
+            if (!(view is ToolStripControlHost)) view.Text = Caption;
             view.Enabled = Enabled;
             view.Available = Visibility != BarItemVisibility.Never && (link == null || link.Visible);
             view.ToolTipText = !string.IsNullOrEmpty(Hint) ? Hint : SuperTip?.Text ?? "";

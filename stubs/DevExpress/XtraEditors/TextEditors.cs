@@ -115,8 +115,7 @@ namespace DevExpress.XtraEditors
             _buttons.Clear();
             foreach (var editorButton in Properties.Buttons.Where(b => b.Visible && ShowsButton(b)))
             {
-                var button = new Button { Text = editorButton.Glyph, Image = editorButton.Image, Width = 22, Dock = DockStyle.Right, Enabled = editorButton.Enabled, TabStop = false, FlatStyle = FlatStyle.Flat };
-                button.FlatAppearance.BorderSize = 0;
+                var button = new Button { Text = editorButton.Glyph, Image = editorButton.Image, Width = 22, Dock = DockStyle.Right, Enabled = editorButton.Enabled, TabStop = false, Padding = Padding.Empty, Margin = Padding.Empty, Font = new Font(FontFamily.GenericSansSerif, 7f) };
                 var pressed = editorButton;
                 button.Click += (s, e) => Properties.RaiseButtonClick(this, pressed);
                 if (!string.IsNullOrEmpty(editorButton.ToolTip)) Hints.Set(button, editorButton.ToolTip);

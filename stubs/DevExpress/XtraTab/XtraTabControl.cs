@@ -185,6 +185,7 @@ namespace DevExpress.XtraTab
             _header.Items.Remove(_close);
             _header.Items.Add(_close);
             _close.Available = (HeaderButtons & TabButtons.Close) != 0 && HeaderButtonsShowMode != TabButtonShowMode.Never;
+            _header.PerformLayout();
         }
 
         void ISupportInitialize.BeginInit() { }
