@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Dynamic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using CefSharp.WinForms;
 using ThirdRails.Classes;
@@ -11,12 +12,24 @@ using ThirdRails.Classes.WeatherMap;
 using ThirdRails.Helpers;
 using ThirdRailsCore.Classes;
 using ThirdRailsCore.Classes.Weather;
+using ThirdRailsLogbook.Classes;
 using Xunit;
 
 namespace ThirdRails.Tests
 {
     public class AppBaseTests
     {
+        /// <summary>
+        /// The radar server stand-in at the address test.runsettings gives the program, started
+        /// once per test run.
+        /// </summary>
+        private static readonly Lazy<string> Radar = new Lazy<string>(() =>
+        {
+            var url = Environment.GetEnvironmentVariable("THIRDRAILS_RADAR_URL");
+            new RadarServer.RadarServer(url + "/", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data")).Start();
+            return url;
+        });
+
         private static readonly string LayoutFile = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ThirdRails", "window_layout.json");
 
@@ -194,6 +207,37 @@ namespace ThirdRails.Tests
                 provider.SetCurrentLocation(new Location { Lat = 52.25, Long = 0.5 });
                 Assert.Equal("https://www.ventusky.com/#p=52.25;0.5;5&pin=52.25;0.5;dot;Train", browser.Address);
             }
+        }
+
+        [Fact]
+        public void FeedHelper_PostsActivityToTheFeedAndDeletesIt()
+        {
+            var feed = Radar.Value + "/Feed.aspx?NoAds=no&GUID=";
+            var activity = new Activity
+            {
+                Guid = Guid.NewGuid().ToString("N"),
+                Version = 1,
+                Driver = "Tester",
+                Origin = "Brighton",
+                Destination = "London Victoria",
+                Loco = "Class 377",
+                Distance = 50.5,
+                Locations = new List<Location> { new Location { Lat = 50.83, Long = -0.14, Speed = 2000, Distance = 0 } }
+            };
+            string response = null;
+
+            Assert.True(FeedHelper.PostActivityToFeed(activity, ref response));
+            Assert.Equal("OK", response);
+            Assert.Equal(0, activity.Locations[0].Speed);
+            using (var web = new WebClient())
+            {
+                Assert.Contains("Brighton - London Victoria (Class 377, 50.5 mi)", web.DownloadString(feed + activity.Guid));
+                Assert.True(FeedHelper.DeleteActivityFromFeed(activity));
+                Assert.DoesNotContain("Brighton", web.DownloadString(feed + activity.Guid));
+            }
+
+            activity.Version = 0;
+            Assert.False(FeedHelper.PostActivityToFeed(activity, ref response));
         }
 }
 }
