@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ThirdRails.UserControls;
-using ThirdRailsCore;
 using ThirdRailsCore.Classes;
 using ThirdRailsCore.Models;
 using ThirdRailsCore.Enums;

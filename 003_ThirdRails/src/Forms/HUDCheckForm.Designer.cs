@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using ThirdRails.Controls.UserInterface;
 
 namespace ThirdRails.Forms
 {

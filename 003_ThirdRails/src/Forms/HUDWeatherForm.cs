@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using ThirdRails.Classes.WeatherMap;
 using ThirdRails.Helpers;
-using ThirdRails.HUD;
 using ThirdRailsCore.Classes;
 using ThirdRailsCore.Classes.Weather;
 

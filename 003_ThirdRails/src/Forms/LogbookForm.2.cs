@@ -26,13 +26,10 @@ using System.Linq;
 using System.Windows.Forms;
 using ThirdRails.Classes;
 using ThirdRails.Helpers;
-using ThirdRails.PluginApi;
 using ThirdRailsCore.Classes;
-using ThirdRailsCore.CommonEnums;
 using ThirdRailsCore.Enums;
 using ThirdRailsCore.Helpers;
 using ThirdRailsLogbook.Classes;
-using ThirdRailsLogbook.Enums;
 using ThirdRailsLogbook.Helpers;
 
 namespace ThirdRails.Forms

@@ -73,16 +73,11 @@ using System.Windows.Forms;
 using ThirdRails.Classes;
 using ThirdRails.Helpers;
 using ThirdRailsCore.Classes;
-using ThirdRailsCore.Classes.Announcements;
 using ThirdRailsCore.Clients;
 using ThirdRailsCore.Helpers;
-using ThirdRailsCore.Interfaces;
 using ThirdRailsCore.Models;
-using ThirdRailsCore.Models.BvepsDevices;
 using ThirdRailsLogbook.Classes;
-using ThirdRailsLogbook.Forms;
 using ThirdRailsLogbook.Helpers;
-using PellaNix.CustomControls;
 
 namespace ThirdRails.Forms
 {

@@ -13,7 +13,6 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ThirdRails.Classes;
-using ThirdRails.Controls;
 using ThirdRails.Helpers;
 using System.Drawing;
 using System.Net;
@@ -22,17 +21,13 @@ using System.Security.Policy;
 using System.Speech.Synthesis;
 using ThirdRailsCore.Classes;
 using ThirdRailsCore.Enums;
-using ThirdRailsCore.Extensions;
 using ThirdRailsCore.Helpers;
-using ThirdRailsCore.Helpers.Calculations;
 using ThirdRailsCore.Models;
 using ThirdRailsLogbook.Classes;
 using ThirdRails.Properties;
 using HtmlAgilityPack;
 using ThirdRails.Forms;
-using ThirdRails.Helpers.RouteHelpers;
 using GarnoLor.Classes;
-using ThirdRailsCore.DTO;
 
 namespace ThirdRails.Forms
 {

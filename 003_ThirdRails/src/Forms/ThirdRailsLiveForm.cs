@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
 using ThirdRails.Classes;
-using ThirdRails.DataAccess.Services;
-using ThirdRails.DataAccess.Services.BroadCastData;
 using ThirdRails.Helpers;
 using ThirdRails.Usercontrols;
 using ThirdRailsCore.Classes;

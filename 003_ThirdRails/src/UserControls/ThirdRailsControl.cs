@@ -15,7 +15,6 @@ using ThirdRailsCore.Classes;
 using ThirdRails.Forms;
 using ThirdRails.Classes;
 using ThirdRailsLogbook.Helpers;
-using ZeusLib.Classes;
 using ThirdRailsCore.Classes.RTTAPIv2;
 using Newtonsoft.Json;
 using ThirdRailsCore.Enums;
