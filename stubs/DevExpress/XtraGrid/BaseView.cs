@@ -206,7 +206,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_list == null) return;
             List<GridColumn> visible = _findText.Length > 0 ? VisibleColumns : null;
             for (int i = 0; i < _list.Count; i++)
-                if (visible == null || visible.Any(c => GetDisplayText(i, c, GetListValue(i, c)).IndexOf(_findText, StringComparison.CurrentCultureIgnoreCase) >= 0))
+                if (visible == null || visible.Any(c => GetDisplayText(c, GetListValue(i, c), c.ColumnEdit).IndexOf(_findText, StringComparison.CurrentCultureIgnoreCase) >= 0))
                     _rows.Add(i);
             var order = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex)
                 .Concat(Columns.Where(c => c.GroupIndex < 0 && c.SortOrder != Data.ColumnSortOrder.None).OrderBy(c => c.SortIndex)).ToList();
@@ -362,9 +362,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void SetFindText(string text) => FindText = text;
 
-        internal string GetDisplayText(int listIndex, GridColumn column, object value)
+        internal string GetDisplayText(GridColumn column, object value, RepositoryItem editor)
         {
-            string text = FormatValue(column, value);
+            string text = FormatValue(column, value, editor);
             if (CustomColumnDisplayText == null) return text;
             var e = new CustomColumnDisplayTextEventArgs(column, value, text);
             CustomColumnDisplayText(this, e);
@@ -372,13 +372,16 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal string GetRowDisplayText(int rowHandle, GridColumn column) =>
-            IsDataRow(rowHandle) ? GetDisplayText(_rows[rowHandle], column, GetRowCellValue(rowHandle, column)) : "";
+            IsDataRow(rowHandle) ? GetDisplayText(column, GetRowCellValue(rowHandle, column), EditorOf(rowHandle, column)) : "";
 
-        internal static string FormatValue(GridColumn column, object value)
+        // The editor of a cell (a grid view may choose one per row).
+        internal virtual RepositoryItem EditorOf(int rowHandle, GridColumn column) => column.ColumnEdit;
+
+        private static string FormatValue(GridColumn column, object value, RepositoryItem editor)
         {
-            if (value == null || value is DBNull) return "";
+            if (value == null || value is DBNull || value is Image || value is Utils.Svg.SvgImage) return "";
             bool columnFormat = column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString);
-            try { return !columnFormat && column.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(value) : column.DisplayFormat.Format(value); }
+            try { return !columnFormat && editor != null ? editor.GetDisplayText(value) : column.DisplayFormat.Format(value); }
             catch (FormatException) { return value.ToString(); }
         }
 

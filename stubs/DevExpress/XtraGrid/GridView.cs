@@ -276,7 +276,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void OnNewRowAdded(int rowHandle) => InitNewRow?.Invoke(this, new InitNewRowEventArgs());
 
-        private RepositoryItem EditorOf(int rowHandle, GridColumn column)
+        internal override RepositoryItem EditorOf(int rowHandle, GridColumn column)
         {
             if (CustomRowCellEdit == null) return column.ColumnEdit;
             var e = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
@@ -444,7 +444,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 ApplyRowStyle(handle, e.CellStyle);
                 if (c.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
                 e.Value = handle == GridControl.NewItemRowHandle ? (e.ColumnIndex == 0 ? NewItemRowText : "")
-                    : e.Value is Image || e.Value is SvgImage ? "" : GetRowDisplayText(handle, column);
+                    : GetRowDisplayText(handle, column);
                 e.FormattingApplied = true;
             };
             c.CellPainting += (s, e) =>
