@@ -145,7 +145,7 @@ namespace DevExpress.XtraGrid.Views.Base
             _needsBind = false;
             if (_list is IBindingList bindingList) bindingList.ListChanged -= OnListChanged;
             if (_list is INotifyCollectionChanged observable) observable.CollectionChanged -= OnCollectionChanged;
-            object source = DataSource;
+            object source = GridControl?.MainView == this ? DataSource : null;
             _list = source == null ? null : ListBindingHelper.GetList(source) as IList
                 ?? (ListBindingHelper.GetList(source) is IEnumerable items ? items.Cast<object>().ToList() : null);
             _properties = _list == null ? null : ListBindingHelper.GetListItemProperties(_list);
@@ -178,14 +178,21 @@ namespace DevExpress.XtraGrid.Views.Base
             ShowColumns();
         }
 
-        private void OnListChanged(object sender, ListChangedEventArgs e) => OnSourceChanged(e.ListChangedType == ListChangedType.ItemChanged);
-        private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => OnSourceChanged(false);
+        private void OnListChanged(object sender, ListChangedEventArgs e) => OnSourceChanged(e.ListChangedType);
+        private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => OnSourceChanged(ListChangedType.Reset);
 
-        private void OnSourceChanged(bool itemOnly)
+        private void OnSourceChanged(ListChangedType change)
         {
             Control control = ViewControl;
-            if (control.InvokeRequired) { control.BeginInvoke((Action)(() => OnSourceChanged(itemOnly))); return; }
-            if (itemOnly) control.Invalidate(); else RefreshData();
+            if (control.InvokeRequired) { control.BeginInvoke((Action)(() => OnSourceChanged(change))); return; }
+            if (change == ListChangedType.ItemChanged) { control.Invalidate(); return; }
+            if (change == ListChangedType.Reset || change >= ListChangedType.PropertyDescriptorAdded)
+            {
+                // A BindingSource may have been handed another list: its items' properties are read again.
+                _properties = ListBindingHelper.GetListItemProperties(_list);
+                OnColumnsChanged();
+            }
+            RefreshData();
         }
 
         // Shows the rows, columns and focus on the view's control.
@@ -199,7 +206,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_list == null) return;
             List<GridColumn> visible = _findText.Length > 0 ? VisibleColumns : null;
             for (int i = 0; i < _list.Count; i++)
-                if (visible == null || visible.Any(c => GetDisplayText(i, c, GetListValue(i, c)).IndexOf(_findText, StringComparison.CurrentCultureIgnoreCase) >= 0))
+                if (visible == null || visible.Any(c => GetDisplayText(c, GetListValue(i, c), c.ColumnEdit).IndexOf(_findText, StringComparison.CurrentCultureIgnoreCase) >= 0))
                     _rows.Add(i);
             var order = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex)
                 .Concat(Columns.Where(c => c.GroupIndex < 0 && c.SortOrder != Data.ColumnSortOrder.None).OrderBy(c => c.SortIndex)).ToList();
@@ -355,9 +362,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void SetFindText(string text) => FindText = text;
 
-        internal string GetDisplayText(int listIndex, GridColumn column, object value)
+        internal string GetDisplayText(GridColumn column, object value, RepositoryItem editor)
         {
-            string text = FormatValue(column, value);
+            string text = FormatValue(column, value, editor);
             if (CustomColumnDisplayText == null) return text;
             var e = new CustomColumnDisplayTextEventArgs(column, value, text);
             CustomColumnDisplayText(this, e);
@@ -365,13 +372,16 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal string GetRowDisplayText(int rowHandle, GridColumn column) =>
-            IsDataRow(rowHandle) ? GetDisplayText(_rows[rowHandle], column, GetRowCellValue(rowHandle, column)) : "";
+            IsDataRow(rowHandle) ? GetDisplayText(column, GetRowCellValue(rowHandle, column), EditorOf(rowHandle, column)) : "";
 
-        internal static string FormatValue(GridColumn column, object value)
+        // The editor of a cell (a grid view may choose one per row).
+        internal virtual RepositoryItem EditorOf(int rowHandle, GridColumn column) => column.ColumnEdit;
+
+        private static string FormatValue(GridColumn column, object value, RepositoryItem editor)
         {
-            if (value == null || value is DBNull) return "";
+            if (value == null || value is DBNull || value is Image || value is Utils.Svg.SvgImage) return "";
             bool columnFormat = column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString);
-            try { return !columnFormat && column.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(value) : column.DisplayFormat.Format(value); }
+            try { return !columnFormat && editor != null ? editor.GetDisplayText(value) : column.DisplayFormat.Format(value); }
             catch (FormatException) { return value.ToString(); }
         }
 

@@ -276,7 +276,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void OnNewRowAdded(int rowHandle) => InitNewRow?.Invoke(this, new InitNewRowEventArgs());
 
-        private RepositoryItem EditorOf(int rowHandle, GridColumn column)
+        internal override RepositoryItem EditorOf(int rowHandle, GridColumn column)
         {
             if (CustomRowCellEdit == null) return column.ColumnEdit;
             var e = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
@@ -388,7 +388,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     _control.CurrentCell = _control[column, index];
                 }
             }
-            catch (InvalidOperationException) { }
+            catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentOutOfRangeException) { }
             finally { _syncing--; }
         }
 
@@ -444,7 +444,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 ApplyRowStyle(handle, e.CellStyle);
                 if (c.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
                 e.Value = handle == GridControl.NewItemRowHandle ? (e.ColumnIndex == 0 ? NewItemRowText : "")
-                    : e.Value is Image || e.Value is SvgImage ? "" : GetRowDisplayText(handle, column);
+                    : GetRowDisplayText(handle, column);
                 e.FormattingApplied = true;
             };
             c.CellPainting += (s, e) =>
@@ -534,7 +534,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             c.MouseDown += (s, e) => MouseDown?.Invoke(this, GridControl?.ToGrid(c, e) ?? e);
             c.MouseMove += (s, e) => MouseMove?.Invoke(this, GridControl?.ToGrid(c, e) ?? e);
-            c.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e is MouseEventArgs m && GridControl != null ? GridControl.ToGrid(c, m) : e);
+            c.DoubleClick += (s, e) => DoubleClick?.Invoke(this, GridControl?.ToGrid(c, e) ?? e);
             c.ParentChanged += (s, e) => { if (c.Parent is GridControl grid && !c.EventsHooked) { c.EventsHooked = true; grid.HookEvents(c); } };
         }
 
