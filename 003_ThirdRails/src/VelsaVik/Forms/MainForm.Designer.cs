@@ -1045,7 +1045,7 @@ namespace VelsaVik.Forms
             this.btnNormalWindow.Caption = "Normal size";
             this.btnNormalWindow.Hint = "Start size";
             this.btnNormalWindow.Id = 36;
-            this.btnNormalWindow.ImageOptions.Image = global::VelsaVik.Properties.Resources.application;
+            this.btnNormalWindow.ImageOptions.Image = global::ThirdRails.Properties.Resources.application;
             this.btnNormalWindow.ItemShortcut = new global::DevExpress.XtraBars.BarShortcut((global::System.Windows.Forms.Keys)(((global::System.Windows.Forms.Keys.Control | global::System.Windows.Forms.Keys.Shift) 
             | global::System.Windows.Forms.Keys.N)));
             this.btnNormalWindow.Name = "btnNormalWindow";
