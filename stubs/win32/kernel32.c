@@ -106,39 +106,36 @@ unsigned int GetPrivateProfileString(const char *section, const char *key, const
     return copy_out(trim(tmp), ret, size);
 }
 
-/* A null key removes the section, a null value removes the key; otherwise the key is set. */
+/* A null key removes the section, a null value removes the key; otherwise the key is set, in
+   place, after the section's last entry, or in a new section at the end of the file. */
 long WritePrivateProfileString(const char *section, const char *key, const char *value, const char *path)
 {
-    char **lines, name[4096];
-    int n = read_lines(path, &lines), in_section = 0, found_section = 0, done = 0, last = -1;
+    char **lines, name[4096], tmp[8192];
+    int n, head = -1, end = 0, found = -1, last = -1;
     FILE *f;
-    if (!section || !path) { free_lines(lines, n); return 0; }
-    f = fopen(path, "w");
-    if (!f) { free_lines(lines, n); return 0; }
+    if (!section || !path) return 0;
+    n = read_lines(path, &lines);
+    end = n;
     for (int i = 0; i < n; i++) {
         if (section_of(lines[i], name, sizeof name)) {
-            if (in_section && !done && key && value) {
-                fprintf(f, "%s=%s\n", key, value);
-                done = 1;
-            }
-            in_section = strcasecmp(name, section) == 0;
-            found_section |= in_section;
-            if (in_section && !key) continue;
-        } else if (in_section) {
-            if (!key) continue;
-            if (key_of(lines[i], name, sizeof name) >= 0 && strcasecmp(name, key) == 0) {
-                if (value && !done) fprintf(f, "%s=%s\n", key, value);
-                done = 1;
-                continue;
-            }
+            if (head >= 0) { end = i; break; }
+            if (strcasecmp(name, section) == 0) head = last = i;
+        } else if (head >= 0 && *trim(strcpy(tmp, lines[i]))) {
+            last = i;
+            if (key && key_of(lines[i], name, sizeof name) >= 0 && strcasecmp(name, key) == 0 && found < 0) found = i;
+        }
+    }
+    if (!(f = fopen(path, "w"))) { free_lines(lines, n); return 0; }
+    for (int i = 0; i < n; i++) {
+        if (head >= 0 && !key && i >= head && i < end) continue;
+        if (i == found) {
+            if (value) fprintf(f, "%s=%s\n", key, value);
+            continue;
         }
         fprintf(f, "%s\n", lines[i]);
-        last = i;
+        if (i == last && found < 0 && key && value) fprintf(f, "%s=%s\n", key, value);
     }
-    if (!done && key && value) {
-        if (!found_section) fprintf(f, "%s[%s]\n", last >= 0 ? "\n" : "", section);
-        fprintf(f, "%s=%s\n", key, value);
-    }
+    if (head < 0 && key && value) fprintf(f, "%s[%s]\n%s=%s\n", n ? "\n" : "", section, key, value);
     fclose(f);
     free_lines(lines, n);
     return 1;
