@@ -2,7 +2,7 @@
 // and addressed by index; the view (CenterPoint, ZoomLevel) uses real Web Mercator maths with 256-pixel tiles, so
 // screen points and geographic points convert both ways. It draws its vector items and overlays on a plain
 // background (no tiles: there is no network), pans by dragging, zooms with the wheel and raises MapItemClick for the
-// item under a click, which it also selects in its layer.
+// item under a click, which it also selects in its layer; a hovered callout shows its tooltip pattern.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -226,7 +226,7 @@ namespace DevExpress.XtraMap
         {
             text = callout.Text ?? string.Empty;
             if (callout.AllowHtmlText)
-                text = Regex.Replace(text, "<[^>]*>", string.Empty);
+                text = StripTags(text);
             Size textSize = text.Length > 0 ? TextRenderer.MeasureText(text, Font) : Size.Empty;
             Size imageSize = callout.Image?.Size ?? Size.Empty;
             float width = textSize.Width + imageSize.Width + (textSize.Width > 0 && imageSize.Width > 0 ? 9 : 6);
@@ -234,6 +234,8 @@ namespace DevExpress.XtraMap
             PointF tip = CoordPointToScreen(callout.Location);
             return new RectangleF(tip.X - 10, tip.Y - height - 10, width, height);
         }
+
+        private static string StripTags(string html) => Regex.Replace(html, "<[^>]*>", string.Empty);
 
         private RectangleF PushpinBounds(MapPushpin pin)
         {
@@ -356,6 +358,19 @@ namespace DevExpress.XtraMap
                 }
             }
             base.OnMouseUp(e);
+        }
+
+        /// <summary>Hovering a callout shows its ToolTipPattern, {Name} filled from its attributes, through the ToolTipController.</summary>
+        protected override void OnMouseHover(EventArgs e)
+        {
+            base.OnMouseHover(e);
+            var (item, _) = HitTest(PointToClient(Cursor.Position));
+            if (ToolTipController != null && item is MapCallout callout && !string.IsNullOrEmpty(callout.ToolTipPattern))
+            {
+                string text = Regex.Replace(callout.ToolTipPattern, @"\{(\w+)\}", m => callout.Attributes[m.Groups[1].Value]?.Value?.ToString() ?? m.Value);
+                ToolTipController.ShowHint(StripTags(text), null, Cursor.Position);
+            }
+            ResetMouseEventArgs();
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
