@@ -239,7 +239,7 @@ namespace DevExpress.XtraBars
             }
         }
 
-        // The items' shortcut keys work anywhere in the form; plain keys stay with a text box that has the focus.
+        // The items' shortcut keys work anywhere in the form; plain keys and the clipboard keys stay with a text box that has the focus.
         private void HookKeys(Form form)
         {
             form.KeyPreview = true;
@@ -249,7 +249,8 @@ namespace DevExpress.XtraBars
                 var item = Items.FirstOrDefault(i => i.ItemShortcut != null && i.ItemShortcut.Key == e.KeyData && i.Enabled && i.Visibility != BarItemVisibility.Never);
                 if (item == null) return;
                 var plain = (e.Modifiers & (Keys.Control | Keys.Alt)) == 0 && !(e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F24);
-                if (plain && IsTextInput(Focused(form))) return;
+                var editing = e.Modifiers == Keys.Control && (e.KeyCode == Keys.C || e.KeyCode == Keys.V || e.KeyCode == Keys.X || e.KeyCode == Keys.A || e.KeyCode == Keys.Z);
+                if ((plain || editing) && IsTextInput(Focused(form))) return;
                 e.Handled = true;
                 e.SuppressKeyPress = true;
                 item.Click();
