@@ -331,8 +331,13 @@ namespace DevExpress.XtraBars
 
         internal BarItemLink(BarItem item) { Item = item; }
 
+        private bool _beginGroup;
+
         public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
+        public bool BeginGroup { get => _beginGroup; set { _beginGroup = value; Owner?.Changed(); } }
+
+        // The links collection this link is in.
+        internal BarItemLinkCollection Owner { get; set; }
 
         internal bool Visible { get => _visible; set { _visible = value; Item.UpdateViews(); } }
         internal int Width { get; set; }
@@ -397,8 +402,11 @@ namespace DevExpress.XtraBars
             _owner?.LinksChanged();
         }
 
+        internal void Changed() => _owner?.LinksChanged();
+
         internal void Insert(int index, BarItemLink link)
         {
+            if (_owner != null) link.Owner = this;
             _links.Insert(index, link);
             link.Item.OwnLinks._links.Add(link);
             _owner?.LinksChanged();
