@@ -371,7 +371,7 @@ namespace ThirdRails
         {
             // The current size is taken as the full-view size before the window is shrunk to the
             // compact layout.
-            WindowPlacementStore.Restore(this, skipSize: true);
+            WindowPlacementStore.RestoreLocation(this);
             _restoredSizableSize = Size;
             Size = _originalSize;
         }
