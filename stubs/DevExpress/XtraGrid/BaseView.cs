@@ -70,6 +70,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private int _focusedRowHandle = GridControl.InvalidRowHandle;
         private bool _needsBind, _rowsDirty, _columnsDirty;
         private string _findText = "";
+        private object _editedRow;
 
         protected ColumnView() { Columns = new GridColumnCollection(this); }
 
@@ -117,6 +118,7 @@ namespace DevExpress.XtraGrid.Views.Base
             _focusedRowHandle = handle;
             if (moveControl) ShowFocusedRow();
             if (previous == handle) return;
+            CommitRow();
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(handle));
             FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs());
         }
@@ -303,8 +305,18 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (row is DataRowView view && view.IsEdit) view.EndEdit();
             }
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column));
-            RowUpdated?.Invoke(this, new RowObjectEventArgs(row));
+            if (_editedRow != null && !ReferenceEquals(_editedRow, row)) CommitRow();
+            _editedRow = row;
             ViewControl.Invalidate();
+        }
+
+        // A row whose cells were edited is updated (RowUpdated) when the focus leaves it or the caller posts it.
+        internal bool CommitRow()
+        {
+            object row = _editedRow;
+            _editedRow = null;
+            if (row != null) RowUpdated?.Invoke(this, new RowObjectEventArgs(row));
+            return true;
         }
 
         internal static object ConvertValue(object value, Type type)

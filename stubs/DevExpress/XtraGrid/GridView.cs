@@ -180,7 +180,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return !_control.IsCurrentCellInEditMode || _control.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
-        public bool UpdateCurrentRow() => PostEditor() && (!_control.IsCurrentCellInEditMode || _control.EndEdit());
+        public bool UpdateCurrentRow() => PostEditor() && (!_control.IsCurrentCellInEditMode || _control.EndEdit()) && CommitRow();
 
         public GridHitInfo CalcHitInfo(Point point)
         {
@@ -518,6 +518,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (c.IsCurrentCellDirty && c.CurrentCell is DataGridViewCheckBoxCell) c.CommitEdit(DataGridViewDataErrorContexts.Commit);
             };
             c.DataError += (s, e) => e.ThrowException = false;
+            c.Leave += (s, e) => { if (_combo == null) InEvent(() => CommitRow()); };
             c.ColumnHeaderMouseClick += (s, e) =>
             {
                 var column = ColumnAt(e.ColumnIndex);
