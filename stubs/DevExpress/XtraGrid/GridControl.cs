@@ -63,6 +63,9 @@ namespace DevExpress.XtraGrid
         }
 
         public BaseView FocusedView => MainView;
+
+        // The grid counts as focused while its view's control (or an editor in it) has the focus.
+        public new bool Focused => ContainsFocus;
         public GridControl_ViewCollection ViewCollection { get; }
         public GridControl_LevelTree LevelTree { get; } = new GridControl_LevelTree();
         public GridControlNavigator EmbeddedNavigator { get; }
@@ -73,6 +76,12 @@ namespace DevExpress.XtraGrid
 
         // Raised for each view other than the main one that the grid holds.
         public event ViewOperationEventHandler ViewRegistered;
+
+        protected override void OnCursorChanged(EventArgs e)
+        {
+            base.OnCursorChanged(e);
+            if (MainView != null) MainView.ViewControl.Cursor = Cursor;
+        }
 
         internal bool IsLocked => _lockCount > 0;
 
