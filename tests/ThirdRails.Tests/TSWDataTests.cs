@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
+using ThirdRails.Helpers;
 using TSWData.Services;
 using Xunit;
 
@@ -43,18 +44,13 @@ namespace ThirdRails.Tests
             }
 
             /// <summary>
-            /// Connects the way TSWDataHelper.CreateTSWDataService does: the key from FileHelper's key file for the
-            /// version TswDetector falls back to (7), and a service only once a driveable actor is reported.
+            /// Connects as the program does: the key from the game's key file, and a service once a driveable actor is reported.
             /// </summary>
             public async Task<TSWDataService> Connect()
             {
-                var myGames = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "My Games");
-                var folder = new[] { "TrainSimWorld7", "TrainSimWorld7WGDK", "TrainSimWorld7EGS" }
-                    .Select(f => Path.Combine(myGames, f)).FirstOrDefault(Directory.Exists) ?? Path.Combine(myGames, "TrainSimWorld7");
-                var apiKey = File.ReadAllText(Path.Combine(Path.Combine(folder, "Saved\\Config"), "CommAPIKey.txt")).Trim();
-                var service = new TSWDataService(BaseUrl, apiKey);
-                Assert.True(await service.IsDriveableActorAvailableAsync());
-                return service;
+                var result = await TSWDataHelper.CreateTSWDataService(BaseUrl);
+                Assert.Equal(ServiceError.None, result.Error);
+                return result.DataService;
             }
 
             /// <summary>
