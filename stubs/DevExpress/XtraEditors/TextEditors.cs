@@ -52,7 +52,7 @@ namespace DevExpress.XtraEditors
 
         internal override void ShowValue()
         {
-            if (Inner is TextBoxBase box) box.Text = Properties.DisplayFormat.Format(Properties.FormatValue(EditValue));
+            if (Inner is TextBoxBase box) box.Text = Properties.GetDisplayText(Properties.FormatValue(EditValue));
         }
 
         internal override void ApplyProperties()
