@@ -23,7 +23,7 @@ namespace ThirdRails.Tests
         /// The radar server stand-in at the address test.runsettings gives the program, started
         /// once per test run.
         /// </summary>
-        private static readonly Lazy<string> Radar = new Lazy<string>(() =>
+        internal static readonly Lazy<string> Radar = new Lazy<string>(() =>
         {
             var url = Environment.GetEnvironmentVariable("THIRDRAILS_RADAR_URL");
             new RadarServer.RadarServer(url + "/", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data")).Start();
