@@ -140,7 +140,7 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get => Inner?.Text ?? "";
+            get { var i = SelectedIndex; return i >= 0 ? Convert.ToString(Properties.ListItems[i]) : Properties.GetDisplayText(EditValue); }
             set
             {
                 var entry = Properties.ListItems.Cast<object>().FirstOrDefault(i => Convert.ToString(i) == value);

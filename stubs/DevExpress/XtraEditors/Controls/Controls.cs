@@ -118,7 +118,8 @@ namespace DevExpress.XtraEditors.Controls
         internal string Description { get; }
         internal object Value { get; }
         internal int ImageIndex { get; }
-        public override string ToString() => Description;
+        // The images are blank placeholders, so an item without a description shows its value.
+        public override string ToString() => string.IsNullOrEmpty(Description) ? Convert.ToString(Value) : Description;
     }
 
     public class RadioGroupItem
