@@ -47,6 +47,7 @@ namespace ThirdRails.Usercontrols
             }
 
             string strSteepnessPercentage = " (0%) ";
+            Percentage = 0;
             if (steepness != 0)
             {
                 Percentage = (1.0 / steepness) * 100;
