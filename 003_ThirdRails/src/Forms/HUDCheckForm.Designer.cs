@@ -5,6 +5,7 @@ namespace ThirdRails.Forms
 {
     public enum HUDPosition
     {
+        None,
         TopRight,
         TopCenter,
         TopLeft,
