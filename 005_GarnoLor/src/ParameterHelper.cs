@@ -136,5 +136,26 @@ namespace GarnoLor
             }
             return response;
         }
+        /// <summary>
+        /// Replaces every "${...}" token that GetParameterType knows with the given value; other
+        /// text, unknown tokens included, stays as it is.
+        /// </summary>
+        public static string ReplaceParameters(string text, string value)
+        {
+            if (string.IsNullOrEmpty(text)) return text;
+            var result = text;
+            foreach (string item in text.Split('$'))
+            {
+                if (item.StartsWith("{") && item.IndexOf("}") > -1)
+                {
+                    string parameterString = "$" + item.Substring(0, item.IndexOf("}") + 1);
+                    if (GetParameterType(parameterString) != ParameterType.Invalid)
+                    {
+                        result = result.Replace(parameterString, value);
+                    }
+                }
+            }
+            return result;
+        }
     }
 }

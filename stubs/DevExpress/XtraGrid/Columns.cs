@@ -162,6 +162,8 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
 
+        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
+
         private void Attach(GridColumn column)
         {
             column.View = _view;
