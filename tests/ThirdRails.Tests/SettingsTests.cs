@@ -48,13 +48,13 @@ namespace ThirdRails.Tests
                     Assert.Equal(3, Field<XtraTabControl>(form, "xtraTabControl1").SelectedTabPageIndex);
                     Field<TextEdit>(form, "txtThirdRailsName").Text = "Night Owl";
                     Field<SpinEdit>(form, "seRefreshrate").Value = 750;
-                    Field<CheckEdit>(form, "chkServiceContextAfterFollow").EditValue = null;
+                    Field<CheckEdit>(form, "chkOpenRadarPanel").Checked = false;
                     Field<SimpleButton>(form, "btnOK").PerformClick();
                 }
                 var read = new TRMSettings();
                 Assert.Equal("Night Owl", read.ThirdRailsName);
                 Assert.Equal(750, read.RefreshRate);
-                Assert.Null(read.OpenServiceContextAfterFollow);
+                Assert.False(read.OpenHUDRadarAuto);
             }
             finally
             {

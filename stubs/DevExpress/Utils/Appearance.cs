@@ -38,7 +38,8 @@ namespace DevExpress.Utils
         {
             EventHandler apply = (s, e) =>
             {
-                if (!_backColor.IsEmpty) control.BackColor = _backColor;
+                // A control that takes no transparent background keeps its own.
+                if (!_backColor.IsEmpty) try { control.BackColor = _backColor; } catch (ArgumentException) { }
                 if (!_foreColor.IsEmpty) control.ForeColor = _foreColor;
                 if (_font != null) control.Font = _font;
             };
