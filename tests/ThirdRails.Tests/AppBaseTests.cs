@@ -17,6 +17,7 @@ using Xunit;
 
 namespace ThirdRails.Tests
 {
+    [Collection("Settings.ini")]
     public class AppBaseTests
     {
         /// <summary>

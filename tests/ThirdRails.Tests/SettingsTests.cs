@@ -12,6 +12,8 @@ using Xunit;
 
 namespace ThirdRails.Tests
 {
+    // Shares Settings.ini with AppBaseTests, so the two never run at once.
+    [Collection("Settings.ini")]
     public class SettingsTests
     {
         internal static T Field<T>(object owner, string name)
