@@ -257,12 +257,14 @@ namespace DevExpress.XtraEditors
                 SplitterMoving?.Invoke(this, args);
                 e.Cancel = args.Cancel;
             };
+            base.SplitterMoved += (s, e) => SplitterMoved?.Invoke(this, EventArgs.Empty);
         }
 
         public new SplitGroupPanel Panel1 { get; }
         public new SplitGroupPanel Panel2 { get; }
 
         public new event SplitMovingEventHandler SplitterMoving;
+        public new event EventHandler SplitterMoved;
 
         public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
 
