@@ -25,8 +25,6 @@ namespace DevExpress.XtraMap
 
         /// <summary>A new point moved by offsetX degrees of longitude and offsetY degrees of latitude.</summary>
         public CoordPoint Offset(double offsetX, double offsetY) => new GeoPoint(Latitude + offsetY, Longitude + offsetX);
-
-        public override string ToString() => FormattableString.Invariant($"{Latitude}, {Longitude}");
     }
 
     public struct MapSize

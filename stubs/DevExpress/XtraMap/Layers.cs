@@ -83,7 +83,7 @@ namespace DevExpress.XtraMap
         public event MapWebRequestEventHandler WebRequest;
 
         /// <summary>The headers the last tile request was given by the WebRequest handlers.</summary>
-        public MapWebRequestEventArgs LastRequest { get; private set; }
+        internal MapWebRequestEventArgs LastRequest { get; private set; }
 
         internal void PrepareRequest()
         {

@@ -38,9 +38,9 @@ namespace DevExpress.XtraPdfViewer
 
         public event PdfPopupMenuShowingEventHandler PopupMenuShowing;
 
-        public string DocumentFilePath { get; private set; }
-        public int PageCount { get; private set; }
-        public Point ScrollPosition { get; private set; }
+        internal string DocumentFilePath { get; private set; }
+        internal int PageCount { get; private set; }
+        internal Point ScrollPosition { get; private set; }
         public PdfZoomMode ZoomMode { get; set; }
         public PdfNavigationPaneVisibility NavigationPaneInitialVisibility { get; set; }
 
