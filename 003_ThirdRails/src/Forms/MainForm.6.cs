@@ -23,19 +23,13 @@ namespace ThirdRails.Forms
     using DevExpress.XtraMap;
     using DevExpress.XtraTab.ViewInfo;
     using global::ThirdRails.Classes;
-    using global::ThirdRails.Extensions;
     using global::ThirdRails.Helpers;
-    using global::ThirdRails.Models;
-    using global::ThirdRails.Tools;
     using GarnoLor.Classes;
     using ThirdRailsCore.Classes;
     using ThirdRailsCore.Enums;
     using ThirdRailsCore.Events;
     using ThirdRailsCore.Helpers;
     using ThirdRailsCore.Models;
-    using ThirdRailsLogbook.Forms;
-    using PellaNix.Forms;
-    using TSWData.Forms;
     using BraneBex;
     using DevExpress.Utils.Drawing;
     using DevExpress.XtraEditors.Repository;
@@ -468,7 +462,7 @@ namespace ThirdRails.Forms
             finally
             {
                 this.TopMost = topMost;
-                this.txtStatusBar.Caption = this.DefaultStatusText;
+                this.txtStatusBar.Caption = DefaultStatusText;
                 this.Cursor = Cursors.Default;
             }
         }

@@ -89,7 +89,6 @@ namespace ThirdRails.Forms
         MapPushpin _mapPushPin;
         string _lastTickErrorMessage;
         bool _routeBreakHandled;
-        POI _lastFoundPOI;
         List<ThirdRailsCore.Classes.POI> _POIS = new List<ThirdRailsCore.Classes.POI>();
         bool _railDriverIsStarted = false;
         UIMode _uiMode;
@@ -108,12 +107,9 @@ namespace ThirdRails.Forms
         bool _didClearServerPositions = false;
         private RadarDataService _radarDataService;
         string _broadCastUrl;
-        BroadCastInfo _broadCastInfo;
         public DateTime StartTimeBroadCast;
         bool _logFormActive;
-        SpeechSettings _speechSettings;
         ThirdRailsLiveForm liveForm;
-        AnnouncementHolder _announcementHolder;
         ThirdRails.Helpers.RouteXBriefingBuilder _routeXBuilder = new ThirdRails.Helpers.RouteXBriefingBuilder();
         TTSSpeech _ttsSpeech;
         AISpeech _aiSpeech;
@@ -529,7 +525,7 @@ namespace ThirdRails.Forms
                 weatherPlayer,
                 new BraneBex.Profiles.WeatherInitialStateResolver(profileCatalog, random),
                 fogLifecycle: null,
-                fogProfileCatalog: null);
+                fogCatalog: null);
 
             return new ThirdRailsCore.Classes.Zeus.ZeusRuntimeBridge(controller);
         }

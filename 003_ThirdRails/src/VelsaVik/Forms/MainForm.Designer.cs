@@ -1,185 +1,7 @@
-namespace VelsaVik.Forms
+namespace ThirdRails.Forms
 {
     partial class MainForm
     {
-        private global::System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private global::DevExpress.XtraBars.BarManager barManager;
-        private global::DevExpress.XtraBars.BarSubItem btnFile;
-        private global::DevExpress.XtraBars.BarSubItem btnProjectMenu;
-        private global::DevExpress.XtraBars.BarButtonItem btnOpenProject;
-        private global::DevExpress.XtraBars.BarButtonItem btnSaveProject;
-        private global::DevExpress.XtraBars.BarButtonItem btnPrint;
-        private global::DevExpress.XtraBars.BarButtonItem btnSettings;
-        private global::DevExpress.XtraBars.BarButtonItem btnYourWBAccount;
-        private global::DevExpress.XtraBars.BarButtonItem barButtonItem3;
-        private global::DevExpress.XtraBars.BarSubItem btnView;
-        private global::DevExpress.XtraBars.BarCheckItem chkHudMode;
-        private global::DevExpress.XtraBars.BarCheckItem chkClassicMode;
-        private global::DevExpress.XtraBars.BarCheckItem btnTabPages;
-        private global::DevExpress.XtraBars.BarButtonItem btnViewMap;
-        private global::DevExpress.XtraBars.BarButtonItem btnViewMultiplayer;
-        private global::DevExpress.XtraBars.BarButtonItem btnViewWB;
-        private global::DevExpress.XtraBars.BarCheckItem btnMapControls;
-        private global::DevExpress.XtraBars.BarCheckItem btnTotalDistanceIndicator;
-        private global::DevExpress.XtraBars.SkinBarSubItem skinBarSubItem1;
-        private global::DevExpress.XtraBars.SkinPaletteDropDownButtonItem skinPaletteDropDownButtonItem1;
-        private global::DevExpress.XtraBars.BarButtonItem btnLoadRouteOffset;
-        private global::DevExpress.XtraBars.BarButtonItem btnSaveRouteOffset;
-        private global::DevExpress.XtraBars.BarEditItem btnTrainLength;
-        private global::DevExpress.XtraBars.BarCheckItem chkAccuracyCircle;
-        private global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit seTrainLength;
-        private global::DevExpress.XtraBars.BarButtonItem btnRealDriveEurope;
-        private global::DevExpress.XtraBars.BarSubItem btnExtra;
-        private global::DevExpress.XtraBars.BarButtonItem btnSpeedometer;
-        private global::DevExpress.XtraBars.BarButtonItem btnTimetableEditor;
-        private global::DevExpress.XtraBars.BarButtonItem btnLogbook;
-        private global::DevExpress.XtraBars.BarButtonItem btnAnnouncementBuilder;
-        private global::DevExpress.XtraBars.BarButtonItem btnMenuLiveBrowser;
-        private global::DevExpress.XtraBars.BarButtonItem barButtonItem4;
-        private global::DevExpress.XtraBars.BarButtonItem barButtonItem2;
-        private global::DevExpress.XtraBars.BarSubItem btnHelp;
-        private global::DevExpress.XtraBars.BarButtonItem btnHelpOnline;
-        private global::DevExpress.XtraBars.BarButtonItem btnCheckNewVersion;
-        private global::DevExpress.XtraBars.BarButtonItem btnDonate;
-        private global::DevExpress.XtraBars.BarButtonItem btnVelsaVikInfo;
-        private global::DevExpress.XtraBars.BarButtonItem btnVelsaVikFriend;
-        private global::DevExpress.XtraBars.BarButtonItem btnAbout;
-        private global::DevExpress.XtraBars.Bar bar3;
-        private global::DevExpress.XtraBars.BarButtonItem btnUIModeRadar;
-        private global::DevExpress.XtraBars.BarButtonItem btnUIModeClassic;
-        private global::DevExpress.XtraMap.ImageLayer imageTilesLayer2;
-        private global::DevExpress.XtraMap.OpenStreetMapDataProvider openStreetMapDataProvider2;
-        private global::DevExpress.XtraMap.VectorItemsLayer vectorItemsLayer3;
-        private global::DevExpress.XtraMap.VectorItemsLayer vectorItemsLayer4;
-        private global::DevExpress.XtraBars.BarStaticItem imgSimulatorTSC;
-        private global::DevExpress.XtraBars.BarStaticItem imgSimulatorTSW;
-        private global::DevExpress.XtraBars.BarStaticItem txtStatusBar;
-        private global::DevExpress.XtraBars.BarStaticItem txtBroadCastInfo;
-        private global::DevExpress.XtraBars.BarStaticItem txtOffsetInfo;
-        private global::DevExpress.XtraBars.BarStaticItem txtActiveAnnouncements;
-        private global::DevExpress.XtraBars.BarButtonItem btnExpandForExploration;
-        private global::DevExpress.XtraBars.BarDockControl barDockControlTop;
-        private global::DevExpress.XtraBars.BarDockControl barDockControlBottom;
-        private global::DevExpress.XtraBars.BarDockControl barDockControlLeft;
-        private global::DevExpress.XtraBars.BarDockControl barDockControlRight;
-        private global::DevExpress.XtraBars.Docking.DockManager dockManager1;
-        private global::DevExpress.XtraBars.Docking.DockPanel dpnlRoutePath;
-        private global::DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
-        private global::DevExpress.XtraGrid.GridControl gridControl1;
-        private global::DevExpress.XtraGrid.Views.Grid.GridView gvLoactions;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn13;
-        private global::DevExpress.XtraBars.Docking.DockPanel dpnlPOI;
-        private global::DevExpress.XtraBars.Docking.ControlContainer controlContainer1;
-        private global::DevExpress.XtraGrid.GridControl gridControlPOIS;
-        private global::DevExpress.XtraGrid.Views.Grid.GridView gvPOIS;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn11;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn10;
-        private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn12;
-        private global::DevExpress.XtraBars.BarButtonItem btnAddPOI;
-        private global::DevExpress.XtraBars.BarStaticItem lblMao;
-        private global::DevExpress.XtraBars.BarButtonItem btnDeletePOI;
-        private global::DevExpress.XtraBars.BarButtonItem btnStopBroadcast;
-        private global::DevExpress.XtraBars.BarSubItem barSubItem2;
-        private global::DevExpress.XtraBars.BarCheckItem btnPOIStyleDefault;
-        private global::DevExpress.XtraBars.BarCheckItem btnPOIStyleOnlyIcon;
-        private global::DevExpress.XtraBars.BarStaticItem barStaticItem1;
-        private global::DevExpress.XtraBars.BarButtonItem btnToggleRender;
-        private global::DevExpress.XtraBars.BarSubItem btnRouteOffsetMenu;
-        private global::DevExpress.XtraBars.BarSubItem barSubItem4;
-        private global::DevExpress.XtraBars.BarSubItem barSubItem6;
-        private global::DevExpress.XtraBars.BarButtonItem btnRealDriveUK;
-        private global::DevExpress.XtraBars.BarButtonItem btnTSScenarioCatalog;
-        private global::DevExpress.XtraBars.BarButtonItem btnViewChart;
-        private global::DevExpress.XtraBars.BarSubItem btnORMLayers;
-        private global::DevExpress.XtraBars.BarStaticItem barStaticItem3;
-        private global::DevExpress.XtraBars.BarButtonItem barButtonItem5;
-        private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox1;
-        private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox2;
-        private global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEdit1;
-        private global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
-        private global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit1;
-        private global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1;
-        private global::System.Windows.Forms.Timer timer1;
-        private global::DevExpress.XtraMap.MapControl mapControl1;
-        private global::DevExpress.XtraMap.ImageLayer imageLayer1;
-        private global::DevExpress.XtraMap.BingMapDataProvider bingMapDataProvider1;
-        private global::DevExpress.XtraMap.ImageLayer imageLayer2;
-        private global::DevExpress.XtraMap.OpenStreetMapDataProvider openStreetMapDataProvider1;
-        private global::DevExpress.Utils.ToolTipController toolTipController1;
-        private global::DevExpress.Utils.SvgImageCollection imageCollectionCommon;
-        private global::System.Windows.Forms.ImageList imageListPOI;
-        private global::System.Windows.Forms.SaveFileDialog saveFileDialog;
-        private global::System.Windows.Forms.OpenFileDialog openFileDialog;
-        private global::DevExpress.Utils.FlyoutPanel flyoutPanelPOI;
-        private global::DevExpress.Utils.FlyoutPanelControl flyoutPanelControl1;
-        private global::DevExpress.XtraEditors.LabelControl lblGuardLanguage;
-        private global::DevExpress.XtraEditors.LabelControl lblTimeStamp;
-        private global::DevExpress.XtraEditors.SimpleButton btnPlacePOI;
-        private global::DevExpress.XtraEditors.TextEdit txtDescription;
-        private global::DevExpress.XtraEditors.RadioGroup rgType;
-        private global::DevExpress.XtraEditors.ComboBoxEdit txtExtraInfo;
-        private global::DevExpress.Utils.ImageCollection imageCollection1;
-        private global::DevExpress.XtraBars.PopupMenu popupMenuPOI;
-        private System.Windows.Forms.Timer announcementTimer;
-        private global::DevExpress.XtraBars.PopupMenu popupMenuMain;
-        private global::DevExpress.Utils.ToolTipController toolTipControllerDistance;
-        private global::DevExpress.XtraBars.Alerter.AlertControl alertControl;
-        private global::DevExpress.XtraTab.XtraTabControl pageControl;
-        private global::DevExpress.XtraTab.XtraTabPage tabRadar;
-        private global::DevExpress.XtraTab.XtraTabPage tabMap;
-        private global::DevExpress.XtraTab.XtraTabPage tabWhistleBoard;
-        private global::DevExpress.XtraTab.XtraTabPage tabChart;
-        private global::DevExpress.Utils.ToolTipController toolTipControllerPageControl;
-        private global::DevExpress.XtraBars.ToolbarForm.ToolbarFormControl toolbarFormControl1;
-        private global::DevExpress.XtraBars.ToolbarForm.ToolbarFormManager toolbarFormManager1;
-        private global::DevExpress.XtraBars.BarDockControl barDockControl1;
-        private global::DevExpress.XtraBars.BarDockControl barDockControl2;
-        private global::DevExpress.XtraBars.BarDockControl barDockControl3;
-        private global::DevExpress.XtraBars.BarDockControl barDockControl4;
-        private global::DevExpress.XtraBars.BarSubItem barSubItem3;
-        private global::DevExpress.XtraBars.BarButtonItem btnSelectFromRouteX;
-        private global::DevExpress.XtraBars.BarButtonItem btnFormOnlyAnnouncements;
-        private global::DevExpress.XtraBars.BarStaticItem barStaticItem6;
-        private global::DevExpress.XtraBars.BarButtonItem btnFormUK;
-        private global::DevExpress.XtraBars.BarButtonItem btnFormEU;
-        private global::DevExpress.XtraBars.BarStaticItem barStaticItem7;
-        private global::DevExpress.XtraBars.BarButtonItem btnFormTS;
-        private global::DevExpress.XtraBars.BarStaticItem barStaticItem9;
-        private global::DevExpress.XtraBars.BarButtonItem btnFormLogbook;
-        private global::DevExpress.XtraBars.BarSubItem barSubItem5;
-        private global::DevExpress.XtraBars.BarButtonItem btnFormServiceFile;
-        private global::DevExpress.XtraBars.BarButtonItem btnFormTimetableFile;
-        private global::DevExpress.XtraBars.BarButtonItem btnFormNewService;
-        private global::DevExpress.XtraBars.BarButtonItem btnYourActivities;
-        private global::DevExpress.XtraBars.BarStaticItem barStaticItem8;
-        private global::DevExpress.XtraBars.BarButtonItem btnLiveBrowser;
-        private global::DevExpress.Utils.VisualEffects.AdornerUIManager adornerUIManager1;
-        private global::DevExpress.Utils.SvgImageCollection imageCollectionPlay;
-        private global::DevExpress.XtraBars.BarButtonItem btnWeatherPresetWorkshop;
-
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -301,8 +123,8 @@ namespace VelsaVik.Forms
             this.btnHelpOnline = new global::DevExpress.XtraBars.BarButtonItem();
             this.btnCheckNewVersion = new global::DevExpress.XtraBars.BarButtonItem();
             this.btnDonate = new global::DevExpress.XtraBars.BarButtonItem();
-            this.btnVelsaVikInfo = new global::DevExpress.XtraBars.BarButtonItem();
-            this.btnVelsaVikFriend = new global::DevExpress.XtraBars.BarButtonItem();
+            this.btnThirdRailsInfo = new global::DevExpress.XtraBars.BarButtonItem();
+            this.btnThirdRailsFriend = new global::DevExpress.XtraBars.BarButtonItem();
             this.btnAbout = new global::DevExpress.XtraBars.BarButtonItem();
             this.bar3 = new global::DevExpress.XtraBars.Bar();
             this.btnUIModeRadar = new global::DevExpress.XtraBars.BarButtonItem();
@@ -514,7 +336,7 @@ namespace VelsaVik.Forms
             this.btnDeletePOI,
             this.btnNormalWindow,
             this.btnTopMost,
-            this.btnVelsaVikInfo,
+            this.btnThirdRailsInfo,
             this.btnCheckNewVersion,
             this.barButtonItem1,
             this.btnBroadCastEx,
@@ -546,7 +368,7 @@ namespace VelsaVik.Forms
             this.btnTracking,
             this.btnTabPages,
             this.btnYourWBAccount,
-            this.btnVelsaVikFriend,
+            this.btnThirdRailsFriend,
             this.btnSpeedometer,
             this.barSubItem6,
             this.btnRealDriveUK,
@@ -626,7 +448,7 @@ namespace VelsaVik.Forms
             // btnFollow
             // 
             this.btnFollow.Caption = "Track";
-            this.btnFollow.Hint = "Start or stop tracking your train and share your live position on the VelsaVik " +
+            this.btnFollow.Hint = "Start or stop tracking your train and share your live position on the ThirdRails " +
     "network.";
             this.btnFollow.Id = 1;
             this.btnFollow.ImageOptions.SvgImage = ((global::DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnFollow.ImageOptions.SvgImage")));
@@ -1313,8 +1135,8 @@ namespace VelsaVik.Forms
             new global::DevExpress.XtraBars.LinkPersistInfo(this.btnHelpOnline),
             new global::DevExpress.XtraBars.LinkPersistInfo(this.btnCheckNewVersion),
             new global::DevExpress.XtraBars.LinkPersistInfo(this.btnDonate),
-            new global::DevExpress.XtraBars.LinkPersistInfo(this.btnVelsaVikInfo),
-            new global::DevExpress.XtraBars.LinkPersistInfo(this.btnVelsaVikFriend, true),
+            new global::DevExpress.XtraBars.LinkPersistInfo(this.btnThirdRailsInfo),
+            new global::DevExpress.XtraBars.LinkPersistInfo(this.btnThirdRailsFriend, true),
             new global::DevExpress.XtraBars.LinkPersistInfo(this.btnAbout, true)});
             this.btnHelp.Name = "btnHelp";
             // 
@@ -1342,22 +1164,22 @@ namespace VelsaVik.Forms
             this.btnDonate.Name = "btnDonate";
             this.btnDonate.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.btnDonate_ItemClick);
             // 
-            // btnVelsaVikInfo
+            // btnThirdRailsInfo
             // 
-            this.btnVelsaVikInfo.Caption = "VelsaVik";
-            this.btnVelsaVikInfo.Id = 41;
-            this.btnVelsaVikInfo.Name = "btnVelsaVikInfo";
-            this.btnVelsaVikInfo.Visibility = global::DevExpress.XtraBars.BarItemVisibility.Never;
-            this.btnVelsaVikInfo.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.btnVelsaVikInfo_ItemClick);
+            this.btnThirdRailsInfo.Caption = "ThirdRails";
+            this.btnThirdRailsInfo.Id = 41;
+            this.btnThirdRailsInfo.Name = "btnThirdRailsInfo";
+            this.btnThirdRailsInfo.Visibility = global::DevExpress.XtraBars.BarItemVisibility.Never;
+            this.btnThirdRailsInfo.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.btnThirdRailsInfo_ItemClick);
             // 
-            // btnVelsaVikFriend
+            // btnThirdRailsFriend
             // 
-            this.btnVelsaVikFriend.Caption = "Become VelsaVik Friend";
-            this.btnVelsaVikFriend.Id = 94;
-            this.btnVelsaVikFriend.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("btnVelsaVikFriend.ImageOptions.Image")));
-            this.btnVelsaVikFriend.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("btnVelsaVikFriend.ImageOptions.LargeImage")));
-            this.btnVelsaVikFriend.Name = "btnVelsaVikFriend";
-            this.btnVelsaVikFriend.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.btnVelsaVikFriend_ItemClick);
+            this.btnThirdRailsFriend.Caption = "Become ThirdRails Friend";
+            this.btnThirdRailsFriend.Id = 94;
+            this.btnThirdRailsFriend.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("btnThirdRailsFriend.ImageOptions.Image")));
+            this.btnThirdRailsFriend.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("btnThirdRailsFriend.ImageOptions.LargeImage")));
+            this.btnThirdRailsFriend.Name = "btnThirdRailsFriend";
+            this.btnThirdRailsFriend.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.btnThirdRailsFriend_ItemClick);
             // 
             // btnAbout
             // 
@@ -2047,12 +1869,12 @@ namespace VelsaVik.Forms
             // saveFileDialog
             // 
             this.saveFileDialog.DefaultExt = "trp";
-            this.saveFileDialog.Filter = "VelsaVik Project files|*.trp";
+            this.saveFileDialog.Filter = "ThirdRails Project files|*.trp";
             // 
             // openFileDialog
             // 
             this.openFileDialog.DefaultExt = "trp";
-            this.openFileDialog.Filter = "VelsaVik Project files|*.trp";
+            this.openFileDialog.Filter = "ThirdRails Project files|*.trp";
             // 
             // flyoutPanelPOI
             // 
@@ -2389,7 +2211,7 @@ namespace VelsaVik.Forms
             // 
             // btnSelectFromRouteX
             // 
-            this.btnSelectFromRouteX.Caption = "VelsaVik Community Service";
+            this.btnSelectFromRouteX.Caption = "ThirdRails Community Service";
             this.btnSelectFromRouteX.Id = 21;
             this.btnSelectFromRouteX.ImageOptions.SvgImage = ((global::DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnSelectFromRouteX.ImageOptions.SvgImage")));
             this.btnSelectFromRouteX.ItemShortcut = new global::DevExpress.XtraBars.BarShortcut((global::System.Windows.Forms.Keys)(((global::System.Windows.Forms.Keys.Control | global::System.Windows.Forms.Keys.Shift) 
@@ -2514,7 +2336,7 @@ namespace VelsaVik.Forms
             // 
             // barStaticItem8
             // 
-            this.barStaticItem8.Caption = "VelsaVik";
+            this.barStaticItem8.Caption = "ThirdRails";
             this.barStaticItem8.Id = 13;
             this.barStaticItem8.ItemAppearance.Normal.Font = new global::System.Drawing.Font("Tahoma", 8.25F, global::System.Drawing.FontStyle.Bold);
             this.barStaticItem8.ItemAppearance.Normal.Options.UseFont = true;
@@ -2568,7 +2390,7 @@ namespace VelsaVik.Forms
             this.IconOptions.Icon = ((global::System.Drawing.Icon)(resources.GetObject("MainForm.IconOptions.Icon")));
             this.Name = "MainForm";
             this.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "VelsaVik";
+            this.Text = "ThirdRails";
             this.ToolbarFormControl = this.toolbarFormControl1;
             this.TopMost = true;
             this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
