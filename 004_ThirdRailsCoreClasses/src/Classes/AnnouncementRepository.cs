@@ -155,6 +155,11 @@ namespace ThirdRailsCore.Classes
             ActiveLanguage = language;
         }
 
+        /// <summary>
+        /// The keys the phrases are asked by, as the announcement configurations store them.
+        /// </summary>
+        public static IEnumerable<string> Keys => _keys;
+
         public AnnouncementLanguage ActiveLanguage { get; set; }
         public AnnouncementConfiguration Configuration { get; set; }
         public List<AnnouncementConfiguration> VoiceConfigurations { get; set; }
