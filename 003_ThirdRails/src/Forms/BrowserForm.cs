@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.DataAccess.Excel;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraBars;
@@ -625,7 +624,8 @@ namespace ThirdRails.Forms
 
         private void barButtonItem16_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // Documentation
+            // Documentation: the Manual Viewer item shows the PDF viewer.
+            SetBrowserVisibility(false, pageDocumentation);
         }
 
         private void pdfViewerControl_OnPDFFileLoaded(object sender, EventArgs e)
@@ -633,8 +633,8 @@ namespace ThirdRails.Forms
             bstUrl.Caption = pdfViewerControl.ActiveFile;
         }
         /// <summary>
-        /// The status bar is hidden for every preset page. The LiveRadars preset only hides ribbon
-        /// pages and loads nothing.
+        /// The status bar is hidden for every preset page. The LiveRadars preset hides the other
+        /// ribbon pages and loads the community radar.
         /// </summary>
         public void OpenPresetPage(LiveBrowserPresetPages presetPage)
         {
@@ -665,6 +665,7 @@ namespace ThirdRails.Forms
             pageDocumentation.Visible = false;
             pageExplore.Visible = false;
             pageLearn.Visible = false;
+            LoadCommunityRadar();
         }
         public void OpenDocumentation()
         {
