@@ -50,7 +50,7 @@ namespace DevExpress.XtraEditors
 
         public virtual object EditValue { get => _editValue; set => SetValue(value, false); }
 
-        public override string Text { get => Item.GetDisplayText(EditValue); set => EditValue = value; }
+        public override string Text { get => Item?.GetDisplayText(EditValue) ?? ""; set => EditValue = value; }
 
         // Takes a new value (from code, or typed when fromInner) with EditValueChanging and EditValueChanged.
         internal void SetValue(object value, bool fromInner)

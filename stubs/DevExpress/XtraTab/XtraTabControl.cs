@@ -91,6 +91,8 @@ namespace DevExpress.XtraTab
         private readonly ToolStrip _header = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, RenderMode = ToolStripRenderMode.System };
         private readonly ToolStripButton _close = new ToolStripButton("×") { Alignment = ToolStripItemAlignment.Right, Available = false };
         private XtraTabPage _selected;
+        // A page selected before it was added (the designer sets SelectedTabPage before TabPages).
+        private XtraTabPage _pending;
         private DefaultBoolean _showHeader;
         private TabHeaderLocation _headerLocation;
         private TabButtons _headerButtons = TabButtons.Default;
@@ -141,7 +143,8 @@ namespace DevExpress.XtraTab
             get => _selected;
             set
             {
-                if (_selected == value || value != null && !TabPages.Contains(value)) return;
+                if (value != null && !TabPages.Contains(value)) { _pending = value; return; }
+                if (_selected == value) return;
                 var previous = _selected;
                 _selected = value;
                 foreach (var page in TabPages) page.Visible = page == value;
@@ -161,7 +164,7 @@ namespace DevExpress.XtraTab
             page.Visible = false;
             if (page.Parent != this) Controls.Add(page);
             page.BringToFront();
-            if (_selected == null && page.PageVisible) SelectedTabPage = page;
+            if (page == _pending || _selected == null && page.PageVisible) SelectedTabPage = page;
             else UpdateHeader();
         }
 
