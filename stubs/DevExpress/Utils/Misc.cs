@@ -15,7 +15,7 @@ namespace DevExpress.Utils
 
     public class LayoutUpgradeEventArgs : EventArgs
     {
-        public LayoutUpgradeEventArgs(string previousVersion) { PreviousVersion = previousVersion; }
+        internal LayoutUpgradeEventArgs(string previousVersion) { PreviousVersion = previousVersion; }
         public string PreviousVersion { get; }
     }
 
@@ -43,7 +43,7 @@ namespace DevExpress.Utils.Html
 {
     public class HtmlTemplate
     {
-        public HtmlTemplate() { }
+        internal HtmlTemplate() { }
         public HtmlTemplate(string template, string styles) { Template = template; Styles = styles; }
         public string Template { get; set; }
         public string Styles { get; set; }

@@ -296,8 +296,6 @@ namespace DevExpress.XtraBars
     {
         private ContextMenuStrip _menu;
 
-        public PopupMenu() : this(null) { }
-
         public PopupMenu(IContainer container)
         {
             container?.Add(this);

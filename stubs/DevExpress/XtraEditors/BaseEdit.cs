@@ -56,7 +56,7 @@ namespace DevExpress.XtraEditors
         internal void SetValue(object value, bool fromInner)
         {
             if (Equals(_editValue, value)) return;
-            var changing = new ChangingEventArgs(_editValue, value);
+            var changing = new ChangingEventArgs(value);
             Item.RaiseEditValueChanging(this, changing);
             if (changing.Cancel) { ShowValueSafe(); return; }
             _editValue = changing.NewValue;

@@ -24,8 +24,7 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
+        internal TabPageChangedEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
 
@@ -103,7 +102,7 @@ namespace DevExpress.XtraTab
         {
             TabPages = new XtraTabPageCollection(this);
             Size = new Size(300, 300);
-            _close.Click += (s, e) => HeaderButtonClick?.Invoke(this, new HeaderButtonEventArgs(TabButtons.Close, _selected));
+            _close.Click += (s, e) => HeaderButtonClick?.Invoke(this, new HeaderButtonEventArgs());
             Controls.Add(_header);
             UpdateHeader();
         }
@@ -145,11 +144,10 @@ namespace DevExpress.XtraTab
             {
                 if (value != null && !TabPages.Contains(value)) { _pending = value; return; }
                 if (_selected == value) return;
-                var previous = _selected;
                 _selected = value;
                 foreach (var page in TabPages) page.Visible = page == value;
                 UpdateHeader();
-                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, value));
+                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(value));
             }
         }
 
@@ -200,10 +198,5 @@ namespace DevExpress.XtraTab.ViewInfo
 {
     public delegate void HeaderButtonEventHandler(object sender, HeaderButtonEventArgs e);
 
-    public class HeaderButtonEventArgs : EventArgs
-    {
-        public HeaderButtonEventArgs(TabButtons button, XtraTabPage activePage) { Button = button; ActivePage = activePage; }
-        public TabButtons Button { get; }
-        public XtraTabPage ActivePage { get; }
-    }
+    public class HeaderButtonEventArgs : EventArgs { }
 }

@@ -80,7 +80,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ButtonPressedEventArgs : EventArgs
     {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
+        internal ButtonPressedEventArgs(EditorButton button) { Button = button; }
         public EditorButton Button { get; }
     }
 
@@ -88,8 +88,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ChangingEventArgs : CancelEventArgs
     {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
+        internal ChangingEventArgs(object newValue) { NewValue = newValue; }
         public object NewValue { get; set; }
     }
 
@@ -97,19 +96,12 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ConvertEditValueEventArgs : EventArgs
     {
-        public ConvertEditValueEventArgs(object value) { Value = value; }
+        internal ConvertEditValueEventArgs(object value) { Value = value; }
         public object Value { get; set; }
         public bool Handled { get; set; }
     }
 
-    public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
-
-    public class OpenLinkEventArgs : EventArgs
-    {
-        public OpenLinkEventArgs(object editValue) { EditValue = editValue; }
-        public object EditValue { get; set; }
-        public bool Handled { get; set; }
-    }
+    public class OpenLinkEventArgs : EventArgs { }
 
     public class ImageComboBoxItem
     {
