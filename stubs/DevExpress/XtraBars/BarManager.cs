@@ -296,6 +296,8 @@ namespace DevExpress.XtraBars
     {
         private ContextMenuStrip _menu;
 
+        internal PopupMenu() : this(null) { }
+
         public PopupMenu(IContainer container)
         {
             container?.Add(this);
