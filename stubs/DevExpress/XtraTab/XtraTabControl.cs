@@ -24,8 +24,7 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
+        internal TabPageChangedEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
 
@@ -91,6 +90,8 @@ namespace DevExpress.XtraTab
         private readonly ToolStrip _header = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, RenderMode = ToolStripRenderMode.System };
         private readonly ToolStripButton _close = new ToolStripButton("×") { Alignment = ToolStripItemAlignment.Right, Available = false };
         private XtraTabPage _selected;
+        // A page selected before it was added (the designer sets SelectedTabPage before TabPages).
+        private XtraTabPage _pending;
         private DefaultBoolean _showHeader;
         private TabHeaderLocation _headerLocation;
         private TabButtons _headerButtons = TabButtons.Default;
@@ -101,7 +102,7 @@ namespace DevExpress.XtraTab
         {
             TabPages = new XtraTabPageCollection(this);
             Size = new Size(300, 300);
-            _close.Click += (s, e) => HeaderButtonClick?.Invoke(this, new HeaderButtonEventArgs(TabButtons.Close, _selected));
+            _close.Click += (s, e) => HeaderButtonClick?.Invoke(this, new HeaderButtonEventArgs());
             Controls.Add(_header);
             UpdateHeader();
         }
@@ -141,12 +142,12 @@ namespace DevExpress.XtraTab
             get => _selected;
             set
             {
-                if (_selected == value || value != null && !TabPages.Contains(value)) return;
-                var previous = _selected;
+                if (value != null && !TabPages.Contains(value)) { _pending = value; return; }
+                if (_selected == value) return;
                 _selected = value;
                 foreach (var page in TabPages) page.Visible = page == value;
                 UpdateHeader();
-                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, value));
+                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(value));
             }
         }
 
@@ -161,7 +162,7 @@ namespace DevExpress.XtraTab
             page.Visible = false;
             if (page.Parent != this) Controls.Add(page);
             page.BringToFront();
-            if (_selected == null && page.PageVisible) SelectedTabPage = page;
+            if (page == _pending || _selected == null && page.PageVisible) SelectedTabPage = page;
             else UpdateHeader();
         }
 
@@ -197,10 +198,5 @@ namespace DevExpress.XtraTab.ViewInfo
 {
     public delegate void HeaderButtonEventHandler(object sender, HeaderButtonEventArgs e);
 
-    public class HeaderButtonEventArgs : EventArgs
-    {
-        public HeaderButtonEventArgs(TabButtons button, XtraTabPage activePage) { Button = button; ActivePage = activePage; }
-        public TabButtons Button { get; }
-        public XtraTabPage ActivePage { get; }
-    }
+    public class HeaderButtonEventArgs : EventArgs { }
 }
