@@ -388,7 +388,7 @@ public partial class HUDForm : XtraForm
 			gvTimeTable.FocusedRowHandle = timetableIndex;
 			// The index shown is zero-based while the count is not, so the first stop of a 10-row
 			// timetable reads "(0/10)".
-			lblTimetable.Text = string.Format("{0} ({1}/{2})", serviceName, timetableIndex, timetable.Count);
+			lblTimetable.Text = string.Format("{0} ({1}/{2})", serviceName, timetableIndex, timetable?.Count ?? 0);
 
 			UpdateServiceAnnouncements(serviceAnnouncements, culture, serviceGuardActive);
 			SetHUDActionType();
@@ -396,7 +396,7 @@ public partial class HUDForm : XtraForm
 			// when the final row already carries a delay value or the timetable is being ignored.
 			// For 10 rows, index 9 always qualifies, and index 8 qualifies only under those
 			// conditions.
-			if (timetableIndex == (gvTimeTable.RowCount - 2) && (!string.IsNullOrEmpty(timetable.Last().Delay) || _timetableIsIgnored)
+			if (timetableIndex == (gvTimeTable.RowCount - 2) && (!string.IsNullOrEmpty(timetable?.LastOrDefault()?.Delay) || _timetableIsIgnored)
 			    || timetableIndex == (gvTimeTable.RowCount - 1))
 			{
 				CanFinishService = true;
@@ -423,9 +423,7 @@ public partial class HUDForm : XtraForm
 
 			var dataSource = gridControlTimetable.DataSource as List<TimeTableRow>;
 
-			// This assumes the grid is bound to a List<TimeTableRow>. Any other data source makes
-			// the cast yield null and this access throw.
-			if (dataSource.Count > 0) {
+			if (dataSource != null && dataSource.Count > 0) {
 				var selectedRow = gvTimeTable.GetRow(AnnouncementIndex) as TimeTableRow;
 
 				// For On/Off rows, a timetable whose first row is a Start shows the stop icon;
@@ -1529,11 +1527,11 @@ public partial class HUDForm : XtraForm
 
 		}
 
-		public void SetSpeed(int speed, float elevation, int? minValue = null, int? maxValue = null, int? afbSpeed = null, bool awsActive = false, bool shouldAlert = false)
+		public void SetSpeed(int speed, float elevation, int? minValue = null, int? maxValue = null, int? afbSpeed = null, bool isAWSAlarmActive = false, bool isAWSAlarmWarning = false)
 		{
 			_currentSpeed = speed;
             if (_speedoMeterForm != null) {
-                _speedoMeterForm.SetSpeed(speed, elevation, minValue, maxValue, afbSpeed, awsActive, shouldAlert);
+                _speedoMeterForm.SetSpeed(speed, elevation, minValue, maxValue, afbSpeed, isAWSAlarmActive, isAWSAlarmWarning);
             }
         }
 
@@ -1825,13 +1823,9 @@ public partial class HUDForm : XtraForm
 			HandleActionEvent(OnServiceCall);
 		}
 
-		/// <summary>
-		/// This is raised without a null check, so a subscriber must be attached before the control
-		/// adds an announcement.
-		/// </summary>
 		private void announcementControl1_OnServiceAnnouncementAdded(object sender, AnnouncementEventArgs e)
 		{
-			OnServiceAnnouncementAdded(this,e);
+			OnServiceAnnouncementAdded?.Invoke(this,e);
 		}
 
 		private void btnApproachWithCall_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

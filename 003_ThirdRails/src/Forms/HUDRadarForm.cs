@@ -94,7 +94,7 @@ namespace ThirdRails.Forms
                 // The visibility check guards against a click arriving while the item is hidden,
                 // because SetWeatherEntryAvailability can switch it off at any time.
                 if (btnCreateWeatherStory.Visibility == DevExpress.XtraBars.BarItemVisibility.Always)
-                    OnShowBroadcastData?.Invoke(this, new ServiceContextEventArgs(isContextEntry: true));
+                    OnShowBroadcastData?.Invoke(this, new ServiceContextEventArgs(showWeather: true));
             };
             ViewId = viewId;
             InitBrowser();
@@ -192,10 +192,10 @@ namespace ThirdRails.Forms
                             action = () => OnFreeroamCallingAt?.Invoke(this, new AnnouncementEventArgs("Passing " + dest, CommunicationType.NextStop));
                             break;
                         case "freeroam:approach":
-                            action = () => OnFreeroamCallingAt?.Invoke(this, new AnnouncementEventArgs("Approaching " + dest, CommunicationType.NextStop));
+                            action = () => OnFreeroamApproach?.Invoke(this, new AnnouncementEventArgs("Approaching " + dest, CommunicationType.NextStop));
                             break;
                         case "freeroam:nextahead":
-                            action = () => OnFreeroamCallingAt?.Invoke(this, new AnnouncementEventArgs("Next station ahead: " + dest, CommunicationType.NextStop));
+                            action = () => OnFreeroamNextAhead?.Invoke(this, new AnnouncementEventArgs("Next station ahead: " + dest, CommunicationType.NextStop));
                             break;
                         case "schedule:callingat":
                             action = () => OnCallingAt?.Invoke(this, EventArgs.Empty);
@@ -710,9 +710,8 @@ namespace ThirdRails.Forms
                 });
             }
             // _announcementIndex is only used as a start station when it is above 1; at 0 or 1 the
-            // map gets an empty startStation and starts from its own default. It must be a valid
-            // index into _timetable, or this line throws.
-            string startStation = _announcementIndex > 1 ? _timetable[_announcementIndex].Destination : null;
+            // map gets an empty startStation and starts from its own default.
+            string startStation = _announcementIndex > 1 && _announcementIndex < _timetable.Count ? _timetable[_announcementIndex].Destination : null;
             string startStationJson = JsonConvert.SerializeObject(startStation ?? string.Empty);
             string jsonData = JsonConvert.SerializeObject(stops, new JsonSerializerSettings
             {
@@ -745,10 +744,8 @@ namespace ThirdRails.Forms
         internal void SetTimetable(List<TimeTableRow> timetable, int announcementIndex)
         {
             this._announcementIndex = announcementIndex;
-            if ((timetable != null) && (_waypointsLoaded))
+            if ((timetable != null) && (_waypointsLoaded) && _announcementIndex >= 0 && _announcementIndex < timetable.Count)
             {
-                // This indexes the incoming timetable with the new announcement index before
-                // _timetable is replaced, so the index must be in range for the list passed in.
                 // The station is only pushed to the map while waypoints are shown.
                 var station = timetable[_announcementIndex].Destination;
                 SetCurrentStation(station);

@@ -708,6 +708,7 @@ namespace ThirdRails.Forms
                     this.liveForm.ResumeWeatherRequested += Weather_ResumeWeatherRequested;
                     this.liveForm.OnShowLiveBrowser += LiveForm_OnShowLiveBrowser;
                     this.liveForm.OnServiceFinished += LiveForm_OnServiceFinished;
+                    this.liveForm.OnTryResetAWS += _hudForm_OnTryResetAWS;
                     this.liveForm.TopMost = true;
                     this.liveForm.FormClosed += new FormClosedEventHandler(LiveForm_FormClosed);
                     this.liveForm.SetLiveTimeTable(_broadCastInfo.LiveTimeTable, _broadCastInfo.LiveServiceId, _broadCastInfo.RealDriveType);

@@ -67,7 +67,7 @@ namespace ThirdRails.Forms
             lblDistance.Text = $"{miles} mi / {km} km";
         }
 
-        public void SetSpeed(int speed, float elevation, int? minValue = null, int? maxValue = null, int? afbSpeed = null, bool awsActive = false, bool shouldAlert = false)
+        public void SetSpeed(int speed, float elevation, int? minValue = null, int? maxValue = null, int? afbSpeed = null, bool isAWSAlarmActive = false, bool isAWSAlarmWarning = false)
         {
             _speed = speed;
             if (minValue != null) _minValue = minValue.Value;
@@ -75,8 +75,8 @@ namespace ThirdRails.Forms
             elevationControl.Elevation = elevation;
             lblAfb.Text = afbSpeed != null ? $"AFB {afbSpeed}" : string.Empty;
             // The sunflower shows while AWS is active; a warning waits for the reset.
-            btnAWS.Visible = awsActive || shouldAlert;
-            btnAWS.BackColor = shouldAlert ? Color.Red : Color.Yellow;
+            btnAWS.Visible = isAWSAlarmActive || isAWSAlarmWarning;
+            btnAWS.BackColor = isAWSAlarmWarning ? Color.Red : Color.Yellow;
             btnAWS.ForeColor = Color.Black;
             pnlGauge.Invalidate();
         }

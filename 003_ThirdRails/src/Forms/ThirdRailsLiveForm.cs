@@ -34,6 +34,7 @@ namespace ThirdRails.Forms
         public event EventHandler ResumeWeatherRequested;
         public event EventHandler OnServiceFinished;
         public event EventHandler<LiveBrowserEventArgs> OnShowLiveBrowser;
+        public event EventHandler OnTryResetAWS;
 
         AbbreviationHelper AbbreviationHelper { get; set; } = new AbbreviationHelper();
 
@@ -62,6 +63,7 @@ namespace ThirdRails.Forms
             thirdRailsLiveEx1.ResumeWeatherRequested += new EventHandler((sender, e) => {
                 ResumeWeatherRequested?.Invoke(sender, e);
             });
+            thirdRailsLiveEx1.OnTryResetAWS += (sender, e) => OnTryResetAWS?.Invoke(sender, e);
             HideConfigPanel = hideConfigPanel;
         }
 
@@ -629,9 +631,9 @@ namespace ThirdRails.Forms
             WindowState = FormWindowState.Minimized;
         }
 
-        public void SetSpeed(int speed, float elevation, int? minValue = null, int? maxValue = null, int? afbSpeed = null, bool awsActive = false, bool shouldAlert = false)
+        public void SetSpeed(int speed, float elevation, int? minValue = null, int? maxValue = null, int? afbSpeed = null, bool isAWSAlarmActive = false, bool isAWSAlarmWarning = false)
         {
-            thirdRailsLiveEx1.SetSpeed(speed, elevation, minValue, maxValue, afbSpeed, awsActive, shouldAlert);
+            thirdRailsLiveEx1.SetSpeed(speed, elevation, minValue, maxValue, afbSpeed, isAWSAlarmActive, isAWSAlarmWarning);
         }
 
         private void thirdRailsLiveEx1_OnFinishClicked(object sender, EventArgs e)

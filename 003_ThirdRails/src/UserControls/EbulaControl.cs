@@ -226,14 +226,14 @@ namespace ThirdRails.Usercontrols
                             // Replace then swaps every occurrence in the announcement.
                             string parameterString = "$" + item.Substring(0, item.IndexOf("}") + 1);
                             ParameterType parameterType = ParameterHelper.GetParameterType(parameterString);
-                            if ((parameterType != ParameterType.None) && (parameterType != ParameterType.CustomAnnouncement))
+                            if ((parameterType != ParameterType.Invalid) && (parameterType != ParameterType.Gong))
                             {
                                 string parameterValue = GetParameterValue(parameterType);
                                 announcement = announcement.Replace(parameterString, parameterValue);
                             }
-                            else if (parameterType == ParameterType.CustomAnnouncement)
+                            else if (parameterType == ParameterType.Gong)
                             {
-                                // Custom announcement tokens are removed rather than filled.
+                                // Gong tokens are removed rather than filled.
                                 announcement = announcement.Replace(parameterString, "");
                             }
                         }
@@ -266,28 +266,28 @@ namespace ThirdRails.Usercontrols
                 case ParameterType.CurrentDestination:
                     if (currentRow != null) result = currentRow.Destination;
                     break;
-                case ParameterType.CurrentDeparture:
+                case ParameterType.CurrentDestinationDepart:
                     if (currentRow != null) result = currentRow.Departure;
                     break;
                 case ParameterType.NextDestination:
                     if (nextRow != null) result = nextRow.Destination;
                     break;
-                case ParameterType.NextArrival:
+                case ParameterType.NextDestinationArrival:
                     if (nextRow != null) result = nextRow.Arrival;
                     break;
-                case ParameterType.DestinationPlatform:
+                case ParameterType.Platform:
                     if (nextRow != null) result = nextRow.Platform;
                     break;
-                case ParameterType.LastDestination:
+                case ParameterType.FinalDestination:
                     if (lastRow != null) result = lastRow.Destination;
                     break;
-                case ParameterType.LastArrival:
+                case ParameterType.FinalDestinationArrival:
                     if (lastRow != null) result = lastRow.Arrival;
                     break;
-                case ParameterType.ServiceNumber:
+                case ParameterType.ServiceName:
                     result = lblServiceName.Text; ;
                     break;
-                case ParameterType.DriveTimeliness:
+                case ParameterType.Delay:
                     if (currentRow != null)
                     {
                         result = "0";

@@ -33,14 +33,14 @@ namespace ThirdRails.Usercontrols
 
         public void Init(int guardVolume, int? guardConfig)
         {
-            trVolume.ValueChanged -= trVolume_EditValueChanged;
+            trVolume.EditValueChanged -= trVolume_EditValueChanged;
             try
             {
                 trVolume.Value = guardVolume;
             }
             finally
             {
-                trVolume.ValueChanged += trVolume_EditValueChanged;
+                trVolume.EditValueChanged += trVolume_EditValueChanged;
             }
 
             // This only matches once Load has filled the list. Before that the list is empty and

@@ -50,6 +50,7 @@ namespace ThirdRails.Usercontrols
         public event EventHandler HoldWeatherRequested;
         public event EventHandler ResumeWeatherRequested;
         public event EventHandler OnFinishClicked;
+        public event EventHandler OnTryResetAWS;
         public event EventHandler OnMinimize;
         public event EventHandler OnClose;
         public event EventHandler OnToggleEbula;
@@ -1031,6 +1032,7 @@ namespace ThirdRails.Usercontrols
             _hud.OnMoveStationBack -= _hud_OnMoveStationBack;
             _hud.OnMoveStationForward -= _hud_OnMoveStationForward;
             _hud.OnSetTimeToCurrentDeparture -= _hud_OnSetTimeToCurrentDeparture;
+            _hud.OnTryResetAWS -= _hud_OnTryResetAWS;
         }
 
         private void HookHUDEvents()
@@ -1058,6 +1060,12 @@ namespace ThirdRails.Usercontrols
             _hud.OnMoveStationBack += _hud_OnMoveStationBack;
             _hud.OnMoveStationForward += _hud_OnMoveStationForward;
             _hud.OnSetTimeToCurrentDeparture += _hud_OnSetTimeToCurrentDeparture;
+            _hud.OnTryResetAWS += _hud_OnTryResetAWS;
+        }
+
+        private void _hud_OnTryResetAWS(object sender, EventArgs e)
+        {
+            OnTryResetAWS?.Invoke(sender, e);
         }
 
         private void _hud_OnSetTimeToCurrentDeparture(object sender, EventArgs e)
@@ -1120,6 +1128,7 @@ namespace ThirdRails.Usercontrols
             // HUD text is word-filtered and switches the communication type before being sent.
             string content = ThirdRailsCore.Classes.WordFilter.FilterWords(e.Announcement);
             SendAnnouncement(content);
+            _currentCommunicationType = CommunicationType.Service;
         }
 
         private void AddToCachedAnnouncements(string announcement)
