@@ -296,7 +296,7 @@ namespace DevExpress.XtraBars
     {
         private ContextMenuStrip _menu;
 
-        public PopupMenu() : this(null) { }
+        internal PopupMenu() : this(null) { }
 
         public PopupMenu(IContainer container)
         {
