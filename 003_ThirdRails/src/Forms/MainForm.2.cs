@@ -481,16 +481,16 @@ namespace ThirdRails.Forms
                 // Forward to form with trigger
                 if (_speedMeterForm != null)
                 {
-                    _speedMeterForm.SetSpeed(speedEff, location.Elevation, afbSpeed: afbSpeed, awsActive: alarmActive, shouldAlert: alarmWarning);
+                    _speedMeterForm.SetSpeed(speedEff, location.Elevation, afbSpeed: afbSpeed, isAWSAlarmActive: alarmActive, isAWSAlarmWarning: alarmWarning);
                 }
                 else if (_hudForm != null)
                 {
-                    _hudForm.SetSpeed(speedEff, location.Elevation, afbSpeed: afbSpeed, awsActive: alarmActive, shouldAlert: alarmWarning);
+                    _hudForm.SetSpeed(speedEff, location.Elevation, afbSpeed: afbSpeed, isAWSAlarmActive: alarmActive, isAWSAlarmWarning: alarmWarning);
                     _hudForm.SetCurrentLocation(location);
                 }
                 else if (liveForm != null)
                 {
-                    liveForm.SetSpeed(speedEff, location.Elevation, afbSpeed: afbSpeed, awsActive: alarmActive, shouldAlert: alarmWarning);
+                    liveForm.SetSpeed(speedEff, location.Elevation, afbSpeed: afbSpeed, isAWSAlarmActive: alarmActive, isAWSAlarmWarning: alarmWarning);
                     liveForm.SetCurrentLocation(location);
                 }
             }
