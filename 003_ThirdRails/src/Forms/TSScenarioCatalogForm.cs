@@ -347,7 +347,7 @@ namespace ThirdRails.Forms
                     {
                         Destination = destination,
                         Arrival = arrival, Departure = departure,
-                        Action = ActionType.JORDON
+                        Action = ActionType.FreightOperation
                     });
 
                     //if last action is pickup

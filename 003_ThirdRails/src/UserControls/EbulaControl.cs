@@ -797,7 +797,7 @@ namespace ThirdRails.Usercontrols
                 timelinessAnnouncement = !string.IsNullOrEmpty(text) ? text : string.Empty;
             }
 
-            if (ServiceType == ServiceType.FreightOperation && !string.IsNullOrEmpty(timetableRow.Operation))
+            if (ServiceType == ServiceType.Freight && !string.IsNullOrEmpty(timetableRow.Operation))
             {
                 // For freight rows with an operation, the operation text replaces the timeliness
                 // text.
@@ -967,7 +967,7 @@ namespace ThirdRails.Usercontrols
             }
 
             // No announcement for freight operations directly on public address system. Next always when board is clicked
-            if (ServiceType == ServiceType.FreightOperation)
+            if (ServiceType == ServiceType.Freight)
             {
                 // Freight services send no spoken text; the display text is still raised below.
                 announcementMessage = string.Empty;

@@ -144,7 +144,7 @@ namespace ThirdRails.Usercontrols
 		/// </summary>
 		public void RefreshBrowser()
 		{
-			webBrowser.Refresh();
+			webBrowser.Reload();
 		}
 
 		private void NavigateHome()
@@ -409,8 +409,9 @@ namespace ThirdRails.Usercontrols
 			return "";
 		}
 
-		private void WebBrowser_FrameLoadEnd(object sender, FrameLoadEndEventArgs e)
+		private async void WebBrowser_FrameLoadEnd(object sender, FrameLoadEndEventArgs e)
 		{
+			HTMLText = await GetRenderedDomAsync(webBrowser) ?? string.Empty;
 			// The event always carries about:blank, not the URL of the frame that loaded.
 			OnDocumentCompleted?.Invoke(this, new WebBrowserDocumentCompletedEventArgs(new Uri("about:blank")));
 		}

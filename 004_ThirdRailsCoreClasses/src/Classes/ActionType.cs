@@ -8,7 +8,6 @@ namespace ThirdRailsCore.Classes
     {
         NONE,
         LoadingPassenger,
-        JORDON,
         PICK,
         PICKUP,
         Start,

@@ -4,7 +4,6 @@ namespace ThirdRailsCore.Enums
     {
         Passenger,
         Freight,
-        FreightOperation,
         Regulating
     }
 }
