@@ -50,13 +50,13 @@ namespace DevExpress.XtraEditors
 
         public virtual object EditValue { get => _editValue; set => SetValue(value, false); }
 
-        public override string Text { get => Item.GetDisplayText(EditValue); set => EditValue = value; }
+        public override string Text { get => Item?.GetDisplayText(EditValue) ?? ""; set => EditValue = value; }
 
         // Takes a new value (from code, or typed when fromInner) with EditValueChanging and EditValueChanged.
         internal void SetValue(object value, bool fromInner)
         {
             if (Equals(_editValue, value)) return;
-            var changing = new ChangingEventArgs(_editValue, value);
+            var changing = new ChangingEventArgs(value);
             Item.RaiseEditValueChanging(this, changing);
             if (changing.Cancel) { ShowValueSafe(); return; }
             _editValue = changing.NewValue;
