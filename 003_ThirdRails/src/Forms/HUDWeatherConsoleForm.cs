@@ -583,6 +583,41 @@ namespace ThirdRails.Forms
                 : DefaultBoolean.True;
         }
 
+        /// <summary>
+        /// Live: one bar per weather value on the default pane. History: one line per value over
+        /// the elapsed seconds, on its own pane with the secondary axes.
+        /// </summary>
+        private void InitializeWeatherConsole()
+        {
+            chartControl.Series.Clear();
+            _currentValues = new Series("Current", ViewType.Bar);
+            for (int i = 0; i < WeatherNames.Length; i++)
+                _currentValues.Points.Add(new SeriesPoint(WeatherNames[i], 0d) { Color = WeatherColors[i] });
+            chartControl.Series.Add(_currentValues);
+
+            var diagram = (XYDiagram)chartControl.Diagram;
+            _historyPane = new XYDiagramPane("History");
+            diagram.Panes.Add(_historyPane);
+            var axisX = new SecondaryAxisX("Elapsed");
+            var axisY = new SecondaryAxisY("Value");
+            diagram.SecondaryAxesX.Add(axisX);
+            diagram.SecondaryAxesY.Add(axisY);
+
+            _historySeries = new Series[WeatherNames.Length];
+            for (int i = 0; i < WeatherNames.Length; i++)
+            {
+                var series = new Series(WeatherNames[i], ViewType.Line);
+                var view = (XYDiagramSeriesViewBase)series.View;
+                view.Color = WeatherColors[i];
+                view.Pane = _historyPane;
+                view.AxisX = axisX;
+                view.AxisY = axisY;
+                _historySeries[i] = series;
+                chartControl.Series.Add(series);
+            }
+            ApplyChartMode();
+        }
+
         private void UpdateStrip(ZeusState state)
         {
             weatherStoryStripControl1.Temperature =

@@ -157,8 +157,8 @@ namespace ThirdRails.Usercontrols
             colWeather.ColumnEdit = repositoryItemComboBoxWeather;
 
             var fogEditor = new RepositoryItemImageComboBox { TextEditStyle = TextEditStyles.DisableTextEditor };
-            foreach (var mode in new[] { FogMode.UseSeasonDefault, FogMode.None, FogMode.Light, FogMode.Heavy, FogMode.Dense })
-                fogEditor.Items.Add(new ImageComboBoxItem(mode == FogMode.Dense ? "Dense Fog" : mode.ToString(), mode));
+            foreach (var mode in new[] { FogMode.Subtle, FogMode.None, FogMode.Haze, FogMode.Fog, FogMode.DenseFog })
+                fogEditor.Items.Add(new ImageComboBoxItem(mode == FogMode.DenseFog ? "Dense Fog" : mode.ToString(), mode));
             gridControlAnchors.RepositoryItems.Add(fogEditor);
 
             var fogColumn = new GridColumn

@@ -84,7 +84,7 @@ namespace ThirdRails.Usercontrols
             svgImageCollectionWeather.Add("weather_fog", "image://svgimages/icon builder/weather_fog.svg");
             _fogEditor.SmallImages = svgImageCollectionWeather;
             foreach (FogMode fog in Enum.GetValues(typeof(FogMode)))
-                _fogEditor.Items.Add(new ImageComboBoxItem(fog == FogMode.NoFog ? string.Empty : FriendlyName(fog), fog, fog == FogMode.NoFog ? -1 : foggyIndex));
+                _fogEditor.Items.Add(new ImageComboBoxItem(fog == FogMode.None ? string.Empty : FriendlyName(fog), fog, fog == FogMode.None ? -1 : foggyIndex));
             this.gridControlWeather.RepositoryItems.AddRange(new RepositoryItem[] { _weatherEditor, _fogEditor });
             // Only columns added by hand appear, so their field names must match the DataTable
             // columns.

@@ -531,7 +531,7 @@ namespace ThirdRails.Usercontrols {
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                userStory.Season = Season.All;
+                userStory.Season = Season.Auto;
                 // Choosing a user preset locks the current duration against later service or story
                 // initialization.
                 _durationChosen = true;

@@ -281,7 +281,7 @@ namespace ThirdRails.Usercontrols
                 var currentAnchor = anchors.FirstOrDefault(a => a.Sequence == Math.Max(0, currentAnchorIndex));
                 var anchorX = this.OverviewMode ? x : this._temperatureLabel.Right;
 
-                if (!this.OverviewMode && currentAnchor != null && currentAnchor.FogMode != FogMode.Clear)
+                if (!this.OverviewMode && currentAnchor != null && currentAnchor.FogMode != FogMode.None)
                 {
                     // The temperature block narrows to make room for the fog icon: 100 to 72 in
                     // standard mode, 104 to 96 in compact mode.
@@ -439,7 +439,7 @@ namespace ThirdRails.Usercontrols
                 Padding = Padding.Empty,
                 TabStop = false,
                 Text = string.Empty,
-                ToolTip = "Fog: " + (mode == FogMode.HeavyFog ? "Dense Fog" : mode.ToString()),
+                ToolTip = "Fog: " + (mode == FogMode.DenseFog ? "Dense Fog" : mode.ToString()),
             };
             label.ImageOptions.Alignment = this.CompactMode ? ContentAlignment.MiddleCenter : ContentAlignment.TopCenter;
             label.ImageOptions.SvgImageSize = new Size(size, size);
@@ -573,7 +573,7 @@ namespace ThirdRails.Usercontrols
                 return "—";
             }
 
-            if (triggerMode == WeatherTriggerMode.ByMetersPosition)
+            if (triggerMode == WeatherTriggerMode.Distance)
             {
                 // Meter positions are shown as kilometers with up to two decimals. For example,
                 // 1500 becomes "1.5 km".

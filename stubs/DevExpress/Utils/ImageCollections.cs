@@ -75,7 +75,7 @@ namespace DevExpress.Utils
 
         public Image GetImage(int index) => index >= 0 && index < _items.Count ? _items[index].Value.Render(ImageSize) : null;
 
-        internal SvgImage this[int index] => _items[index].Value;
+        public SvgImage this[int index] => _items[index].Value;
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }

@@ -105,6 +105,7 @@ namespace DevExpress.XtraCharts
 
         public object Argument { get; set; }
         public double[] Values { get; set; }
+        public System.Drawing.Color Color { get; set; }
     }
 
     public class SeriesPointFilter
@@ -134,9 +135,17 @@ namespace DevExpress.XtraCharts
 
     public abstract class SeriesViewBase
     {
+        public System.Drawing.Color Color { get; set; }
     }
 
-    public class XYSeriesView : SeriesViewBase
+    public abstract class XYDiagramSeriesViewBase : SeriesViewBase
+    {
+        public XYDiagramPane Pane { get; set; }
+        public Axis AxisX { get; set; }
+        public Axis AxisY { get; set; }
+    }
+
+    public class XYSeriesView : XYDiagramSeriesViewBase
     {
         internal XYSeriesView(ViewType viewType) => ViewType = viewType;
 
@@ -174,6 +183,7 @@ namespace DevExpress.XtraCharts
         public bool Rotated { get; set; }
         public Collection<Axis> SecondaryAxesX { get; } = new Collection<Axis>();
         public Collection<Axis> SecondaryAxesY { get; } = new Collection<Axis>();
+        public Collection<XYDiagramPane> Panes { get; } = new Collection<XYDiagramPane>();
     }
 
     public class Axis
@@ -181,8 +191,26 @@ namespace DevExpress.XtraCharts
         public DefaultBoolean Visibility { get; set; }
     }
 
+    public class SecondaryAxisX : Axis
+    {
+        public SecondaryAxisX(string name) => Name = name;
+
+        public string Name { get; set; }
+    }
+
+    public class SecondaryAxisY : Axis
+    {
+        public SecondaryAxisY(string name) => Name = name;
+
+        public string Name { get; set; }
+    }
+
     public class XYDiagramPane
     {
+        public XYDiagramPane() { }
+        public XYDiagramPane(string name) => Name = name;
+
+        public string Name { get; set; }
         public ChartElementVisibility Visibility { get; set; }
     }
 }
