@@ -93,7 +93,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal IList List => _list;
         internal string FindText { get => _findText; set { _findText = value ?? ""; RefreshData(); } }
 
-        public override object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count ? _list[_rows[rowHandle]] : null;
+        public override object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count && _rows[rowHandle] < _list.Count ? _list[_rows[rowHandle]] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public int GetDataSourceRowIndex(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle] : GridControl.InvalidRowHandle;
