@@ -11,6 +11,7 @@ using ThirdRails.Forms;
 using ThirdRails.Helpers;
 using ThirdRails.Usercontrols;
 using ThirdRailsCore.Classes;
+using ThirdRailsCore.Enums;
 using Xunit;
 
 namespace ThirdRails.Tests
@@ -103,6 +104,82 @@ namespace ThirdRails.Tests
             }
         }
 
+        [Fact]
+        public void Ebula_ShowsTheServiceRowsAndTheNextStop()
+        {
+            using (var form = new Form())
+            {
+                var ebula = new EbulaControl();
+                form.Controls.Add(ebula);
+                form.Show();
+                ebula.SetLiveTimeTable(Rows("Alpha", "Bravo", "Charlie", "Delta"), "svc", RealDriveType.None);
+
+                var grid = Find<DevExpress.XtraGrid.GridControl>(ebula);
+                Assert.Equal(4, ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).DataRowCount);
+                Assert.Equal("Bravo", Find<Control>(ebula, "lblCurrentDestination").Text);
+                Assert.Equal("Alpha", Find<Control>(ebula, "lblCurrentAt").Text);
+            }
+        }
+
+        [Fact]
+        public void Ebula_RetourReversesTheTimetableKeepingItsRunningTimes()
+        {
+            using (var form = new Form())
+            {
+                var ebula = new EbulaControl();
+                form.Controls.Add(ebula);
+                form.Show();
+                ebula.SetLiveTimeTable(Rows("Alpha", "Bravo", "Charlie"), "svc", RealDriveType.None);
+
+                EventHandler answer = null;
+                answer = (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<TimetableEditDialog>().FirstOrDefault();
+                    if (dialog == null) return;
+                    Application.Idle -= answer;
+                    dialog.NewDeparture = DateTime.Today.AddHours(11);
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                Application.Idle += answer;
+                Raise(ebula, "btnRetour_ItemClick");
+
+                var rows = ebula.GetTimeTable();
+                Assert.Equal(new[] { "Charlie", "Bravo", "Alpha" }, rows.Select(n => n.Destination));
+                // Alpha 10:01 - Bravo 10:10/10:11 - Charlie 10:20 back from 11:00: Bravo 11:09/11:10, Alpha 11:19.
+                Assert.Equal(new[] { "", "11:00" }, new[] { rows[0].Arrival, rows[0].Departure });
+                Assert.Equal(new[] { "11:09", "11:10" }, new[] { rows[1].Arrival, rows[1].Departure });
+                Assert.Equal(new[] { "11:19", "" }, new[] { rows[2].Arrival, rows[2].Departure });
+            }
+        }
+
+        [Fact]
+        public void ServiceGuard_VolumeChangeIsReportedOnceAndInactiveGuardClearsMute()
+        {
+            using (var form = new Form())
+            {
+                var guard = new ServiceGuardControl();
+                form.Controls.Add(guard);
+                form.Show();
+                guard.SpeechSettings = SpeechSettings.CreateDefaultSetting();
+                guard.Init(40, null);
+                int changes = 0;
+                guard.OnSpeechSettingsChanged += (s, e) => changes++;
+
+                Find<TrackBarControl>(guard).Value = 70;
+                Assert.Equal(1, changes);
+                Assert.Equal(70, guard.SpeechSettings.Volume);
+                Assert.Equal("Volume - 70", Find<Control>(guard, "lblVolume").Text);
+
+                var mute = Find<CheckEdit>(guard, "chkMute");
+                Find<CheckEdit>(guard, "chkActive").Checked = true;
+                mute.Checked = true;
+                Assert.True(guard.MuteTimetableAnnouncements);
+                Find<CheckEdit>(guard, "chkActive").Checked = false;
+                Assert.False(guard.MuteTimetableAnnouncements);
+                Assert.False(mute.Enabled);
+            }
+        }
+
         internal static List<TimeTableRow> Rows(params string[] stations)
         {
             return stations.Select((n, i) => new TimeTableRow
@@ -119,17 +196,31 @@ namespace ThirdRails.Tests
         /// </summary>
         internal static void Raise(object target, string handler, EventArgs e = null)
         {
-            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(target, new object[] { target, e ?? EventArgs.Empty });
+            var method = target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            bool plain = method.GetParameters()[1].ParameterType == typeof(EventArgs);
+            method.Invoke(target, new object[] { target, e ?? (plain ? EventArgs.Empty : null) });
         }
 
-        internal static T Find<T>(Control parent, string name = null) where T : Control
+        /// <summary>
+        /// Lets queued messages and async continuations run until the condition holds (or 10 s pass).
+        /// </summary>
+        internal static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        internal static T Find<T>(Control parent, string name = null, string text = null) where T : Control
         {
             foreach (Control c in parent.Controls)
             {
-                if (c is T t && (name == null || c.Name == name))
+                if (c is T t && (name == null || c.Name == name) && (text == null || c.Text == text))
                     return t;
-                var inner = Find<T>(c, name);
+                var inner = Find<T>(c, name, text);
                 if (inner != null)
                     return inner;
             }

@@ -18,7 +18,7 @@ namespace ThirdRails.Tests
     /// </summary>
     public class TSWDataTests
     {
-        private sealed class Game : IDisposable
+        internal sealed class Game : IDisposable
         {
             private readonly Process _process;
             private readonly BlockingCollection<string> _output = new BlockingCollection<string>();

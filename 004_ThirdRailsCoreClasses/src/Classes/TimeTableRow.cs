@@ -43,6 +43,8 @@ namespace ThirdRailsCore.Classes
         public int ArrivalSeconds { get; set; }
         public ActionType Action { get; set; }
 
+        public override string ToString() => Destination;
+
         /// <summary>
         /// Clears the scheduled times and what a drive wrote into the row.
         /// </summary>

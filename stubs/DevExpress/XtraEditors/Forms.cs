@@ -39,6 +39,7 @@ namespace DevExpress.XtraEditors
         public XtraUserControl() { Appearance.Bind(this); }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
     public class XtraMessageBoxForm : XtraForm { }
