@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.Dynamic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CefSharp;
+using CefSharp.WinForms;
+using DevExpress.XtraEditors;
+using ThirdRails.Forms;
+using ThirdRails.Helpers;
+using ThirdRails.Usercontrols;
+using ThirdRailsCore.Classes;
+using ThirdRailsCore.Enums;
+using Xunit;
+
+namespace ThirdRails.Tests
+{
+    public class LiveDriveTests
+    {
+        [Fact]
+        public void ElevationControl_ShowsGradientIconAndRatio()
+        {
+            using (var form = new Form())
+            {
+                var elevation = new ElevationControl();
+                form.Controls.Add(elevation);
+                form.Show();
+
+                elevation.Elevation = -0.02f;
+                var down = (SvgImageBox)elevation.Controls["imgDown"];
+                Assert.True(down.Visible);
+                Assert.False(elevation.Controls["imgUp"].Visible);
+                Assert.StartsWith("-1:50 (", down.ToolTip);
+                Assert.Equal(-2.0, elevation.Percentage, 6);
+
+                // Back on the level the ratio and the percentage read zero again.
+                elevation.Elevation = 0f;
+                Assert.True(elevation.Controls["imgFlat"].Visible);
+                Assert.Equal(0.0, elevation.Percentage);
+                Assert.StartsWith("0:0", ((SvgImageBox)elevation.Controls["imgFlat"]).ToolTip);
+            }
+        }
+
+        [Fact]
+        public void HUDRadar_LoadsTheScheduleAndMarksTheCurrentStation()
+        {
+            using (var radar = new HUDRadarForm("view-1"))
+            {
+                var browser = Find<ChromiumWebBrowser>(radar);
+                Assert.Contains("RefererViewId=view-1", browser.Address);
+                var timetable = Rows("Alpha", "Bravo", "Charlie", "Delta");
+                radar.SetTimetable(timetable, 2);
+
+                // "Load schedule waypoints" sends the stops, starting at the next stop.
+                Raise(radar, "btnMapOptions_Click");
+                string load = browser.ExecutedScripts.Last(n => n.Contains("ThirdRailsSchedule.load"));
+                Assert.Contains("\"name\":\"Delta\"", load);
+                Assert.Contains("startStation: \"Charlie\"", load);
+
+                radar.SetTimetable(timetable, 3);
+                Assert.Contains("setCurrentStation(\"Delta\")", browser.ExecutedScripts.Last());
+                // Past the last stop (or before the first) no station is marked.
+                int scripts = browser.ExecutedScripts.Count;
+                radar.SetTimetable(timetable, 4);
+                radar.SetTimetable(timetable, -1);
+                Assert.Equal(scripts, browser.ExecutedScripts.Count);
+            }
+        }
+
+        [Fact]
+        public void HUDRadar_PageMessagesRaiseTheirAnnouncements()
+        {
+            using (var radar = new HUDRadarForm("view-1"))
+            {
+                var heard = new List<string>();
+                radar.OnNextStop += (s, e) => heard.Add("next");
+                radar.OnFreeroamCallingAt += (s, e) => heard.Add("calling: " + e.Announcement);
+                radar.OnFreeroamApproach += (s, e) => heard.Add("approach: " + e.Announcement);
+                radar.OnFreeroamNextAhead += (s, e) => heard.Add("ahead: " + e.Announcement);
+
+                foreach (var type in new[] { "schedule:nextstop", "freeroam:callingat", "freeroam:approach", "freeroam:nextahead" })
+                {
+                    dynamic payload = new ExpandoObject();
+                    payload.destination = "Bravo";
+                    dynamic message = new ExpandoObject();
+                    message.type = type;
+                    message.payload = payload;
+                    Raise(radar, "_chromeBrowser_JavascriptMessageReceived", new JavascriptMessageReceivedEventArgs(null, (object)message));
+                }
+
+                Assert.Equal(new[] { "next", "calling: Passing Bravo", "approach: Approaching Bravo", "ahead: Next station ahead: Bravo" }, heard);
+            }
+        }
+
+        [Fact]
+        public void HUDRadar_TelemetryShowsDistanceAndGradient()
+        {
+            using (var radar = new HUDRadarForm("view-1"))
+            {
+                radar.SetDistance("3.1", "5", 0.02f);
+                Assert.Equal("3.1mi / 5km", Find<Control>(radar, "lblDistance").Text);
+                Assert.Equal("2.00%", Find<Control>(radar, "lblElevationPercentage").Text);
+            }
+        }
+
+        [Fact]
+        public void Ebula_ShowsTheServiceRowsAndTheNextStop()
+        {
+            using (var form = new Form())
+            {
+                var ebula = new EbulaControl();
+                form.Controls.Add(ebula);
+                form.Show();
+                ebula.SetLiveTimeTable(Rows("Alpha", "Bravo", "Charlie", "Delta"), "svc", RealDriveType.None);
+
+                var grid = Find<DevExpress.XtraGrid.GridControl>(ebula);
+                Assert.Equal(4, ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).DataRowCount);
+                Assert.Equal("Bravo", Find<Control>(ebula, "lblCurrentDestination").Text);
+                Assert.Equal("Alpha", Find<Control>(ebula, "lblCurrentAt").Text);
+            }
+        }
+
+        [Fact]
+        public void Ebula_RetourReversesTheTimetableKeepingItsRunningTimes()
+        {
+            using (var form = new Form())
+            {
+                var ebula = new EbulaControl();
+                form.Controls.Add(ebula);
+                form.Show();
+                ebula.SetLiveTimeTable(Rows("Alpha", "Bravo", "Charlie"), "svc", RealDriveType.None);
+
+                EventHandler answer = null;
+                answer = (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<TimetableEditDialog>().FirstOrDefault();
+                    if (dialog == null) return;
+                    Application.Idle -= answer;
+                    dialog.NewDeparture = DateTime.Today.AddHours(11);
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                Application.Idle += answer;
+                Raise(ebula, "btnRetour_ItemClick");
+
+                var rows = ebula.GetTimeTable();
+                Assert.Equal(new[] { "Charlie", "Bravo", "Alpha" }, rows.Select(n => n.Destination));
+                // Alpha 10:01 - Bravo 10:10/10:11 - Charlie 10:20 back from 11:00: Bravo 11:09/11:10, Alpha 11:19.
+                Assert.Equal(new[] { "", "11:00" }, new[] { rows[0].Arrival, rows[0].Departure });
+                Assert.Equal(new[] { "11:09", "11:10" }, new[] { rows[1].Arrival, rows[1].Departure });
+                Assert.Equal(new[] { "11:19", "" }, new[] { rows[2].Arrival, rows[2].Departure });
+            }
+        }
+
+        [Fact]
+        public void ServiceGuard_VolumeChangeIsReportedOnceAndInactiveGuardClearsMute()
+        {
+            using (var form = new Form())
+            {
+                var guard = new ServiceGuardControl();
+                form.Controls.Add(guard);
+                form.Show();
+                guard.SpeechSettings = SpeechSettings.CreateDefaultSetting();
+                guard.Init(40, null);
+                int changes = 0;
+                guard.OnSpeechSettingsChanged += (s, e) => changes++;
+
+                Find<TrackBarControl>(guard).Value = 70;
+                Assert.Equal(1, changes);
+                Assert.Equal(70, guard.SpeechSettings.Volume);
+                Assert.Equal("Volume - 70", Find<Control>(guard, "lblVolume").Text);
+
+                var mute = Find<CheckEdit>(guard, "chkMute");
+                Find<CheckEdit>(guard, "chkActive").Checked = true;
+                mute.Checked = true;
+                Assert.True(guard.MuteTimetableAnnouncements);
+                Find<CheckEdit>(guard, "chkActive").Checked = false;
+                Assert.False(guard.MuteTimetableAnnouncements);
+                Assert.False(mute.Enabled);
+            }
+        }
+
+        internal static List<TimeTableRow> Rows(params string[] stations)
+        {
+            return stations.Select((n, i) => new TimeTableRow
+            {
+                Destination = n,
+                Arrival = i == 0 ? "" : $"10:{i * 10:00}",
+                Departure = i == stations.Length - 1 ? "" : $"10:{i * 10 + 1:00}",
+                Platform = (i + 1).ToString()
+            }).ToList();
+        }
+
+        /// <summary>
+        /// Calls the handler a designer or the form itself wires to a control's event.
+        /// </summary>
+        internal static void Raise(object target, string handler, EventArgs e = null)
+        {
+            var method = target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            bool plain = method.GetParameters()[1].ParameterType == typeof(EventArgs);
+            method.Invoke(target, new object[] { target, e ?? (plain ? EventArgs.Empty : null) });
+        }
+
+        /// <summary>
+        /// Lets queued messages and async continuations run until the condition holds (or 10 s pass).
+        /// </summary>
+        internal static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        internal static T Find<T>(Control parent, string name = null, string text = null) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T t && (name == null || c.Name == name) && (text == null || c.Text == text))
+                    return t;
+                var inner = Find<T>(c, name, text);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+    }
+}
