@@ -4,13 +4,21 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using BraneBex.Catalog;
+using BraneBex.Interpolation;
+using BraneBex.Lifecycle;
 using BraneBex.Model;
+using BraneBex.Playback;
 using BraneBex.Presets;
+using BraneBex.Profiles;
+using BraneBex.Runtime;
+using BraneBex.Transitions;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using ThirdRails.Forms;
 using ThirdRails.Usercontrols;
+using ThirdRailsCore.Classes.Zeus;
 using ThirdRailsCore.Data;
 using Xunit;
 
@@ -213,24 +221,222 @@ namespace ThirdRails.Tests
         }
 
         [Fact]
-        public void Screens_OpenWithTheirDesignerResources()
+        public void Presentation_ShowsOneColumnPerAnchorInTriggerOrder()
         {
-            using (var form = new Form())
+            using (var control = new WeatherPresentationControl())
             {
-                form.Controls.Add(new WeatherEditorControl());
-                form.Controls.Add(new WeatherPresentationControl());
-                form.Controls.Add(new WeatherPresetUserControl());
-                form.Controls.Add(new WeatherStoryStripControl());
-                form.Show();
+                Assert.False(Field<SimpleButton>(control, "btnEditForecast").Enabled);
+                var story = Story(WeatherTriggerMode.Time, (0, WeatherProfileType.Clear, FogMode.None), (600, WeatherProfileType.LightRain, FogMode.Haze), (3900, WeatherProfileType.HeavyCloud, FogMode.DenseFog));
+                control.LoadStory(story, "Showers", "A wet start");
+
+                var grid = Field<GridView>(control, "gvWeather");
+                Assert.Equal(new[] { " ", "00:00", "10:00", "01:05:00" }, grid.Columns.Select(c => c.Caption).ToArray());
+                var table = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(control, "gridControlWeather").DataSource;
+                Assert.Equal(new object[] { "Type", "Clear", "Light Rain", "Heavy Cloud" }, table.Rows[1].ItemArray);
+                Assert.Equal(new object[] { "Fog", FogMode.None, FogMode.Haze, FogMode.DenseFog }, table.Rows[2].ItemArray);
+                Assert.True(Field<SimpleButton>(control, "btnEditForecast").Enabled);
+
+                // A read-only forecast raises no edit.
+                bool edited = false;
+                control.EditRequested += (s, e) => edited = true;
+                control.ReadOnly = true;
+                Field<SimpleButton>(control, "btnEditForecast").PerformClick();
+                Assert.False(edited);
             }
-            foreach (Form form in new Form[] { new WeatherStoryEditDialogForm(), new HUDWeatherConsoleForm(null), new HUDWeatherForm(null), new WeatherRandomizerForm() })
+        }
+
+        [Fact]
+        public void Strip_ShowsTheStoryFromTheCurrentAnchorWithItsFog()
+        {
+            using (var strip = new WeatherStoryStripControl())
             {
-                using (form)
+                var story = Story(WeatherTriggerMode.Distance, (0, WeatherProfileType.Clear, FogMode.None), (1500, WeatherProfileType.Clear, FogMode.Haze),
+                    (3000, WeatherProfileType.LightRain, FogMode.None), (4500, WeatherProfileType.Clear, FogMode.DenseFog));
+                strip.Temperature = 21.5;
+                strip.LoadStory(story, 1);
+                var labels = strip.Controls.OfType<LabelControl>().ToList();
+                Assert.Equal(new[] { "22C / 71F", "", "0 km - 1.5 km", "3 km", "4.5 km" }, labels.Select(l => l.Text).ToArray());
+                Assert.Equal("Fog: Haze", labels[1].ToolTip);
+
+                // Without fog there is no fog icon; groups before the current anchor are dropped.
+                strip.LoadStory(story, 2);
+                Assert.Equal(new[] { "22C / 71F", "3 km", "4.5 km" }, strip.Controls.OfType<LabelControl>().Select(l => l.Text).ToArray());
+                strip.LoadStory(story, 3);
+                Assert.Equal("Fog: Dense Fog", strip.Controls.OfType<LabelControl>().ElementAt(1).ToolTip);
+            }
+        }
+
+        [Fact]
+        public void Strip_HoldButtonAsksForHoldOrResumeByTheHeldState()
+        {
+            using (var strip = new WeatherStoryStripControl { WeatherCommandsEnabled = true })
+            {
+                var asked = new List<string>();
+                strip.HoldWeatherRequested += (s, e) => asked.Add("hold");
+                strip.ResumeWeatherRequested += (s, e) => asked.Add("resume");
+                strip.LoadStory(Story(WeatherTriggerMode.Time, (0, WeatherProfileType.Clear, FogMode.None), (600, WeatherProfileType.LightSnow, FogMode.None)));
+                var button = strip.Controls.OfType<LabelControl>().First();
+                Assert.Equal("Hold Weather", button.ToolTip);
+                InvokeOnClick(button);
+                strip.UpdateWeatherCommandState(true);
+                Assert.Equal("Resume Weather Story", button.ToolTip);
+                InvokeOnClick(button);
+                Assert.Equal(new[] { "hold", "resume" }, asked.ToArray());
+            }
+        }
+
+        private static void InvokeOnClick(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        private static void PressEnterOnTile(WeatherPresetUserControl control, string id)
+        {
+            var tiles = Field<System.Data.DataTable>(control, "_tiles");
+            var row = tiles.Rows.Cast<System.Data.DataRow>().ToList().FindIndex(r => (string)r["Id"] == id);
+            Field<DevExpress.XtraGrid.Views.Tile.TileView>(control, "tileView1").FocusedRowHandle = row;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Field<DevExpress.XtraGrid.GridControl>(control, "gridControlPresets"), new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        [Fact]
+        public void PresetTiles_BuildAStoryForTheDurationFromZeusOrYourPresets()
+        {
+            var file = TempDatabase();
+            try
+            {
+                new WeatherStoryPresetDB(file).Upsert(new WeatherStoryPreset
                 {
+                    Id = "mine",
+                    Name = "Mine",
+                    Source = WeatherStoryPresetSource.User,
+                    Story = Story(WeatherTriggerMode.Time, (0, WeatherProfileType.Clear, FogMode.None), (600, WeatherProfileType.HeavyRain, FogMode.None), (1200, WeatherProfileType.Clear, FogMode.Fog))
+                });
+                using (var form = new Form())
+                {
+                    var control = new WeatherPresetUserControl();
+                    form.Controls.Add(control);
                     form.Show();
-                    Application.DoEvents();
-                    form.Close();
+                    var chosen = new List<WeatherStorySelectedEventArgs>();
+                    control.StorySelected += (s, e) => chosen.Add(e);
+                    Field<BarEditItem>(control, "cboDuration").EditValue = 90;
+
+                    PressEnterOnTile(control, "scattered-showers");
+                    Assert.Equal("Scattered Showers", chosen[0].PresetName);
+                    Assert.Equal(5400d, chosen[0].Story.Anchors.Last().TriggerValue);
+                    Assert.Equal("scattered-showers", control.SelectedPresetId);
+
+                    typeof(WeatherPresetUserControl).GetField("_userPresetDatabase", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, new WeatherStoryPresetDB(file));
+                    Field<BarEditItem>(control, "cboSource").EditValue = "Yours";
+                    PressEnterOnTile(control, "mine");
+                    // A user story is fitted to the duration and plays in any season.
+                    Assert.Equal("Mine", chosen[1].PresetName);
+                    Assert.Equal(new[] { 0d, 2700d, 5400d }, chosen[1].Story.Anchors.Select(a => a.TriggerValue).ToArray());
+                    Assert.Equal(Season.Auto, chosen[1].Story.Season);
+                    Assert.Equal(FogMode.Fog, chosen[1].Story.Anchors[2].FogMode);
                 }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void PresetTiles_RefuseADurationUnderTwentyMinutes()
+        {
+            using (var control = new WeatherPresetUserControl())
+            {
+                var chosen = new List<WeatherStorySelectedEventArgs>();
+                control.StorySelected += (s, e) => chosen.Add(e);
+                Field<BarEditItem>(control, "cboDuration").EditValue = "15";
+                Assert.False(control.TryGetDuration(out _, out var error));
+                PressEnterOnTile(control, "increasing-clouds");
+                Assert.Empty(chosen);
+                Assert.Equal(error, Field<BarEditItem>(control, "cboDuration").Hint);
+            }
+        }
+
+        private static ZeusRuntimeBridge CreateBridge()
+        {
+            var random = new Random(7);
+            var profileCatalog = new WeatherProfileCatalog();
+            var weatherPlayer = new WeatherTransitionPlayer(new WeatherProfileResolver(profileCatalog, random), new WeatherStateInterpolator(),
+                new WetnessLifecycle(), new GroundSnowLifecycle());
+            return new ZeusRuntimeBridge(new ZeusController(new WeatherStoryPlayer(), new WeatherTransitionGenerator(new WeatherTransitionCatalog(), random),
+                weatherPlayer, new WeatherInitialStateResolver(profileCatalog, random)));
+        }
+
+        [Fact]
+        public void WeatherConsole_ShowsTheBridgesStateAndHoldsTheWeather()
+        {
+            var bridge = CreateBridge();
+            bridge.Prepare(Story(WeatherTriggerMode.Time, (0, WeatherProfileType.HeavyCloud, FogMode.None), (600, WeatherProfileType.HeavyRain, FogMode.Fog)));
+            bridge.UpdateAsync(null).Wait();
+            using (var console = new HUDWeatherConsoleForm(null))
+            {
+                console.HoldWeatherRequested += (s, e) => bridge.HoldWeather();
+                console.Show();
+                var state = bridge.GetCurrentState();
+                console.UpdateZeusState(state);
+
+                Assert.Equal("At 00:00:00", Field<LabelControl>(console, "lblStoryPosition").Text);
+                var strip = Field<WeatherStoryStripControl>(console, "weatherStoryStripControl1");
+                // The console's strip is compact: the anchors show as icons with their times as tooltips.
+                var labels = strip.Controls.OfType<LabelControl>().ToList();
+                Assert.Equal(new[] { "HeavyCloud - 00:00:00", "HeavyRain - 00:10:00" }, labels.Skip(2).Select(l => l.ToolTip).ToArray());
+                Assert.StartsWith(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0}C", Math.Round(state.WeatherState.Temperature, MidpointRounding.AwayFromZero)), labels[1].Text);
+                // Live bars hold the weather channels; history gets its first sample.
+                var bars = Field<DevExpress.XtraCharts.Series>(console, "_currentValues").Points.Select(p => p.Values[0]).ToArray();
+                var weather = state.WeatherState;
+                Assert.Equal(new[] { weather.Cloudiness, weather.Precipitation, weather.Wetness, weather.FogDensity, weather.GroundSnow, weather.PiledSnow }, bars);
+                Assert.Single(Field<DevExpress.XtraCharts.Series[]>(console, "_historySeries")[0].Points);
+
+                // The Log view lists the bridge's log, newest first.
+                InvokeOnClick(Field<LabelControl[]>(console, "_modeLabels")[2]);
+                Assert.Contains("Weather story started (Autumn, 2 anchors).", Field<MemoEdit>(console, "_logMemo").Text);
+
+                // The strip's hold button reaches the bridge; the next state shows it held.
+                InvokeOnClick(strip.Controls.OfType<LabelControl>().First());
+                console.UpdateZeusState(bridge.GetCurrentState());
+                Assert.True(bridge.GetCurrentState().IsWeatherHeld);
+                Assert.Equal("Resume Weather Story", strip.Controls.OfType<LabelControl>().First().ToolTip);
+                Assert.StartsWith("00:00:00  Info  Weather held.", Field<MemoEdit>(console, "_logMemo").Text);
+            }
+        }
+
+        [Fact]
+        public void WeatherMap_OpensTheDefaultServiceAtTheTrainAndSwitchesService()
+        {
+            using (var form = new HUDWeatherForm(null))
+            {
+                form.Show();
+                var header = Field<LabelControl>(form, "lblWeatherService");
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while (header.Text != "Zoom Earth" && DateTime.UtcNow < deadline) Application.DoEvents();
+                var browser = Field<CefSharp.WinForms.ChromiumWebBrowser>(form, "_chromeBrowser");
+                Assert.Equal("https://zoom.earth/maps/radar/#view=51.378,0.5279,8z", browser.Address);
+
+                form.SetCurrentLocation(new ThirdRailsCore.Classes.Location { Lat = 52.0894, Long = 5.1101 });
+                Assert.Equal("https://zoom.earth/maps/radar/#view=52.0894,5.1101,8z", browser.Address);
+
+                Field<BarCheckItem>(form, "barCheckItemPause").Checked = true;
+                Assert.Equal("Zoom Earth - Paused", header.Text);
+
+                var services = Field<List<BarButtonItem>>(form, "_weatherServiceButtons");
+                Assert.Equal(new[] { "Zoom Earth", "Ventusky" }, services.Select(b => b.Caption).ToArray());
+                // The new service's map is not paused, and its header says so.
+                services[1].PerformClick();
+                Assert.Equal("Ventusky", header.Text);
+                Assert.True(services[1].Down);
+                Assert.False(services[0].Down);
+                Assert.StartsWith("https://www.ventusky.com/nl/weerradar-kaart#p=52.0894;5.1101", browser.Address);
+
+                bool asked = false;
+                form.WeatherStoryRequested += (s, e) => asked = true;
+                form.SetWeatherEntryAvailability(true);
+                InvokeOnClick(Field<SimpleButton>(form, "btnCreateWeatherStory"));
+                Assert.True(asked);
             }
         }
     }

@@ -724,9 +724,9 @@ namespace ThirdRails.Forms
                 button.Down = ReferenceEquals(button.Tag, service);
             }
 
-            UpdateWeatherServiceHeader();
             // Navigate to the selected service
             NavigateToCurrentWeatherLocation();
+            UpdateWeatherServiceHeader();
             popupMenu.HidePopup();
         }
 
