@@ -164,6 +164,37 @@ namespace ThirdRails.Tests
         }
 
         [Fact]
+        public void StoryEditor_FitsTheStoryOrASelectionToALength()
+        {
+            using (var form = new Form())
+            {
+                var editor = new WeatherEditorControl();
+                form.Controls.Add(editor);
+                form.Show();
+                editor.LoadStory(Story(WeatherTriggerMode.Time, (0, WeatherProfileType.Clear, FogMode.None), (600, WeatherProfileType.LightCloud, FogMode.None),
+                    (1200, WeatherProfileType.HeavyCloud, FogMode.None), (1800, WeatherProfileType.LightRain, FogMode.None)));
+                var length = Field<BarEditItem>(editor, "seLength");
+                var fit = Field<BarButtonItem>(editor, "btnFit");
+                Assert.Equal(30d, Convert.ToDouble(length.EditValue));
+
+                // The whole story is scaled to 60 minutes.
+                length.EditValue = 60d;
+                fit.PerformClick();
+                Assert.Equal(new[] { 0d, 1200d, 2400d, 3600d }, editor.Anchors.Select(a => a.TriggerValue).ToArray());
+
+                // A selection is scaled and the anchors after it keep their spacing.
+                var grid = Field<GridView>(editor, "gvAnchors");
+                grid.ClearSelection();
+                grid.SelectRow(grid.GetRowHandle(0));
+                grid.SelectRow(grid.GetRowHandle(1));
+                Assert.Equal("Fit Selection", fit.Caption);
+                length.EditValue = 10d;
+                fit.PerformClick();
+                Assert.Equal(new[] { 0d, 600d, 1800d, 3000d }, editor.Anchors.Select(a => a.TriggerValue).ToArray());
+            }
+        }
+
+        [Fact]
         public void StoryEditor_GeneratesAStoryAsLongAsTheService()
         {
             using (var dialog = new WeatherStoryEditDialogForm(null, TimeSpan.FromMinutes(90)))
