@@ -1,16 +1,10 @@
 using DevExpress.Map;
-using DevExpress.Map.Native;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.UI;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGauges.Base;
-using DevExpress.XtraGauges.Core.Base;
-using DevExpress.XtraGauges.Core.Model;
-using DevExpress.XtraGauges.Core.Model.Extensions;
-using DevExpress.XtraGauges.Presets;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
@@ -236,11 +230,11 @@ namespace ThirdRails.Forms
             }
             var txtItem = this._routeReplayOverlay.Items.First() as MapOverlayTextItem;
             var miles = CommonUtils.GetRoundedTwoDigitsDouble(location.Distance);
-            // The speed is converted with the same miles-to-kilometre helper as the distance,
-            // giving km/h from mph.
             var km = CommonUtils.GetRoundedTwoDigitsDouble(TRGeoUtils.MilesToKilometer(location.Distance));
-            var mph = CommonUtils.GetRoundedTwoDigitsDouble(location.Speed);
-            var kmph = CommonUtils.GetRoundedTwoDigitsDouble(TRGeoUtils.MilesToKilometer(location.Speed));
+            // TSW rides store their speed in km/h, other rides in mph.
+            bool speedInKm = _currentActivity?.Simulator == "TSW";
+            var mph = CommonUtils.GetRoundedTwoDigitsDouble(speedInKm ? location.Speed / TRGeoUtils.MilesToKilometer(1) : location.Speed);
+            var kmph = CommonUtils.GetRoundedTwoDigitsDouble(speedInKm ? location.Speed : TRGeoUtils.MilesToKilometer(location.Speed));
             var txtTitle = "" + location.TimeStamp + "  Distance: " + miles + " mi  /  " + km + " km " + "\r\n" + "Speed: " + mph + " mph  /  " + kmph + " km/h";
             // A location with no announcement only updates the overlay text and adds no callout.
             if (!string.IsNullOrEmpty(location.Announcement))

@@ -750,10 +750,6 @@ namespace ThirdRails.Forms
             this.timerReplay.Interval = 100;
             this.timerReplay.Tick += new System.EventHandler(this.timerReplay_Tick);
             // 
-            // xtraTabbedMdiManager1
-            // 
-            this.xtraTabbedMdiManager1.MdiParent = null;
-            // 
             // repositoryItemDateEdit2
             // 
             this.repositoryItemDateEdit2.AutoHeight = false;

@@ -42,7 +42,7 @@ namespace DevExpress.DashboardWin
 {
     using DevExpress.DashboardCommon;
 
-    public class DashboardViewer : Control
+    public class DashboardViewer : UserControl
     {
         public event DataLoadingEventHandler DataLoading;
 
