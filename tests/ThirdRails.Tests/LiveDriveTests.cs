@@ -180,6 +180,29 @@ namespace ThirdRails.Tests
             }
         }
 
+        [Fact]
+        public void EBulaForm_ZoomsAndSwitchesBetweenCompactAndFullView()
+        {
+            using (var ebula = new EBulaForm())
+            {
+                ebula.Show();
+                var viewer = Find<DevExpress.XtraPdfViewer.PdfViewer>(ebula);
+                float zoom = viewer.ZoomFactor;
+                Raise(ebula, "svgImageBox1_Click_1");   // zoom in
+                Raise(ebula, "svgImageBox1_Click_1");
+                Raise(ebula, "svgImageBox2_Click");     // zoom out
+                Assert.Equal(zoom + 10, viewer.ZoomFactor);
+
+                Raise(ebula, "svgImageBox1_Click");     // full view: the viewer fills the window
+                Assert.Equal(DockStyle.Fill, viewer.Dock);
+                Assert.False(Find<Control>(ebula, "btnZoomIn").Visible);
+                Raise(ebula, "svgImageBox1_Click");     // compact again
+                Assert.Equal(DockStyle.None, viewer.Dock);
+                Assert.True(Find<Control>(ebula, "btnZoomIn").Visible);
+                Assert.Equal(new System.Drawing.Size(360, 286), ebula.Size);
+            }
+        }
+
         internal static List<TimeTableRow> Rows(params string[] stations)
         {
             return stations.Select((n, i) => new TimeTableRow
