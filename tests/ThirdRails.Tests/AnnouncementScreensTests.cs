@@ -24,12 +24,23 @@ namespace ThirdRails.Tests
 
         /// <summary>
         /// Runs the step on every tick of a UI timer until it returns true; the step sees the
-        /// dialogs opened by the code under test.
+        /// dialogs opened by the code under test. After 30 seconds the open dialogs are closed,
+        /// so a dialog the step cannot finish fails the test instead of hanging the run.
         /// </summary>
         internal static Timer DriveDialogs(Func<bool> step)
         {
             var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) => { if (step()) timer.Stop(); };
+            var deadline = DateTime.Now.AddSeconds(30);
+            timer.Tick += (s, e) =>
+            {
+                if (DateTime.Now > deadline)
+                {
+                    timer.Stop();
+                    Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                }
+                else if (step())
+                    timer.Stop();
+            };
             timer.Start();
             return timer;
         }
