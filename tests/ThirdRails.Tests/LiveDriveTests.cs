@@ -105,6 +105,71 @@ namespace ThirdRails.Tests
         }
 
         [Fact]
+        public void LiveForm_AnnouncesTheNextStop()
+        {
+            using (var live = NewLiveForm())
+            {
+                var heard = new List<AnnouncementEventArgs>();
+                live.OnAnnouncement += (s, e) => heard.Add(e);
+                live.ExecuteHotKey(HotKeysTypes.NextStop);
+                Pump(() => heard.Count > 0);
+
+                var call = Assert.Single(heard);
+                Assert.Equal(ThirdRails.Classes.CommunicationType.NextStop, call.CommunicationType);
+                Assert.Equal("Next Stop: Bravo", call.Announcement);
+                Assert.EndsWith("Bravo", call.PublicAnnouncement);
+            }
+        }
+
+        [Fact]
+        public void LiveDrive_HudShowsNextStopAndDelayAsFed()
+        {
+            using (var game = new TSWDataTests.Game())
+            using (var live = NewLiveForm())
+            {
+                // The main window listens to the announcements; without a listener the HUD is not refreshed.
+                live.OnAnnouncement += (s, e) => { };
+                var liveEx = Find<ThirdRailsLiveEx>(live);
+                Raise(liveEx, "simpleButton1_Click_1");   // "Drive Now"
+                var hud = Application.OpenForms.OfType<HUDForm>().Single();
+                try
+                {
+                    live.ExecuteHotKey(HotKeysTypes.NextStop);
+                    Pump(() => Find<Control>(hud, "lblStation").Text == "Bravo");
+                    Assert.Equal("Bravo", Find<Control>(hud, "lblStation").Text);
+                    Assert.Equal("P2", Find<Control>(hud, "lblPlatform").Text);
+                    Assert.Equal("10:10", Find<Control>(hud, "lblExpectedArrived").Text);
+
+                    // The clock is set to 10:14:30; calling at Bravo then counts five minutes late.
+                    var clock = Find<TimeSettingControl>(liveEx);
+                    clock.Initialize(DateTime.Today.AddHours(10).AddMinutes(14).AddSeconds(30), "", "");
+                    Find<SimpleButton>(clock).PerformClick();
+                    live.UpdateTimeAndSpeed(0, false);
+                    live.ExecuteHotKey(HotKeysTypes.Arriving);
+                    Pump(() => Find<Control>(hud, "lblTimeliness").Text == "5L");
+                    Assert.Equal("5L", Find<Control>(hud, "lblTimeliness").Text);
+                    Assert.Equal("10:11", Find<Control>(hud, "lblDepart").Text);
+
+                    // The speedometer the radar opens shows the AWS warning; its reset reaches the main window.
+                    int resets = 0;
+                    live.OnTryResetAWS += (s, e) => resets++;
+                    hud.OpenRadar();
+                    Raise(Application.OpenForms.OfType<HUDRadarForm>().Single(), "svgImageBox4_Click");
+                    live.SetSpeed(40, 0f, isAWSAlarmWarning: true);
+                    var speedo = (SpeedoMeterForm)Application.OpenForms["SpeedoMeterForm"];
+                    var aws = Find<Button>(speedo, null, "AWS");
+                    Assert.True(aws.Visible);
+                    aws.PerformClick();
+                    Assert.Equal(1, resets);
+                }
+                finally
+                {
+                    hud.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void Ebula_ShowsTheServiceRowsAndTheNextStop()
         {
             using (var form = new Form())
@@ -201,6 +266,15 @@ namespace ThirdRails.Tests
                 Assert.True(Find<Control>(ebula, "btnZoomIn").Visible);
                 Assert.Equal(new System.Drawing.Size(360, 286), ebula.Size);
             }
+        }
+
+        private static ThirdRailsLiveForm NewLiveForm()
+        {
+            // As the main window opens it: speech settings, then the timetable.
+            var live = new ThirdRailsLiveForm(false) { SpeechSettings = SpeechSettings.CreateDefaultSetting() };
+            live.Show();
+            live.SetLiveTimeTable(Rows("Alpha", "Bravo", "Charlie", "Delta"), "svc", RealDriveType.None);
+            return live;
         }
 
         internal static List<TimeTableRow> Rows(params string[] stations)
