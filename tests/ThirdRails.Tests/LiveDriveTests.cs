@@ -170,6 +170,62 @@ namespace ThirdRails.Tests
         }
 
         [Fact]
+        public void LiveForm_ClockSwitchesBetweenRealTimeAndASetTime()
+        {
+            using (var live = NewLiveForm())
+            {
+                var realTime = new List<bool>();
+                live.OnRealTimeToggle += (s, e) => realTime.Add(e.DrivingInRealTime);
+                var clock = Find<TimeSettingControl>(live);
+                Find<SimpleButton>(clock, null, "Real time").PerformClick();
+                // A time set by hand always ends the real-time drive.
+                Find<SimpleButton>(clock, null, "Set time").PerformClick();
+                Assert.Equal(new[] { true, false }, realTime);
+            }
+        }
+
+        [Fact]
+        public void HudSpeedometer_OffersTheRemoteSpeedometerAsQRCode()
+        {
+            using (var hud = new HUDForm { ViewId = "view-1" })
+            {
+                hud.Show();
+                hud.OpenRadar();
+                Raise(Application.OpenForms.OfType<HUDRadarForm>().Single(), "svgImageBox4_Click");
+                var speedo = (SpeedoMeterForm)Application.OpenForms["SpeedoMeterForm"];
+
+                string caption = null, url = null;
+                EventHandler answer = null;
+                answer = (s, e) =>
+                {
+                    var qr = Application.OpenForms.OfType<QRCodeForm>().FirstOrDefault();
+                    if (qr == null) return;
+                    Application.Idle -= answer;
+                    caption = qr.Text;
+                    url = Find<TextBox>(qr).Text;
+                    qr.Close();
+                };
+                Application.Idle += answer;
+                Find<Button>(speedo, null, "Remote").PerformClick();
+
+                Assert.Equal("Remote Speedometer", caption);
+                Assert.Equal(UrlHelper.GetRemoteSpeedometerUrl("view-1"), url);
+                hud.Close();
+            }
+        }
+
+        [Fact]
+        public void SimpleHud_AddsAServiceAnnouncementWithNoOneListening()
+        {
+            using (var hud = new HUDForm(true))
+            {
+                hud.Show();
+                // The main window does not listen for added announcements on the simple HUD.
+                Raise(hud, "announcementControl1_OnServiceAnnouncementAdded", new AnnouncementEventArgs("Mind the gap", ThirdRails.Classes.CommunicationType.Service));
+            }
+        }
+
+        [Fact]
         public void Ebula_ShowsTheServiceRowsAndTheNextStop()
         {
             using (var form = new Form())
