@@ -16,6 +16,8 @@ using Xunit;
 
 namespace ThirdRails.Tests
 {
+    // The HUD reads and writes Settings.ini, as do the settings and app base tests.
+    [Collection("Settings.ini")]
     public class LiveDriveTests
     {
         [Fact]
@@ -211,6 +213,41 @@ namespace ThirdRails.Tests
                 Assert.Equal("Remote Speedometer", caption);
                 Assert.Equal(UrlHelper.GetRemoteSpeedometerUrl("view-1"), url);
                 hud.Close();
+            }
+        }
+
+        [Fact]
+        public void HudSettings_AreAppliedAndSaved()
+        {
+            var before = new ThirdRails.Classes.TRMSettings();
+            try
+            {
+                using (var hud = new HUDForm())
+                {
+                    hud.Show();
+                    EventHandler answer = null;
+                    answer = (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<HUDSettingsForm>().FirstOrDefault();
+                        if (dialog == null) return;
+                        Application.Idle -= answer;
+                        Find<TrackBar>(dialog).Value = 50;
+                        Find<NumericUpDown>(dialog).Value = 30;
+                        Find<CheckBox>(dialog).Checked = false;
+                        Find<SimpleButton>(dialog, null, "OK").PerformClick();
+                    };
+                    Application.Idle += answer;
+                    Raise(hud, "_hudRadar_OnShowHUDSettings");
+                    Assert.Equal(0.5, hud.Opacity, 2);
+                }
+                var saved = new ThirdRails.Classes.TRMSettings();
+                Assert.Equal(0.5, saved.HudOpacity, 2);
+                Assert.Equal(30, saved.AutoHideMouseSeconds);
+                Assert.False(saved.HudShowTimetableActions);
+            }
+            finally
+            {
+                before.WriteSettings();
             }
         }
 
