@@ -57,7 +57,7 @@ namespace ThirdRails.Tests
         }
 
         /// <summary>Runs the action and answers the modal window with the given caption that it opens.</summary>
-        private static void Answer(Form owner, string caption, Action<Form> answer, Action action)
+        internal static void Answer(Form owner, string caption, Action<Form> answer, Action action)
         {
             using (var timer = new Timer { Interval = 200 })
             {
