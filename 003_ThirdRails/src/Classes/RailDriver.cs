@@ -10,12 +10,14 @@ namespace ThirdRails.Classes
     /// Reads Train Simulator Classic through its native RailDriver64 library, which the caller
     /// makes loadable first (SetDllDirectory on the simulator's plugins folder). Controller ids
     /// 400 latitude, 401 longitude, 404 gradient, 406-408 scenario hours, minutes and seconds;
-    /// lower ids index the loco's controller list. No method is inlined, so the library is looked
-    /// up only when a method first runs, after the folder is set.
+    /// lower ids index the loco's controller list. Nothing calls the library before Init (values
+    /// read zero) and Init is not inlined, so it is looked up only after the folder is set.
     /// </summary>
     public static class RailDriver
     {
         private const string RailDriverDll = "RailDriver64.dll";
+
+        private static bool _connected;
 
         public enum RDid
         {
@@ -52,45 +54,41 @@ namespace ThirdRails.Classes
         public static void Init()
         {
             SetRailDriverConnected(1);
+            _connected = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Close()
         {
-            SetRailDriverConnected(0);
+            Call(() => { SetRailDriverConnected(0); return true; }, false);
+            _connected = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetLoco()
         {
-            return Marshal.PtrToStringAnsi(GetLocoName()) ?? string.Empty;
+            return Marshal.PtrToStringAnsi(Call(() => GetLocoName(), IntPtr.Zero)) ?? string.Empty;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static float GetControllerValue(int id, int mode = 0)
         {
-            return NativeGetControllerValue(id, mode);
+            return Call(() => NativeGetControllerValue(id, mode), 0f);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static float GetRailSimValue(RDid id, RDmod mode)
         {
-            return NativeGetRailSimValue((int)id, (int)mode);
+            return Call(() => NativeGetRailSimValue((int)id, (int)mode), 0f);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetRailSimValue(RDid id, int value)
         {
-            NativeSetRailSimValue((int)id, value);
+            Call(() => { NativeSetRailSimValue((int)id, value); return true; }, false);
         }
 
         /// <summary>
         /// The loco's controller names; the index of a name is its controller id.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<string> GetControllerKeyList()
         {
-            var list = Marshal.PtrToStringAnsi(GetControllerList()) ?? string.Empty;
+            var list = Marshal.PtrToStringAnsi(Call(() => GetControllerList(), IntPtr.Zero)) ?? string.Empty;
             return list.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).ToList();
         }
 
@@ -114,6 +112,15 @@ namespace ThirdRails.Classes
             warning = warnIndex >= 0 && GetControllerValue(warnIndex) > 0;
             var index = IndexOf(keys, "AWS");
             return index >= 0 && speed > 0 && GetControllerValue(index) > 0;
+        }
+
+        /// <summary>
+        /// Calls the library once Init has run. The call sits in a lambda, compiled only when it
+        /// runs: Mono looks the library up when it compiles a caller and keeps a failure.
+        /// </summary>
+        private static T Call<T>(Func<T> native, T notConnected)
+        {
+            return _connected ? native() : notConnected;
         }
 
         private static int IndexOf(List<string> keys, string name)
