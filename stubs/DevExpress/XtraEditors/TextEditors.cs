@@ -270,10 +270,17 @@ namespace DevExpress.XtraEditors
             var unlimited = Properties.MinValue == 0 && Properties.MaxValue == 0;
             spin.Minimum = unlimited ? -1000000000m : Properties.MinValue;
             spin.Maximum = unlimited ? 1000000000m : Math.Max(Properties.MinValue, Properties.MaxValue);
-            var mask = Properties.MaskSettings.Get("mask") ?? "";
-            spin.DecimalPlaces = !Properties.IsFloatValue ? 0 : mask.Length > 1 && int.TryParse(mask.Substring(1), out var places) ? Math.Min(places, 10) : 2;
             spin.ReadOnly = Properties.ReadOnly;
             Refresh(false);
+        }
+
+        // A mask like "n2" gives the decimals shown; without one a float value shows its own decimals.
+        private int DecimalPlaces()
+        {
+            if (!Properties.IsFloatValue) return 0;
+            var mask = Properties.MaskSettings.Get("mask") ?? "";
+            if (mask.Length > 1 && int.TryParse(mask.Substring(1), out var places)) return Math.Min(places, 10);
+            return Math.Min((decimal.GetBits(Value)[3] >> 16) & 0xFF, 6);
         }
 
         internal override void Post()
@@ -284,7 +291,9 @@ namespace DevExpress.XtraEditors
 
         internal override void ShowValue()
         {
-            if (Inner is NumericUpDown spin) spin.Value = Math.Min(spin.Maximum, Math.Max(spin.Minimum, Value));
+            if (!(Inner is NumericUpDown spin)) return;
+            spin.DecimalPlaces = DecimalPlaces();
+            spin.Value = Math.Min(spin.Maximum, Math.Max(spin.Minimum, Value));
         }
     }
 }
