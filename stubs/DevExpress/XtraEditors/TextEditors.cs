@@ -136,7 +136,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)Item;
 
         public event EventHandler SelectedIndexChanged;
-        public event CancelEventHandler QueryPopUp;
+        // One event with the repository item's, raised with the editor as sender.
+        public event CancelEventHandler QueryPopUp { add => Properties.QueryPopUp += value; remove => Properties.QueryPopUp -= value; }
 
         public override string Text
         {
@@ -186,7 +187,7 @@ namespace DevExpress.XtraEditors
             combo.DropDown += (s, e) =>
             {
                 var args = new CancelEventArgs();
-                QueryPopUp?.Invoke(this, args);
+                Properties.RaiseQueryPopUp(this, args);
                 if (args.Cancel && IsHandleCreated) BeginInvoke(new Action(() => combo.DroppedDown = false));
             };
             return combo;
