@@ -56,24 +56,6 @@ namespace ThirdRails.Tests
             return activity;
         }
 
-        /// <summary>Runs the action and answers the modal window with the given caption that it opens.</summary>
-        private static void Answer(Form owner, string caption, Action<Form> answer, Action action)
-        {
-            using (var timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != owner && f.Text == caption && f.Visible);
-                    if (box == null)
-                        return;
-                    timer.Stop();
-                    answer(box);
-                };
-                timer.Start();
-                action();
-            }
-        }
-
         private static T Field<T>(object owner, string name) => SettingsTests.Field<T>(owner, name);
 
         private static List<ActivityBase> Rows(LogbookForm form) => Field<GridControl>(form, "gridControl").DataSource as List<ActivityBase>;
@@ -139,7 +121,7 @@ namespace ThirdRails.Tests
                 form.Show();
                 Assert.False(Field<BarButtonItem>(form, "btnShare").Enabled);
                 // Fills in the edit form: the box after the "Origin" caption, then OK.
-                Answer(form, "Edit", box =>
+                SettingsTests.Answer(form, "Edit", box =>
                 {
                     var fields = box.Controls.OfType<TableLayoutPanel>().Single().Controls.Cast<Control>().ToList();
                     fields[fields.FindIndex(c => c is Label && c.Text == "Origin") + 1].Text = "Clapham Junction";
@@ -162,7 +144,7 @@ namespace ThirdRails.Tests
             using (var form = new LogbookForm(_dbPath))
             {
                 form.Show();
-                Answer(form, "TRM", box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(),
+                SettingsTests.Answer(form, "TRM", box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(),
                     () => Field<BarButtonItem>(form, "btnDelete").PerformClick());
                 Assert.Empty(Rows(form));
             }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -19,6 +20,24 @@ namespace ThirdRails.Tests
         internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Runs the action and answers the modal window with the given caption that it opens.</summary>
+        internal static void Answer(Form owner, string caption, Action<Form> answer, Action action)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != owner && f.Text == caption && f.Visible);
+                    if (box == null)
+                        return;
+                    timer.Stop();
+                    answer(box);
+                };
+                timer.Start();
+                action();
+            }
         }
 
         [Fact]
@@ -61,6 +80,41 @@ namespace ThirdRails.Tests
             finally
             {
                 if (kept != null) File.WriteAllText(path, kept); else File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void SettingsForm_CreatesAWhistleBoardAccountAndLogsItOut()
+        {
+            var radar = AppBaseTests.Radar.Value;
+            var userFile = UserHelper.GetUserFilePath();
+            var kept = File.Exists(userFile) ? File.ReadAllBytes(userFile) : null;
+            File.Delete(userFile);
+            try
+            {
+                using (var form = new SettingsForm(new TRMSettings(), SettingsTab.WhistleBoard))
+                {
+                    form.Show();
+                    string name = "driver" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                    Answer(form, "Create Whistle Board account", box =>
+                    {
+                        var boxes = box.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ToList();
+                        boxes[0].Text = name;
+                        boxes[1].Text = name + "@example.org";
+                        boxes[2].Text = "secret";
+                        box.AcceptButton.PerformClick();
+                    }, () => Field<SimpleButton>(form, "btnWBCreateAccount").PerformClick());
+                    Assert.Equal(name, Field<LabelControl>(form, "lblWBUserName").Text);
+                    Assert.False(string.IsNullOrEmpty(UserHelper.GetUser().Guid));
+
+                    Answer(form, "Confirm", box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(),
+                        () => Field<SimpleButton>(form, "btnWBLogout").PerformClick());
+                    Assert.False(File.Exists(userFile));
+                }
+            }
+            finally
+            {
+                if (kept != null) File.WriteAllBytes(userFile, kept); else File.Delete(userFile);
             }
         }
     }

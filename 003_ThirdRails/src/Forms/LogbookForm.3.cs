@@ -295,7 +295,7 @@ namespace ThirdRails.Forms
             }
             else
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show("A user account is required to publisch a post. Claim your user account via File-Settings7", "Feed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                DevExpress.XtraEditors.XtraMessageBox.Show("A user account is required to publish a post. Claim your user account via File - Settings", "Feed", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
