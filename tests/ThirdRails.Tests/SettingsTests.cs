@@ -66,6 +66,7 @@ namespace ThirdRails.Tests
             {
                 using (var form = new SettingsForm(new TRMSettings(), SettingsTab.WhistleBoard))
                 {
+                    form.Show();
                     Assert.Equal(3, Field<XtraTabControl>(form, "xtraTabControl1").SelectedTabPageIndex);
                     Field<TextEdit>(form, "txtThirdRailsName").Text = "Night Owl";
                     Field<SpinEdit>(form, "seRefreshrate").Value = 750;
