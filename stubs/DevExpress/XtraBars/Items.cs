@@ -118,9 +118,10 @@ namespace DevExpress.XtraBars
             view.ToolTipText = !string.IsNullOrEmpty(Hint) ? Hint : SuperTip?.Text ?? "";
             view.Image = ImageOptions.Image;
             if (Alignment == BarItemLinkAlignment.Right) view.Alignment = ToolStripItemAlignment.Right;
+            // The art is blank placeholders, so a captioned item always shows its caption.
             if (!(view is ToolStripMenuItem) && !(view is ToolStripControlHost))
-                view.DisplayStyle = view.Image != null && PaintStyle == BarItemPaintStyle.Standard && !string.IsNullOrEmpty(view.ToolTipText)
-                    ? ToolStripItemDisplayStyle.Image : view.Image != null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
+                view.DisplayStyle = view.Image == null ? ToolStripItemDisplayStyle.Text
+                    : string.IsNullOrEmpty(Caption) ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
             if (view is ToolStripMenuItem menuItem && ItemShortcut != null)
                 menuItem.ShortcutKeyDisplayString = new KeysConverter().ConvertToString(ItemShortcut.Key);
         }
