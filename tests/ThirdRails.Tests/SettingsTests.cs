@@ -118,5 +118,34 @@ namespace ThirdRails.Tests
                 if (kept != null) File.WriteAllBytes(userFile, kept); else File.Delete(userFile);
             }
         }
+
+        [Fact]
+        public void SettingsForm_StoresTheRailDriverFolderChosenInItsDialog()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "stubs")))
+                dir = dir.Parent;
+            string plugins = Path.Combine(dir.FullName, "stubs", "RailWorks", "bin", "plugins");
+            var settings = ThirdRails.Properties.Settings.Default;
+            string kept = settings.RailDriverPath;
+            try
+            {
+                using (var form = new SettingsForm(new TRMSettings()))
+                {
+                    form.Show();
+                    Answer(form, "RailDriver settings", box =>
+                    {
+                        box.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().Single().Text = plugins;
+                        box.AcceptButton.PerformClick();
+                    }, () => Field<SimpleButton>(form, "simpleButton1").PerformClick());
+                }
+                Assert.Equal(plugins, settings.RailDriverPath);
+            }
+            finally
+            {
+                settings.RailDriverPath = kept;
+                settings.Save();
+            }
+        }
     }
 }
