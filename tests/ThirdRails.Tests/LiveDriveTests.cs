@@ -172,6 +172,21 @@ namespace ThirdRails.Tests
         }
 
         [Fact]
+        public void LiveForm_AnnouncementAfterAChatKeepsItsPublicText()
+        {
+            using (var live = NewLiveForm())
+            {
+                var heard = new List<AnnouncementEventArgs>();
+                live.OnAnnouncement += (s, e) => heard.Add(e);
+                // A wave from the HUD radar is a greeting: it has no public text.
+                Raise(Find<ThirdRailsLiveEx>(live), "_hud_OnServiceAnnouncement", new AnnouncementEventArgs("Hello", ThirdRails.Classes.CommunicationType.Greet));
+                live.Announce("Level crossing ahead");
+
+                Assert.Equal(new[] { "", "Level crossing ahead" }, heard.Select(n => n.PublicAnnouncement));
+            }
+        }
+
+        [Fact]
         public void LiveForm_ClockSwitchesBetweenRealTimeAndASetTime()
         {
             using (var live = NewLiveForm())
