@@ -234,7 +234,8 @@ namespace ThirdRails.Tests
         [Fact]
         public void HudSettings_AreAppliedAndSaved()
         {
-            var before = new ThirdRails.Classes.TRMSettings();
+            var path = FileHelper.GetSettingIniFilePath();
+            var kept = System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : null;
             try
             {
                 using (var hud = new HUDForm())
@@ -262,7 +263,7 @@ namespace ThirdRails.Tests
             }
             finally
             {
-                before.WriteSettings();
+                if (kept != null) System.IO.File.WriteAllText(path, kept); else System.IO.File.Delete(path);
             }
         }
 
