@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Windows.Forms;
 using CefSharp.WinForms;
 using DevExpress.XtraBars;
 using DevExpress.XtraMap;
@@ -34,6 +36,25 @@ namespace ThirdRails.Tests
                 form.Show();
                 form.OpenPresetPage(LiveBrowserPresetPages.LiveRadars);
                 Assert.Equal(Constants.URL_THIRDRAILSRADAR, LiveBrowser(form).Address);
+            }
+        }
+
+        [Fact]
+        public void BrowserForm_UKStationBrowserFindsAStationByItsCRSCodeAndShowsItOnTheMap()
+        {
+            using (var form = new BrowserForm("me", null, "-1"))
+            {
+                form.Show();
+                SettingsTests.Field<BarButtonItem>(form, "btnUKCRSBrowser").PerformClick();
+                var browser = SettingsTests.Field<ThirdRails.Usercontrols.UKStationCRSBrowserControl>(form, "ukCRSBrowserControl");
+                Assert.Equal(ThirdRails.Usercontrols.UKStationViewType.Map, browser.ViewType);
+                var search = browser.Controls.OfType<TextBox>().Single();
+                var list = browser.Controls.OfType<ListView>().Single();
+                search.Text = "btn";
+                Assert.Equal("Brighton", list.Items.Cast<ListViewItem>().Single().Text);
+                list.Items[0].Selected = true;
+                var map = browser.Controls.OfType<MapControl>().Single();
+                Assert.Equal(50.829, ((GeoPoint)map.CenterPoint).Latitude, 3);
             }
         }
     }

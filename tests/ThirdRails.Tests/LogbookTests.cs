@@ -160,8 +160,18 @@ namespace ThirdRails.Tests
                 new Location { Lat = 51.50, Long = -0.11, Distance = 0, TimeStamp = "10:00:00" },
                 new Location { Lat = 51.40, Long = -0.15, Distance = 12, TimeStamp = "10:45:00" }
             };
+            using (var owner = new Form())
             using (var dialog = new LogDialog(12, info, locations, true))
             {
+                owner.Show();
+                DialogResult result = DialogResult.None;
+                SettingsTests.Answer(owner, "Log your ride", box =>
+                {
+                    box.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<CheckBox>().Single(c => c.Text == "Stop broadcasting").Checked = true;
+                    box.AcceptButton.PerformClick();
+                }, () => result = dialog.ShowDialog(owner));
+                Assert.Equal(DialogResult.OK, result);
+                Assert.True(dialog.StopRequested);
                 // What the main window copies from the dialog into the ride it logs.
                 Activity activity = ThirdRailsLogbook.Helpers.ActivityHelper.CreateActivity(info, locations.ToList());
                 activity.Route = dialog.Route;
@@ -171,7 +181,6 @@ namespace ThirdRails.Tests
                 activity.Stock = dialog.StockInfo;
                 activity.TOC = dialog.TOC;
                 _logbook.AddActivity(activity);
-                Assert.False(dialog.StopRequested);
             }
             var stored = _logbook.GetAllActivities<ActivityBase>().Single();
             Assert.Equal("Brighton Main Line", stored.Route);

@@ -19,10 +19,12 @@ namespace ThirdRails.Forms
         readonly TextBox txtCountry, txtRoute, txtScenario, txtOrigin, txtDestination, txtStockInfo, txtTOC, txtNote;
         readonly ComboBox cboSource;
         readonly CheckBox chkPublish, chkStop;
+        readonly bool _canStopBroadcast;
 
         public LogDialog(double distance, BroadCastInfo info, ObservableCollection<Location> locations, bool canStopBroadcast) : base("Log your ride", 440, 430)
         {
             info = info ?? new BroadCastInfo();
+            _canStopBroadcast = canStopBroadcast;
             AddRow(null, new Label
             {
                 AutoSize = true,
@@ -60,6 +62,6 @@ namespace ThirdRails.Forms
         public string TOC => txtTOC.Text;
         public string Note => txtNote.Text;
         public bool Publish => chkPublish.Checked;
-        public bool StopRequested => chkStop.Visible && chkStop.Checked;
+        public bool StopRequested => _canStopBroadcast && chkStop.Checked;
     }
 }

@@ -56,8 +56,9 @@ namespace ThirdRails.Usercontrols
 
         void ApplyViewType()
         {
-            mapControl.Visible = _viewType == UKStationViewType.Map;
-            lvStations.Dock = mapControl.Visible ? DockStyle.Left : DockStyle.Fill;
+            bool map = _viewType == UKStationViewType.Map;
+            mapControl.Visible = map;
+            lvStations.Dock = map ? DockStyle.Left : DockStyle.Fill;
         }
 
         void FillStations()
