@@ -172,6 +172,21 @@ namespace ThirdRails.Tests
         }
 
         [Fact]
+        public void LiveForm_AnnouncementAfterAChatKeepsItsPublicText()
+        {
+            using (var live = NewLiveForm())
+            {
+                var heard = new List<AnnouncementEventArgs>();
+                live.OnAnnouncement += (s, e) => heard.Add(e);
+                // A wave from the HUD radar is a greeting: it has no public text.
+                Raise(Find<ThirdRailsLiveEx>(live), "_hud_OnServiceAnnouncement", new AnnouncementEventArgs("Hello", ThirdRails.Classes.CommunicationType.Greet));
+                live.Announce("Level crossing ahead");
+
+                Assert.Equal(new[] { "", "Level crossing ahead" }, heard.Select(n => n.PublicAnnouncement));
+            }
+        }
+
+        [Fact]
         public void LiveForm_ClockSwitchesBetweenRealTimeAndASetTime()
         {
             using (var live = NewLiveForm())
@@ -219,7 +234,8 @@ namespace ThirdRails.Tests
         [Fact]
         public void HudSettings_AreAppliedAndSaved()
         {
-            var before = new ThirdRails.Classes.TRMSettings();
+            var path = FileHelper.GetSettingIniFilePath();
+            var kept = System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : null;
             try
             {
                 using (var hud = new HUDForm())
@@ -247,7 +263,7 @@ namespace ThirdRails.Tests
             }
             finally
             {
-                before.WriteSettings();
+                if (kept != null) System.IO.File.WriteAllText(path, kept); else System.IO.File.Delete(path);
             }
         }
 
