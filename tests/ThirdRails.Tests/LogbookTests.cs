@@ -82,6 +82,25 @@ namespace ThirdRails.Tests
         }
 
         [Fact]
+        public void LogbookForm_PieOfMilesPerLocoSumsTheRidesOfEachLoco()
+        {
+            int year = DateTime.Now.Year;
+            AddRide(new DateTime(year, 1, 5), "Class 377", 10.4);
+            AddRide(new DateTime(year, 1, 9), "Class 377", 12.4);
+            AddRide(new DateTime(year, 1, 12), "Class 444", 20);
+            using (var form = new LogbookForm(_dbPath))
+            {
+                form.Show();
+                Field<BarButtonItem>(form, "btnMilesPerLoco").PerformClick();
+                var series = Field<DevExpress.XtraCharts.ChartControl>(form, "chartControl").Series.Single();
+                Assert.Equal("Miles per Loco", series.Name);
+                var totals = series.Points.Cast<DevExpress.XtraCharts.SeriesPoint>().ToDictionary(p => (string)p.Argument, p => p.Values[0]);
+                Assert.Equal(23, totals["Class 377"]);
+                Assert.Equal(20, totals["Class 444"]);
+            }
+        }
+
+        [Fact]
         public void LogbookForm_FocusedRideShowsItsRouteTimetableAndChart()
         {
             AddRide(DateTime.Now.Date, "Class 377", 12);
