@@ -16,6 +16,8 @@ using Xunit;
 
 namespace ThirdRails.Tests
 {
+    // The HUD reads and writes Settings.ini, as do the settings and app base tests.
+    [Collection("Settings.ini")]
     public class LiveDriveTests
     {
         [Fact]
@@ -105,6 +107,178 @@ namespace ThirdRails.Tests
         }
 
         [Fact]
+        public void LiveForm_AnnouncesTheNextStop()
+        {
+            using (var live = NewLiveForm())
+            {
+                var heard = new List<AnnouncementEventArgs>();
+                live.OnAnnouncement += (s, e) => heard.Add(e);
+                live.ExecuteHotKey(HotKeysTypes.NextStop);
+                Pump(() => heard.Count > 0);
+
+                var call = Assert.Single(heard);
+                Assert.Equal(ThirdRails.Classes.CommunicationType.NextStop, call.CommunicationType);
+                Assert.Equal("Next Stop: Bravo", call.Announcement);
+                Assert.EndsWith("Bravo", call.PublicAnnouncement);
+            }
+        }
+
+        [Fact]
+        public void LiveDrive_HudShowsNextStopAndDelayAsFed()
+        {
+            using (var game = new TSWDataTests.Game())
+            using (var live = NewLiveForm())
+            {
+                // The main window listens to the announcements; without a listener the HUD is not refreshed.
+                live.OnAnnouncement += (s, e) => { };
+                var liveEx = Find<ThirdRailsLiveEx>(live);
+                Raise(liveEx, "simpleButton1_Click_1");   // "Drive Now"
+                var hud = Application.OpenForms.OfType<HUDForm>().Single();
+                try
+                {
+                    live.ExecuteHotKey(HotKeysTypes.NextStop);
+                    Pump(() => Find<Control>(hud, "lblStation").Text == "Bravo");
+                    Assert.Equal("Bravo", Find<Control>(hud, "lblStation").Text);
+                    Assert.Equal("P2", Find<Control>(hud, "lblPlatform").Text);
+                    Assert.Equal("10:10", Find<Control>(hud, "lblExpectedArrived").Text);
+
+                    // The clock is set to 10:14:30; calling at Bravo then counts five minutes late.
+                    var clock = Find<TimeSettingControl>(liveEx);
+                    clock.Initialize(DateTime.Today.AddHours(10).AddMinutes(14).AddSeconds(30), "", "");
+                    Find<SimpleButton>(clock).PerformClick();
+                    live.UpdateTimeAndSpeed(0, false);
+                    live.ExecuteHotKey(HotKeysTypes.Arriving);
+                    Pump(() => Find<Control>(hud, "lblTimeliness").Text == "5L");
+                    Assert.Equal("5L", Find<Control>(hud, "lblTimeliness").Text);
+                    Assert.Equal("10:11", Find<Control>(hud, "lblDepart").Text);
+
+                    // The speedometer the radar opens shows the AWS warning; its reset reaches the main window.
+                    int resets = 0;
+                    live.OnTryResetAWS += (s, e) => resets++;
+                    hud.OpenRadar();
+                    Raise(Application.OpenForms.OfType<HUDRadarForm>().Single(), "svgImageBox4_Click");
+                    live.SetSpeed(40, 0f, isAWSAlarmWarning: true);
+                    var speedo = (SpeedoMeterForm)Application.OpenForms["SpeedoMeterForm"];
+                    var aws = Find<Button>(speedo, null, "AWS");
+                    Assert.True(aws.Visible);
+                    aws.PerformClick();
+                    Assert.Equal(1, resets);
+                }
+                finally
+                {
+                    hud.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void LiveForm_AnnouncementAfterAChatKeepsItsPublicText()
+        {
+            using (var live = NewLiveForm())
+            {
+                var heard = new List<AnnouncementEventArgs>();
+                live.OnAnnouncement += (s, e) => heard.Add(e);
+                // A wave from the HUD radar is a greeting: it has no public text.
+                Raise(Find<ThirdRailsLiveEx>(live), "_hud_OnServiceAnnouncement", new AnnouncementEventArgs("Hello", ThirdRails.Classes.CommunicationType.Greet));
+                live.Announce("Level crossing ahead");
+
+                Assert.Equal(new[] { "", "Level crossing ahead" }, heard.Select(n => n.PublicAnnouncement));
+            }
+        }
+
+        [Fact]
+        public void LiveForm_ClockSwitchesBetweenRealTimeAndASetTime()
+        {
+            using (var live = NewLiveForm())
+            {
+                var realTime = new List<bool>();
+                live.OnRealTimeToggle += (s, e) => realTime.Add(e.DrivingInRealTime);
+                var clock = Find<TimeSettingControl>(live);
+                Find<SimpleButton>(clock, null, "Real time").PerformClick();
+                // A time set by hand always ends the real-time drive.
+                Find<SimpleButton>(clock, null, "Set time").PerformClick();
+                Assert.Equal(new[] { true, false }, realTime);
+            }
+        }
+
+        [Fact]
+        public void HudSpeedometer_OffersTheRemoteSpeedometerAsQRCode()
+        {
+            using (var hud = new HUDForm { ViewId = "view-1" })
+            {
+                hud.Show();
+                hud.OpenRadar();
+                Raise(Application.OpenForms.OfType<HUDRadarForm>().Single(), "svgImageBox4_Click");
+                var speedo = (SpeedoMeterForm)Application.OpenForms["SpeedoMeterForm"];
+
+                string caption = null, url = null;
+                EventHandler answer = null;
+                answer = (s, e) =>
+                {
+                    var qr = Application.OpenForms.OfType<QRCodeForm>().FirstOrDefault();
+                    if (qr == null) return;
+                    Application.Idle -= answer;
+                    caption = qr.Text;
+                    url = Find<TextBox>(qr).Text;
+                    qr.Close();
+                };
+                Application.Idle += answer;
+                Find<Button>(speedo, null, "Remote").PerformClick();
+
+                Assert.Equal("Remote Speedometer", caption);
+                Assert.Equal(UrlHelper.GetRemoteSpeedometerUrl("view-1"), url);
+                hud.Close();
+            }
+        }
+
+        [Fact]
+        public void HudSettings_AreAppliedAndSaved()
+        {
+            var path = FileHelper.GetSettingIniFilePath();
+            var kept = System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : null;
+            try
+            {
+                using (var hud = new HUDForm())
+                {
+                    hud.Show();
+                    EventHandler answer = null;
+                    answer = (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<HUDSettingsForm>().FirstOrDefault();
+                        if (dialog == null) return;
+                        Application.Idle -= answer;
+                        Find<TrackBar>(dialog).Value = 50;
+                        Find<NumericUpDown>(dialog).Value = 30;
+                        Find<CheckBox>(dialog).Checked = false;
+                        Find<SimpleButton>(dialog, null, "OK").PerformClick();
+                    };
+                    Application.Idle += answer;
+                    Raise(hud, "_hudRadar_OnShowHUDSettings");
+                    Assert.Equal(0.5, hud.Opacity, 2);
+                }
+                var saved = new ThirdRails.Classes.TRMSettings();
+                Assert.Equal(0.5, saved.HudOpacity, 2);
+                Assert.Equal(30, saved.AutoHideMouseSeconds);
+                Assert.False(saved.HudShowTimetableActions);
+            }
+            finally
+            {
+                if (kept != null) System.IO.File.WriteAllText(path, kept); else System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void SimpleHud_AddsAServiceAnnouncementWithNoOneListening()
+        {
+            using (var hud = new HUDForm(true))
+            {
+                hud.Show();
+                // The main window does not listen for added announcements on the simple HUD.
+                Raise(hud, "announcementControl1_OnServiceAnnouncementAdded", new AnnouncementEventArgs("Mind the gap", ThirdRails.Classes.CommunicationType.Service));
+            }
+        }
+
+        [Fact]
         public void Ebula_ShowsTheServiceRowsAndTheNextStop()
         {
             using (var form = new Form())
@@ -178,6 +352,38 @@ namespace ThirdRails.Tests
                 Assert.False(guard.MuteTimetableAnnouncements);
                 Assert.False(mute.Enabled);
             }
+        }
+
+        [Fact]
+        public void EBulaForm_ZoomsAndSwitchesBetweenCompactAndFullView()
+        {
+            using (var ebula = new EBulaForm())
+            {
+                ebula.Show();
+                var viewer = Find<DevExpress.XtraPdfViewer.PdfViewer>(ebula);
+                float zoom = viewer.ZoomFactor;
+                Raise(ebula, "svgImageBox1_Click_1");   // zoom in
+                Raise(ebula, "svgImageBox1_Click_1");
+                Raise(ebula, "svgImageBox2_Click");     // zoom out
+                Assert.Equal(zoom + 10, viewer.ZoomFactor);
+
+                Raise(ebula, "svgImageBox1_Click");     // full view: the viewer fills the window
+                Assert.Equal(DockStyle.Fill, viewer.Dock);
+                Assert.False(Find<Control>(ebula, "btnZoomIn").Visible);
+                Raise(ebula, "svgImageBox1_Click");     // compact again
+                Assert.Equal(DockStyle.None, viewer.Dock);
+                Assert.True(Find<Control>(ebula, "btnZoomIn").Visible);
+                Assert.Equal(new System.Drawing.Size(360, 286), ebula.Size);
+            }
+        }
+
+        private static ThirdRailsLiveForm NewLiveForm()
+        {
+            // As the main window opens it: speech settings, then the timetable.
+            var live = new ThirdRailsLiveForm(false) { SpeechSettings = SpeechSettings.CreateDefaultSetting() };
+            live.Show();
+            live.SetLiveTimeTable(Rows("Alpha", "Bravo", "Charlie", "Delta"), "svc", RealDriveType.None);
+            return live;
         }
 
         internal static List<TimeTableRow> Rows(params string[] stations)
