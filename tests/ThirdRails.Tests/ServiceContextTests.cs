@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ThirdRails.Forms;
@@ -19,48 +20,102 @@ namespace ThirdRails.Tests
         private static SimpleButton Button(Form form, string text) =>
             AllControls(form).OfType<SimpleButton>().First(b => b.Text == text);
 
+        /// <summary>
+        /// Opens the Service Context for the region as the main window does, lets the step drive
+        /// the source's dialogs, applies and returns what the main window reads.
+        /// </summary>
+        private static BroadCastInfo ChooseServiceContext(RealDriveRegion region, Func<BroadcastInfoForm, bool> step, out string routeInfo)
+        {
+            using (var form = new BroadcastInfoForm(false, false, region) { BroadCastInfo = new BroadCastInfo() })
+            {
+                bool sourceDone = false;
+                var timer = DriveDialogs(() =>
+                {
+                    if (!sourceDone)
+                    {
+                        sourceDone = step(form);
+                        return false;
+                    }
+                    if (Application.OpenForms.Cast<Form>().Any(f => f.Modal && f != form))
+                        return false;
+                    Field<SimpleButton>(form, "btnBroadCast").PerformClick();
+                    return true;
+                });
+                var result = form.ShowDialog();
+                timer.Dispose();
+                Assert.Equal(DialogResult.OK, result);
+                routeInfo = Field<LabelControl>(form, "lblRouteInfo").Text;
+                return form.BroadCastInfo;
+            }
+        }
+
         [Fact]
         public void RttSearchThroughTheRadarGivesTheLiveUkService()
         {
             _ = AppBaseTests.Radar.Value;
-            using (var form = new Form())
-            using (var control = new ThirdRailsControl())
+            bool searched = false;
+            var info = ChooseServiceContext(RealDriveRegion.NROfromHTML, form =>
             {
-                form.Controls.Add(control);
-                form.Show();
-                bool searched = false;
-                var timer = DriveDialogs(() =>
+                var dialog = Application.OpenForms.OfType<RTTForm>().FirstOrDefault();
+                if (dialog == null)
+                    return false;
+                if (!searched)
                 {
-                    var dialog = Application.OpenForms.OfType<RTTForm>().FirstOrDefault();
-                    if (dialog == null)
-                        return false;
-                    var services = Field<DataGridView>(dialog, "gridServices");
-                    if (!searched)
-                    {
-                        Field<TextEdit>(dialog, "txtFrom").Text = "PAD";
-                        Field<TextEdit>(dialog, "txtTo").Text = "DID";
-                        Field<DateTimePicker>(dialog, "dtWhen").Value = new DateTime(2026, 3, 2, 9, 50, 0);
-                        Field<CheckEdit>(dialog, "chkRealTimeDrive").Checked = true;
-                        Button(dialog, "Search").PerformClick();
-                        searched = true;
-                        return false;
-                    }
-                    if (services.Rows.Count == 0 || !Field<SimpleButton>(dialog, "btnOK").Enabled)
-                        return false;
-                    Field<SimpleButton>(dialog, "btnOK").PerformClick();
-                    return true;
-                });
-                control.OpenFromRTTService();
-                timer.Dispose();
+                    Field<TextEdit>(dialog, "txtFrom").Text = "PAD";
+                    Field<TextEdit>(dialog, "txtTo").Text = "DID";
+                    Field<DateTimePicker>(dialog, "dtWhen").Value = new DateTime(2026, 3, 2, 9, 50, 0);
+                    Field<CheckEdit>(dialog, "chkRealTimeDrive").Checked = true;
+                    Button(dialog, "Search").PerformClick();
+                    searched = true;
+                    return false;
+                }
+                if (Field<DataGridView>(dialog, "gridServices").Rows.Count == 0 || !Field<SimpleButton>(dialog, "btnOK").Enabled)
+                    return false;
+                Field<SimpleButton>(dialog, "btnOK").PerformClick();
+                return true;
+            }, out var routeInfo);
 
-                Assert.Equal("P10001", control.LiveServiceId);
-                Assert.Equal("Swindon", control.Destination);
-                Assert.Equal("Great Western Railway", control.TOC);
-                Assert.True(control.IsRTTUKDrive);
-                Assert.Equal(RealDriveType.RealTime, control.RealDriveType);
-                var rows = control.LiveTimetable;
-                Assert.Equal(control.TrainNumber + " " + rows.First().StationCode + "-" + rows.Last().StationCode, control.TagName);
-                Assert.Equal(TimetableHelper.GetTotalDuration(rows), control.RouteDuration);
+            Assert.Equal("P10001", info.LiveServiceId);
+            Assert.Equal("Swindon", info.Destination);
+            Assert.Equal("Great Western Railway", info.TOC);
+            Assert.True(info.IsRTTUKDrive);
+            Assert.Equal(RealDriveType.RealTime, info.RealDriveType);
+            var rows = info.LiveTimeTable;
+            Assert.Equal(info.TrainNumber + " " + rows.First().StationCode + "-" + rows.Last().StationCode, info.TagName);
+            Assert.Equal($"{TimetableHelper.GetTotalDuration(rows):hh\\:mm\\:ss}", routeInfo);
+        }
+
+        [Fact]
+        public void TimetableFileGivesItsPathAndDuration()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "ServiceContext-" + Guid.NewGuid().ToString("N") + ".ttt");
+            string error = string.Empty;
+            PersistentHelper.SaveObject(file, new List<TimeTableRow>
+            {
+                new TimeTableRow { Destination = "Amsterdam Centraal", Departure = "10:02" },
+                new TimeTableRow { Destination = "Utrecht Centraal", Arrival = "10:29", Departure = "10:31" },
+                new TimeTableRow { Destination = "Arnhem Centraal", Arrival = "11:07" }
+            }, ref error);
+            try
+            {
+                var info = ChooseServiceContext(RealDriveRegion.TimetableFile, form =>
+                {
+                    var dialog = Field<OpenFileDialog>(Field<ThirdRailsControl>(form, "thirdRailsControl1"), "openFileDialogTimeTable");
+                    var dialogForm = typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog) as Form;
+                    if (dialogForm == null || !dialogForm.Visible)
+                        return false;
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    return true;
+                }, out var routeInfo);
+
+                Assert.Equal(file, info.TimeTableFilePath);
+                Assert.Null(info.LiveTimeTable);
+                Assert.Equal("01:05:00", routeInfo);
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }
