@@ -118,5 +118,66 @@ namespace ThirdRails.Tests
                 File.Delete(file);
             }
         }
+
+        private static string Localised(string text) =>
+            "<Localisation-cUserLocalisedString><English>" + text + "</English></Localisation-cUserLocalisedString>";
+
+        [Fact]
+        public void ScenarioCatalogGivesTheFreightServiceOfTheRetrievedScenario()
+        {
+            var root = Path.Combine(Path.GetTempPath(), "RailWorks-" + Guid.NewGuid().ToString("N"));
+            var scenarioFolder = Path.Combine(root, "Content", "Routes", "R1", "Scenarios", "S1");
+            Directory.CreateDirectory(scenarioFolder);
+            Directory.CreateDirectory(Path.Combine(root, "plugins"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Serz.exe"), Path.Combine(root, "Serz.exe"));
+            File.WriteAllText(Path.Combine(root, "Content", "Routes", "R1", "RouteProperties.xml"),
+                "<cRouteProperties><DisplayName>" + Localised("Test Line") + "</DisplayName></cRouteProperties>");
+            File.WriteAllText(Path.Combine(scenarioFolder, "ScenarioProperties.xml"),
+                "<cScenarioProperties><DisplayName>" + Localised("Yard Trip") + "</DisplayName><ScenarioClass>eStandardScenarioClass</ScenarioClass>" +
+                "<StartTime>36000</StartTime><FrontEndDriverList><sDriverFrontEndDetails><PlayerDriver>eTrue</PlayerDriver><LocoName>" + Localised("Class 66") +
+                "</LocoName></sDriverFrontEndDetails></FrontEndDriverList></cScenarioProperties>");
+            var xml = Path.Combine(root, "Scenario.xml");
+            File.WriteAllText(xml,
+                "<cRecordSet><Record><cConsist><Driver><cDriver><ServiceName>" + Localised("6Z01 Yard Trip") + "</ServiceName><PlayerDriver>1</PlayerDriver>" +
+                "<DriverInstruction><cConsistOperations><DeltaTarget>" +
+                "<cDriverInstructionTarget><DisplayName>Yard A</DisplayName><Operation>ePick up</Operation><ArrivalTime>36600</ArrivalTime></cDriverInstructionTarget>" +
+                "<cDriverInstructionTarget><DisplayName>Yard B</DisplayName><Operation>eDrop off</Operation><ArrivalTime>38400</ArrivalTime></cDriverInstructionTarget>" +
+                "</DeltaTarget></cConsistOperations></DriverInstruction></cDriver></Driver></cConsist></Record></cRecordSet>");
+            Serz.Program.Main(new[] { xml, "/bin:" + Path.Combine(scenarioFolder, "Scenario.bin") });
+
+            var railDriverPath = Properties.Settings.Default.RailDriverPath;
+            Properties.Settings.Default.RailDriverPath = Path.Combine(root, "plugins");
+            try
+            {
+                bool retrieved = false;
+                var info = ChooseServiceContext(RealDriveRegion.ScenarioCatalog, form =>
+                {
+                    var dialog = Application.OpenForms.OfType<TSScenarioCatalogForm>().FirstOrDefault();
+                    if (dialog == null || ((dialog.Controls.Find("gridControlScenarios", true).FirstOrDefault() as DevExpress.XtraGrid.GridControl)?.DataSource == null))
+                        return false;
+                    if (!retrieved)
+                    {
+                        Button(dialog, "Retrieve Timetable").PerformClick();
+                        retrieved = true;
+                        return false;
+                    }
+                    Button(dialog, "OK").PerformClick();
+                    return true;
+                }, out var routeInfo);
+
+                Assert.True(info.IsScenarioFromTS);
+                Assert.Equal("Test Line|Yard Trip", info.RouteAndScenario);
+                Assert.Equal(ServiceType.Freight, info.ServiceType);
+                Assert.Equal(new[] { "Yard A", "Yard A", "Yard B" }, info.LiveTimeTable.Select(r => r.Destination));
+                Assert.Equal(ActionType.FreightOperation, info.LiveTimeTable[0].Action);
+                Assert.Equal("10:00", info.LiveTimeTable[0].Departure);
+                Assert.Equal("Yard B", info.Destination);
+            }
+            finally
+            {
+                Properties.Settings.Default.RailDriverPath = railDriverPath;
+                Directory.Delete(root, true);
+            }
+        }
     }
 }
