@@ -1,13 +1,10 @@
-using DevExpress.Charts.Native;
 using DevExpress.DashboardCommon;
 using DevExpress.DashboardWin;
-using DevExpress.Office.Utils;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing.Helpers;
 using DevExpress.Utils.Frames;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils.Win;
-using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010;
@@ -20,10 +17,6 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.ToolbarForm;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
-using DevExpress.XtraCharts.Designer.Native;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraCharts.NativeFunctions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.ColorPickEditControl;
@@ -39,24 +32,11 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Repository.Native;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Localization;
-using DevExpress.XtraGrid.Localization.Printing;
-using DevExpress.XtraGrid.Preview;
-using DevExpress.XtraGrid.Skins;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Native;
-using DevExpress.XtraTreeList.Scrolling;
-using DevExpress.XtraVerticalGrid;
-using DevExpress.XtraVerticalGrid.Events;
-using DevExpress.XtraVerticalGrid.ViewInfo;
 using DevExpress.XtraWaitForm.Localization;
 using DevExpress.XtraWizard;
 using DevExpress.XtraWizard.ViewInfo;
@@ -315,7 +295,7 @@ namespace ThirdRails.Forms
             }
             else
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show("A user account is required to publisch a post. Claim your user account via File-Settings7", "Feed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                DevExpress.XtraEditors.XtraMessageBox.Show("A user account is required to publish a post. Claim your user account via File - Settings", "Feed", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
