@@ -82,6 +82,25 @@ namespace ThirdRails.Tests
         }
 
         [Fact]
+        public void LogbookForm_PieOfMilesPerLocoSumsTheRidesOfEachLoco()
+        {
+            int year = DateTime.Now.Year;
+            AddRide(new DateTime(year, 1, 5), "Class 377", 10.4);
+            AddRide(new DateTime(year, 1, 9), "Class 377", 12.4);
+            AddRide(new DateTime(year, 1, 12), "Class 444", 20);
+            using (var form = new LogbookForm(_dbPath))
+            {
+                form.Show();
+                Field<BarButtonItem>(form, "btnMilesPerLoco").PerformClick();
+                var series = Field<DevExpress.XtraCharts.ChartControl>(form, "chartControl").Series.Single();
+                Assert.Equal("Miles per Loco", series.Name);
+                var totals = series.Points.Cast<DevExpress.XtraCharts.SeriesPoint>().ToDictionary(p => (string)p.Argument, p => p.Values[0]);
+                Assert.Equal(23, totals["Class 377"]);
+                Assert.Equal(20, totals["Class 444"]);
+            }
+        }
+
+        [Fact]
         public void LogbookForm_FocusedRideShowsItsRouteTimetableAndChart()
         {
             AddRide(DateTime.Now.Date, "Class 377", 12);
@@ -160,8 +179,18 @@ namespace ThirdRails.Tests
                 new Location { Lat = 51.50, Long = -0.11, Distance = 0, TimeStamp = "10:00:00" },
                 new Location { Lat = 51.40, Long = -0.15, Distance = 12, TimeStamp = "10:45:00" }
             };
+            using (var owner = new Form())
             using (var dialog = new LogDialog(12, info, locations, true))
             {
+                owner.Show();
+                DialogResult result = DialogResult.None;
+                SettingsTests.Answer(owner, "Log your ride", box =>
+                {
+                    box.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<CheckBox>().Single(c => c.Text == "Stop broadcasting").Checked = true;
+                    box.AcceptButton.PerformClick();
+                }, () => result = dialog.ShowDialog(owner));
+                Assert.Equal(DialogResult.OK, result);
+                Assert.True(dialog.StopRequested);
                 // What the main window copies from the dialog into the ride it logs.
                 Activity activity = ThirdRailsLogbook.Helpers.ActivityHelper.CreateActivity(info, locations.ToList());
                 activity.Route = dialog.Route;
@@ -171,7 +200,6 @@ namespace ThirdRails.Tests
                 activity.Stock = dialog.StockInfo;
                 activity.TOC = dialog.TOC;
                 _logbook.AddActivity(activity);
-                Assert.False(dialog.StopRequested);
             }
             var stored = _logbook.GetAllActivities<ActivityBase>().Single();
             Assert.Equal("Brighton Main Line", stored.Route);
