@@ -56,24 +56,6 @@ namespace ThirdRails.Tests
             return activity;
         }
 
-        /// <summary>Runs the action and answers the modal window with the given caption that it opens.</summary>
-        internal static void Answer(Form owner, string caption, Action<Form> answer, Action action)
-        {
-            using (var timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != owner && f.Text == caption && f.Visible);
-                    if (box == null)
-                        return;
-                    timer.Stop();
-                    answer(box);
-                };
-                timer.Start();
-                action();
-            }
-        }
-
         private static T Field<T>(object owner, string name) => SettingsTests.Field<T>(owner, name);
 
         private static List<ActivityBase> Rows(LogbookForm form) => Field<GridControl>(form, "gridControl").DataSource as List<ActivityBase>;
@@ -96,6 +78,25 @@ namespace ThirdRails.Tests
                 Field<BarButtonItem>(form, "btnAllTime").PerformClick();
                 Assert.Equal(3, Rows(form).Count);
                 Assert.Equal("Period: All Time", Field<BarSubItem>(form, "mnuPeriod").Caption);
+            }
+        }
+
+        [Fact]
+        public void LogbookForm_PieOfMilesPerLocoSumsTheRidesOfEachLoco()
+        {
+            int year = DateTime.Now.Year;
+            AddRide(new DateTime(year, 1, 5), "Class 377", 10.4);
+            AddRide(new DateTime(year, 1, 9), "Class 377", 12.4);
+            AddRide(new DateTime(year, 1, 12), "Class 444", 20);
+            using (var form = new LogbookForm(_dbPath))
+            {
+                form.Show();
+                Field<BarButtonItem>(form, "btnMilesPerLoco").PerformClick();
+                var series = Field<DevExpress.XtraCharts.ChartControl>(form, "chartControl").Series.Single();
+                Assert.Equal("Miles per Loco", series.Name);
+                var totals = series.Points.Cast<DevExpress.XtraCharts.SeriesPoint>().ToDictionary(p => (string)p.Argument, p => p.Values[0]);
+                Assert.Equal(23, totals["Class 377"]);
+                Assert.Equal(20, totals["Class 444"]);
             }
         }
 
@@ -139,7 +140,7 @@ namespace ThirdRails.Tests
                 form.Show();
                 Assert.False(Field<BarButtonItem>(form, "btnShare").Enabled);
                 // Fills in the edit form: the box after the "Origin" caption, then OK.
-                Answer(form, "Edit", box =>
+                SettingsTests.Answer(form, "Edit", box =>
                 {
                     var fields = box.Controls.OfType<TableLayoutPanel>().Single().Controls.Cast<Control>().ToList();
                     fields[fields.FindIndex(c => c is Label && c.Text == "Origin") + 1].Text = "Clapham Junction";
@@ -162,7 +163,7 @@ namespace ThirdRails.Tests
             using (var form = new LogbookForm(_dbPath))
             {
                 form.Show();
-                Answer(form, "TRM", box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(),
+                SettingsTests.Answer(form, "TRM", box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(),
                     () => Field<BarButtonItem>(form, "btnDelete").PerformClick());
                 Assert.Empty(Rows(form));
             }
@@ -178,8 +179,18 @@ namespace ThirdRails.Tests
                 new Location { Lat = 51.50, Long = -0.11, Distance = 0, TimeStamp = "10:00:00" },
                 new Location { Lat = 51.40, Long = -0.15, Distance = 12, TimeStamp = "10:45:00" }
             };
+            using (var owner = new Form())
             using (var dialog = new LogDialog(12, info, locations, true))
             {
+                owner.Show();
+                DialogResult result = DialogResult.None;
+                SettingsTests.Answer(owner, "Log your ride", box =>
+                {
+                    box.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<CheckBox>().Single(c => c.Text == "Stop broadcasting").Checked = true;
+                    box.AcceptButton.PerformClick();
+                }, () => result = dialog.ShowDialog(owner));
+                Assert.Equal(DialogResult.OK, result);
+                Assert.True(dialog.StopRequested);
                 // What the main window copies from the dialog into the ride it logs.
                 Activity activity = ThirdRailsLogbook.Helpers.ActivityHelper.CreateActivity(info, locations.ToList());
                 activity.Route = dialog.Route;
@@ -189,7 +200,6 @@ namespace ThirdRails.Tests
                 activity.Stock = dialog.StockInfo;
                 activity.TOC = dialog.TOC;
                 _logbook.AddActivity(activity);
-                Assert.False(dialog.StopRequested);
             }
             var stored = _logbook.GetAllActivities<ActivityBase>().Single();
             Assert.Equal("Brighton Main Line", stored.Route);

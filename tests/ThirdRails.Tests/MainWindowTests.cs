@@ -38,7 +38,7 @@ namespace ThirdRails.Tests
 
         /// <summary>Runs the action and picks the file in the file dialog ("Save As" or "Open") it opens.</summary>
         private static void PickFile(Form owner, string caption, string path, Action action) =>
-            LogbookTests.Answer(owner, caption, dialog =>
+            SettingsTests.Answer(owner, caption, dialog =>
             {
                 All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 All(dialog).OfType<Button>().First(b => b.Text == caption.Replace(" As", "")).PerformClick();
@@ -101,7 +101,7 @@ namespace ThirdRails.Tests
             {
                 using (var form = new MainForm())
                 {
-                    LogbookTests.Answer(form, "Welcome to ThirdRails", onboarding =>
+                    SettingsTests.Answer(form, "Welcome to ThirdRails", onboarding =>
                     {
                         All(onboarding).OfType<RadioButton>().First(r => r.Text.StartsWith("Radar First")).Checked = true;
                         All(onboarding).OfType<Button>().First(b => b.Text == "OK").PerformClick();
