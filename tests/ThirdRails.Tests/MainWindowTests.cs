@@ -55,14 +55,14 @@ namespace ThirdRails.Tests
             Assert.True(done(), "timed out");
         }
 
-        /// <summary>A shown main window that starts in Classic mode without asking.</summary>
+        /// <summary>A shown main window in Classic mode (should the layout still be asked for, Classic is kept).</summary>
         private static MainForm Start()
         {
             Assert.NotNull(AppBaseTests.Radar.Value);
             new TRMSettings { UIMode = UIMode.Classic, OpenServiceContextAfterFollow = false }.WriteSettings();
             UserHelper.GetUser();
             var form = new MainForm();
-            form.Show();
+            SettingsTests.Answer(form, "Welcome to ThirdRails", onboarding => All(onboarding).OfType<Button>().First(b => b.Text == "OK").PerformClick(), form.Show);
             return form;
         }
 

@@ -816,7 +816,9 @@ namespace ThirdRails.Forms
 
         private void announcementTimer_Tick(object sender, EventArgs e)
         {
-            this.AnnouncementHolder = null;
+            // The field is cleared directly: the property's setter would start the timer again.
+            announcementTimer.Stop();
+            _announcementHolder = null;
         }
 
         private void SpeakAnnouncement(string announcement, CommunicationType communicationType)
