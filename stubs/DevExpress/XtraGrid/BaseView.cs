@@ -93,7 +93,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal IList List => _list;
         internal string FindText { get => _findText; set { _findText = value ?? ""; RefreshData(); } }
 
-        public override object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count && _rows[rowHandle] < _list.Count ? _list[_rows[rowHandle]] : null;
+        public override object GetRow(int rowHandle) => IsDataRow(rowHandle) ? _list[_rows[rowHandle]] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public int GetDataSourceRowIndex(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle] : GridControl.InvalidRowHandle;
@@ -139,7 +139,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (oldCount != _rows.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        internal override IList GetVisibleRows() => _rows.Select(i => _list[i]).ToList();
+        internal override IList GetVisibleRows() => _rows.Where(i => i < _list.Count).Select(i => _list[i]).ToList();
 
         internal override void OnDataSourceChanged()
         {
@@ -245,7 +245,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return -1;
         }
 
-        internal bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count;
+        // A list without change events may have shrunk since the rows were read: its missing rows are no rows.
+        internal bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count && _rows[rowHandle] < _list.Count;
 
         internal object GetRowCellValue(int rowHandle, GridColumn column) =>
             IsDataRow(rowHandle) ? GetListValue(_rows[rowHandle], column) : null;
