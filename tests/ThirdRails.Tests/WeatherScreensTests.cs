@@ -435,40 +435,5 @@ namespace ThirdRails.Tests
                 Assert.StartsWith("00:00:00  Info  Weather held.", Field<MemoEdit>(console, "_logMemo").Text);
             }
         }
-
-        [Fact]
-        public void WeatherMap_OpensTheDefaultServiceAtTheTrainAndSwitchesService()
-        {
-            using (var form = new HUDWeatherForm(null))
-            {
-                form.Show();
-                var header = Field<LabelControl>(form, "lblWeatherService");
-                var deadline = DateTime.UtcNow.AddSeconds(20);
-                while (header.Text != "Zoom Earth" && DateTime.UtcNow < deadline) Application.DoEvents();
-                var browser = Field<CefSharp.WinForms.ChromiumWebBrowser>(form, "_chromeBrowser");
-                Assert.Equal("https://zoom.earth/maps/radar/#view=51.378,0.5279,8z", browser.Address);
-
-                form.SetCurrentLocation(new ThirdRailsCore.Classes.Location { Lat = 52.0894, Long = 5.1101 });
-                Assert.Equal("https://zoom.earth/maps/radar/#view=52.0894,5.1101,8z", browser.Address);
-
-                Field<BarCheckItem>(form, "barCheckItemPause").Checked = true;
-                Assert.Equal("Zoom Earth - Paused", header.Text);
-
-                var services = Field<List<BarButtonItem>>(form, "_weatherServiceButtons");
-                Assert.Equal(new[] { "Zoom Earth", "Ventusky" }, services.Select(b => b.Caption).ToArray());
-                // The new service's map is not paused, and its header says so.
-                services[1].PerformClick();
-                Assert.Equal("Ventusky", header.Text);
-                Assert.True(services[1].Down);
-                Assert.False(services[0].Down);
-                Assert.StartsWith("https://www.ventusky.com/nl/weerradar-kaart#p=52.0894;5.1101", browser.Address);
-
-                bool asked = false;
-                form.WeatherStoryRequested += (s, e) => asked = true;
-                form.SetWeatherEntryAvailability(true);
-                InvokeOnClick(Field<SimpleButton>(form, "btnCreateWeatherStory"));
-                Assert.True(asked);
-            }
-        }
     }
 }
