@@ -45,10 +45,20 @@ namespace ThirdRails.Tests
         private static void WithDialog<T>(Action open, Action<T> answer, Form opener = null) where T : Form
         {
             var timer = new Timer { Interval = 20 };
+            var deadline = DateTime.UtcNow.AddSeconds(15);
             Exception failure = null;
             timer.Tick += (s, e) =>
             {
                 var dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && f != opener);
+                if (dialog == null && DateTime.UtcNow > deadline)
+                {
+                    // Another modal window (an error message) came instead: close it so the test fails rather than hangs.
+                    timer.Stop();
+                    var other = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    failure = new TimeoutException(typeof(T).Name + " did not open; " + (other?.Text ?? "no window") + " did.");
+                    other?.Close();
+                    return;
+                }
                 if (dialog == null) return;
                 timer.Stop();
                 try { answer(dialog); }
