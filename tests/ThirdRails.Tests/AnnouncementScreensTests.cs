@@ -25,12 +25,14 @@ namespace ThirdRails.Tests
         /// <summary>
         /// Runs the step on every tick of a UI timer until it returns true; the step sees the
         /// dialogs opened by the code under test. After 30 seconds the open dialogs are closed,
-        /// so a dialog the step cannot finish fails the test instead of hanging the run.
+        /// so a dialog the step cannot finish, or one opened after it, fails the test instead of
+        /// hanging the run.
         /// </summary>
         internal static Timer DriveDialogs(Func<bool> step)
         {
             var timer = new Timer { Interval = 50 };
             var deadline = DateTime.Now.AddSeconds(30);
+            bool done = false;
             timer.Tick += (s, e) =>
             {
                 if (DateTime.Now > deadline)
@@ -38,8 +40,8 @@ namespace ThirdRails.Tests
                     timer.Stop();
                     Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
                 }
-                else if (step())
-                    timer.Stop();
+                else if (!done)
+                    done = step();
             };
             timer.Start();
             return timer;

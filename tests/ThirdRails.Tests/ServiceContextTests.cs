@@ -85,6 +85,46 @@ namespace ThirdRails.Tests
             Assert.Equal($"{TimetableHelper.GetTotalDuration(rows):hh\\:mm\\:ss}", routeInfo);
         }
 
+        /// <summary>
+        /// Enters the file in the (Mono) file dialog once it shows and confirms it.
+        /// </summary>
+        private static bool ChooseFile(FileDialog dialog, string file)
+        {
+            var dialogForm = typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog) as Form;
+            if (dialogForm == null || !dialogForm.Visible)
+                return false;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void ServiceFileSavedFromTheContextIsLoadedBack()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "ServiceContext-" + Guid.NewGuid().ToString("N") + ".service");
+            try
+            {
+                using (var form = new BroadcastInfoForm(false, false, RealDriveRegion.None))
+                {
+                    form.BroadCastInfo = new BroadCastInfo { TagName = "1A23 PAD-RDG", TrainNumber = "1A23", Origin = "London Paddington", Destination = "Reading", TOC = "GWR", Tag = "crew" };
+                    form.Show();
+                    var control = Field<ThirdRailsControl>(form, "thirdRailsControl1");
+                    var timer = DriveDialogs(() => ChooseFile(Field<SaveFileDialog>(control, "saveFileDialog"), file));
+                    Field<DevExpress.XtraBars.BarButtonItem>(control, "btnSaveService").PerformClick();
+                    timer.Dispose();
+                }
+                var info = ChooseServiceContext(RealDriveRegion.ServiceFile,
+                    form => ChooseFile(Field<OpenFileDialog>(Field<ThirdRailsControl>(form, "thirdRailsControl1"), "openFileDialog"), file), out _);
+
+                Assert.Equal(new[] { "1A23 PAD-RDG", "1A23", "London Paddington", "Reading", "GWR", "crew" },
+                    new[] { info.TagName, info.TrainNumber, info.Origin, info.Destination, info.TOC, info.Tag });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         [Fact]
         public void TimetableFileGivesItsPathAndDuration()
         {
@@ -98,16 +138,8 @@ namespace ThirdRails.Tests
             }, ref error);
             try
             {
-                var info = ChooseServiceContext(RealDriveRegion.TimetableFile, form =>
-                {
-                    var dialog = Field<OpenFileDialog>(Field<ThirdRailsControl>(form, "thirdRailsControl1"), "openFileDialogTimeTable");
-                    var dialogForm = typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog) as Form;
-                    if (dialogForm == null || !dialogForm.Visible)
-                        return false;
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-                    return true;
-                }, out var routeInfo);
+                var info = ChooseServiceContext(RealDriveRegion.TimetableFile,
+                    form => ChooseFile(Field<OpenFileDialog>(Field<ThirdRailsControl>(form, "thirdRailsControl1"), "openFileDialogTimeTable"), file), out var routeInfo);
 
                 Assert.Equal(file, info.TimeTableFilePath);
                 Assert.Null(info.LiveTimeTable);

@@ -35,6 +35,7 @@ namespace ThirdRailsCore.Classes
         public bool IsRTTUKDrive { get; set; }
         public bool IsScenarioFromTS { get; set; }
         public bool ShowWeatherProgress { get; set; }
+        [field: NonSerialized]
         public WeatherStory WeatherStory { get; set; }
         public int? WeatherPresetDurationMinutes { get; set; }
 
