@@ -36,10 +36,7 @@ namespace ThirdRails.Tests
             timer.Tick += (s, e) =>
             {
                 if (DateTime.Now > deadline)
-                {
-                    timer.Stop();
-                    Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-                }
+                    OwnDialogs().ToList().ForEach(f => f.Close());
                 else if (!done)
                     done = step();
             };
@@ -63,7 +60,7 @@ namespace ThirdRails.Tests
 
                 var timer = DriveDialogs(() =>
                 {
-                    var editor = Application.OpenForms.OfType<AnnouncementEditor>().FirstOrDefault();
+                    var editor = OwnDialogs().OfType<AnnouncementEditor>().FirstOrDefault();
                     if (editor != null)
                     {
                         Field<MemoEdit>(editor, "txtAnnouncement").Text = "Next stop ";
@@ -73,7 +70,7 @@ namespace ThirdRails.Tests
                         Field<SimpleButton>(editor, "btnOK").PerformClick();
                         return false;
                     }
-                    var dialog = Application.OpenForms.OfType<AnnouncementConfigForm>().FirstOrDefault();
+                    var dialog = OwnDialogs().OfType<AnnouncementConfigForm>().FirstOrDefault();
                     if (dialog == null)
                         return false;
                     var buttons = AllControls(dialog).OfType<SimpleButton>().ToList();
@@ -174,6 +171,12 @@ namespace ThirdRails.Tests
                 File.Delete(file);
             }
         }
+
+        /// <summary>
+        /// The modal forms of this test's thread (forms other tests left open belong to theirs).
+        /// </summary>
+        internal static IEnumerable<Form> OwnDialogs() =>
+            Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Modal);
 
         internal static IEnumerable<Control> AllControls(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));

@@ -36,7 +36,7 @@ namespace ThirdRails.Tests
                         sourceDone = step(form);
                         return false;
                     }
-                    if (Application.OpenForms.Cast<Form>().Any(f => f.Modal && f != form))
+                    if (OwnDialogs().Any(f => f != form))
                         return false;
                     Field<SimpleButton>(form, "btnBroadCast").PerformClick();
                     return true;
@@ -56,7 +56,7 @@ namespace ThirdRails.Tests
             bool searched = false;
             var info = ChooseServiceContext(RealDriveRegion.NROfromHTML, form =>
             {
-                var dialog = Application.OpenForms.OfType<RTTForm>().FirstOrDefault();
+                var dialog = OwnDialogs().OfType<RTTForm>().FirstOrDefault();
                 if (dialog == null)
                     return false;
                 if (!searched)
@@ -184,7 +184,7 @@ namespace ThirdRails.Tests
                 bool retrieved = false;
                 var info = ChooseServiceContext(RealDriveRegion.ScenarioCatalog, form =>
                 {
-                    var dialog = Application.OpenForms.OfType<TSScenarioCatalogForm>().FirstOrDefault();
+                    var dialog = OwnDialogs().OfType<TSScenarioCatalogForm>().FirstOrDefault();
                     if (dialog == null || ((dialog.Controls.Find("gridControlScenarios", true).FirstOrDefault() as DevExpress.XtraGrid.GridControl)?.DataSource == null))
                         return false;
                     if (!retrieved)

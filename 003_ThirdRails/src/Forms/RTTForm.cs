@@ -125,6 +125,7 @@ namespace ThirdRails.Forms
             {
                 Cursor = Cursors.WaitCursor;
                 gridServices.DataSource = await _client.GetLocationServicesAsync(txtFrom.Text, txtTo.Text, dtWhen.Value);
+                await LoadServiceAsync();
             }
             catch (Exception ex)
             {
