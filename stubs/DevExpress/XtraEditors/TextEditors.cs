@@ -201,7 +201,7 @@ namespace DevExpress.XtraEditors
             combo.Enabled = !Properties.ReadOnly;
             // The list is filled again when it is next shown, so that adding items one by one stays cheap.
             _itemsDirty = true;
-            if (IsHandleCreated) BeginInvoke(new Action(() => Refresh(false)));
+            if (IsHandleCreated) BeginInvoke(new Action(() => { if (!IsDisposed) Refresh(false); }));
         }
 
         internal override void ShowValue()
