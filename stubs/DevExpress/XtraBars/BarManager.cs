@@ -193,6 +193,7 @@ namespace DevExpress.XtraBars
     public class BarManager : Component, ISupportInitialize
     {
         private Control _form;
+        private Form _hooked;
         private bool _built;
 
         public BarManager(IContainer container)
@@ -242,6 +243,8 @@ namespace DevExpress.XtraBars
         // The items' shortcut keys work anywhere in the form; plain keys and the clipboard keys stay with a text box that has the focus.
         private void HookKeys(Form form)
         {
+            if (_hooked == form) return;
+            _hooked = form;
             form.KeyPreview = true;
             form.KeyDown += (s, e) =>
             {
