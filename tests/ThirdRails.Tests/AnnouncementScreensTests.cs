@@ -25,21 +25,20 @@ namespace ThirdRails.Tests
         /// <summary>
         /// Runs the step on every tick of a UI timer until it returns true; the step sees the
         /// dialogs opened by the code under test. After 30 seconds the open dialogs are closed,
-        /// so a dialog the step cannot finish fails the test instead of hanging the run.
+        /// so a dialog the step cannot finish, or one opened after it, fails the test instead of
+        /// hanging the run.
         /// </summary>
         internal static Timer DriveDialogs(Func<bool> step)
         {
             var timer = new Timer { Interval = 50 };
             var deadline = DateTime.Now.AddSeconds(30);
+            bool done = false;
             timer.Tick += (s, e) =>
             {
                 if (DateTime.Now > deadline)
-                {
-                    timer.Stop();
-                    Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-                }
-                else if (step())
-                    timer.Stop();
+                    OwnDialogs().ToList().ForEach(f => f.Close());
+                else if (!done)
+                    done = step();
             };
             timer.Start();
             return timer;
@@ -61,7 +60,7 @@ namespace ThirdRails.Tests
 
                 var timer = DriveDialogs(() =>
                 {
-                    var editor = Application.OpenForms.OfType<AnnouncementEditor>().FirstOrDefault();
+                    var editor = OwnDialogs().OfType<AnnouncementEditor>().FirstOrDefault();
                     if (editor != null)
                     {
                         Field<MemoEdit>(editor, "txtAnnouncement").Text = "Next stop ";
@@ -71,7 +70,7 @@ namespace ThirdRails.Tests
                         Field<SimpleButton>(editor, "btnOK").PerformClick();
                         return false;
                     }
-                    var dialog = Application.OpenForms.OfType<AnnouncementConfigForm>().FirstOrDefault();
+                    var dialog = OwnDialogs().OfType<AnnouncementConfigForm>().FirstOrDefault();
                     if (dialog == null)
                         return false;
                     var buttons = AllControls(dialog).OfType<SimpleButton>().ToList();
@@ -172,6 +171,12 @@ namespace ThirdRails.Tests
                 File.Delete(file);
             }
         }
+
+        /// <summary>
+        /// The modal forms of this test's thread (forms other tests left open belong to theirs).
+        /// </summary>
+        internal static IEnumerable<Form> OwnDialogs() =>
+            Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Modal);
 
         internal static IEnumerable<Control> AllControls(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
