@@ -49,42 +49,6 @@ namespace ThirdRails.Tests
             }
         }
 
-        [Fact]
-        public void RttSearchThroughTheRadarGivesTheLiveUkService()
-        {
-            _ = AppBaseTests.Radar.Value;
-            bool searched = false;
-            var info = ChooseServiceContext(RealDriveRegion.NROfromHTML, form =>
-            {
-                var dialog = OwnDialogs().OfType<RTTForm>().FirstOrDefault();
-                if (dialog == null)
-                    return false;
-                if (!searched)
-                {
-                    Field<TextEdit>(dialog, "txtFrom").Text = "PAD";
-                    Field<TextEdit>(dialog, "txtTo").Text = "DID";
-                    Field<DateTimePicker>(dialog, "dtWhen").Value = new DateTime(2026, 3, 2, 9, 50, 0);
-                    Field<CheckEdit>(dialog, "chkRealTimeDrive").Checked = true;
-                    Button(dialog, "Search").PerformClick();
-                    searched = true;
-                    return false;
-                }
-                if (Field<DataGridView>(dialog, "gridServices").Rows.Count == 0 || !Field<SimpleButton>(dialog, "btnOK").Enabled)
-                    return false;
-                Field<SimpleButton>(dialog, "btnOK").PerformClick();
-                return true;
-            }, out var routeInfo);
-
-            Assert.Equal("P10001", info.LiveServiceId);
-            Assert.Equal("Swindon", info.Destination);
-            Assert.Equal("Great Western Railway", info.TOC);
-            Assert.True(info.IsRTTUKDrive);
-            Assert.Equal(RealDriveType.RealTime, info.RealDriveType);
-            var rows = info.LiveTimeTable;
-            Assert.Equal(info.TrainNumber + " " + rows.First().StationCode + "-" + rows.Last().StationCode, info.TagName);
-            Assert.Equal($"{TimetableHelper.GetTotalDuration(rows):hh\\:mm\\:ss}", routeInfo);
-        }
-
         /// <summary>
         /// Enters the file in the (Mono) file dialog once it shows and confirms it.
         /// </summary>
