@@ -88,6 +88,8 @@ namespace ThirdRails.Tests
                 });
                 Field<BarButtonItem>(form, "btnNew").PerformClick();
                 timer.Dispose();
+                // Switching tabs clears the configurations listed for the voice.
+                Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "tabAI");
             }
 
             var db = new AnnouncementDB(FileHelper.GetAnnouncementDBFileName());

@@ -145,16 +145,16 @@ namespace ThirdRails.Tests
             Properties.Settings.Default.RailDriverPath = Path.Combine(root, "plugins");
             try
             {
-                bool retrieved = false;
+                int retrieved = 0;
                 var info = ChooseServiceContext(RealDriveRegion.ScenarioCatalog, form =>
                 {
                     var dialog = OwnDialogs().OfType<TSScenarioCatalogForm>().FirstOrDefault();
                     if (dialog == null || ((dialog.Controls.Find("gridControlScenarios", true).FirstOrDefault() as DevExpress.XtraGrid.GridControl)?.DataSource == null))
                         return false;
-                    if (!retrieved)
+                    // Retrieved twice, as when another scenario is chosen.
+                    if (retrieved++ < 2)
                     {
                         Button(dialog, "Retrieve Timetable").PerformClick();
-                        retrieved = true;
                         return false;
                     }
                     Button(dialog, "OK").PerformClick();

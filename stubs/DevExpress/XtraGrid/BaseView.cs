@@ -246,7 +246,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         // A list without change events may have shrunk since the rows were read: its missing rows are no rows.
-        internal bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count && _rows[rowHandle] < _list.Count;
+        internal bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count && _rows[rowHandle] < (_list?.Count ?? 0);
 
         internal object GetRowCellValue(int rowHandle, GridColumn column) =>
             IsDataRow(rowHandle) ? GetListValue(_rows[rowHandle], column) : null;
