@@ -292,6 +292,7 @@ namespace ThirdRails.Tests
                 Assert.Equal(4, ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).DataRowCount);
                 Assert.Equal("Bravo", Find<Control>(ebula, "lblCurrentDestination").Text);
                 Assert.Equal("Alpha", Find<Control>(ebula, "lblCurrentAt").Text);
+                Assert.Equal("Delta", ebula.EvaluateParameters("${FINALDESTINATION}"));
             }
         }
 

@@ -417,12 +417,12 @@ namespace DevExpress.XtraGrid.Views.Base
                     y += lineHeight;
                 };
                 using (var bold = new Font(font, FontStyle.Bold)) line(c => c.DisplayCaption, bold);
-                while (next < RowCount && y + lineHeight <= e.MarginBounds.Bottom)
+                while (next < DataRowCount && y + lineHeight <= e.MarginBounds.Bottom)
                 {
                     int handle = next++;
                     line(c => GetRowDisplayText(handle, c), font);
                 }
-                e.HasMorePages = next < RowCount;
+                e.HasMorePages = next < DataRowCount;
             };
             using (var dialog = new PrintPreviewDialog { Document = document }) dialog.ShowDialog(GridControl?.FindForm());
         }

@@ -211,7 +211,7 @@ namespace DevExpress.XtraGrid
                 case NavigatorButtonType.First: view.FocusedRowHandle = 0; break;
                 case NavigatorButtonType.Prev: view.FocusedRowHandle = Math.Max(0, focused - 1); break;
                 case NavigatorButtonType.Next: view.FocusedRowHandle = focused + 1; break;
-                case NavigatorButtonType.Last: view.FocusedRowHandle = view.RowCount - 1; break;
+                case NavigatorButtonType.Last: view.FocusedRowHandle = view.DataRowCount - 1; break;
                 case NavigatorButtonType.Append: view.AddNewRow(); break;
                 case NavigatorButtonType.Remove: view.RemoveRow(focused); break;
             }

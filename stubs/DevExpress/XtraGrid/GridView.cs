@@ -61,6 +61,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollStyleFlags ScrollStyle { get; set; }
         public string NewItemRowText { get; set; } = "";
         public CustomizationForm CustomizationForm { get; private set; }
+        public override int RowCount => DataRowCount + (OptionsView.NewItemRowPosition == NewItemRowPosition.Bottom ? 1 : 0);
 
         public int RowHeight { get => _rowHeight; set { _rowHeight = value; ApplyOptions(); } }
         public int ColumnPanelRowHeight { get => _columnPanelRowHeight; set { _columnPanelRowHeight = value; ApplyOptions(); } }
@@ -269,8 +270,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && column.OptionsColumn.AllowEdit && !(column.ColumnEdit?.ReadOnly ?? false);
 
         // Row handles and the control's row indexes: the new item row is the last row of the control.
-        private int RowHandleOf(int index) => index < 0 ? GridControl.InvalidRowHandle : index >= RowCount && ShowsNewItemRow ? GridControl.NewItemRowHandle : index;
-        private int RowIndex(int rowHandle) => rowHandle == GridControl.NewItemRowHandle ? (ShowsNewItemRow ? RowCount : -1) : rowHandle;
+        private int RowHandleOf(int index) => index < 0 ? GridControl.InvalidRowHandle : index >= DataRowCount && ShowsNewItemRow ? GridControl.NewItemRowHandle : index;
+        private int RowIndex(int rowHandle) => rowHandle == GridControl.NewItemRowHandle ? (ShowsNewItemRow ? DataRowCount : -1) : rowHandle;
         private int ColumnIndex(GridColumn column) => _control.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column)?.Index ?? -1;
         private GridColumn ColumnAt(int index) => index >= 0 && index < _control.Columns.Count ? _control.Columns[index].Tag as GridColumn : null;
 
@@ -356,7 +357,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _syncing++;
             try
             {
-                int count = _control.Columns.Count == 0 ? 0 : RowCount + (ShowsNewItemRow ? 1 : 0);
+                int count = _control.Columns.Count == 0 ? 0 : DataRowCount + (ShowsNewItemRow ? 1 : 0);
                 if (_control.RowCount != count) _control.RowCount = count;
                 if (CalcRowHeight != null)
                     for (int i = 0; i < count; i++)
