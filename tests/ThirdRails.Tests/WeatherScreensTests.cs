@@ -235,6 +235,25 @@ namespace ThirdRails.Tests
         }
 
         [Fact]
+        public void StoryEditor_TakesATypedDistanceInKilometres()
+        {
+            using (var form = new Form())
+            {
+                var editor = new WeatherEditorControl();
+                form.Controls.Add(editor);
+                form.Show();
+                editor.LoadStory(Story(WeatherTriggerMode.Distance, (0, WeatherProfileType.Clear, FogMode.None), (5000, WeatherProfileType.LightSnow, FogMode.None)));
+                // 40 is typed into the second anchor's distance cell.
+                var cells = Field<DevExpress.XtraGrid.GridControl>(editor, "gridControlAnchors").Controls.OfType<DataGridView>().Single();
+                cells.CurrentCell = cells[cells.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Field<object>(editor, "colAt")).Index, 1];
+                cells.BeginEdit(true);
+                cells.EditingControl.Text = "40";
+                cells.EndEdit();
+                Assert.Equal(40000d, editor.Anchors[1].TriggerValue);
+            }
+        }
+
+        [Fact]
         public void StoryEditor_SavesAUserPresetWithAutoSeason()
         {
             var file = TempDatabase();

@@ -504,15 +504,24 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (e.Control is TextBox && column != null) e.Control.Text = IsDataRow(handle) ? Convert.ToString(EditValue(handle, column)) : "";
                 InEvent(() => ShownEditor?.Invoke(this, EventArgs.Empty));
             };
+            bool parsed = false;
             c.CellParsing += (s, e) =>
             {
+                parsed = true;
                 var column = ColumnAt(e.ColumnIndex);
                 int handle = RowHandleOf(e.RowIndex);
                 if (column == null || c.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
                 e.Value = ParseEditText(handle, column, e.Value);
                 e.ParsingApplied = true;
             };
-            c.CellValuePushed += (s, e) => InEvent(() => Push(RowHandleOf(e.RowIndex), ColumnAt(e.ColumnIndex), e.Value));
+            // Mono never raises CellParsing: the editing control's text is parsed when the value is pushed.
+            c.CellValuePushed += (s, e) => InEvent(() =>
+            {
+                int handle = RowHandleOf(e.RowIndex);
+                var column = ColumnAt(e.ColumnIndex);
+                Push(handle, column, parsed || column == null || !(c.EditingControl is TextBox box) ? e.Value : ParseEditText(handle, column, box.Text));
+                parsed = false;
+            });
             c.CellEndEdit += (s, e) => InEvent(() => { _editor = null; HiddenEditor?.Invoke(this, EventArgs.Empty); });
             c.CurrentCellDirtyStateChanged += (s, e) =>
             {
