@@ -146,7 +146,6 @@ namespace ThirdRails.Tests
                     fields[fields.FindIndex(c => c is Label && c.Text == "Origin") + 1].Text = "Clapham Junction";
                     box.AcceptButton.PerformClick();
                 }, () => Field<BarButtonItem>(form, "btnEdit").PerformClick());
-                Field<GridView>(form, "gvActivities").UpdateCurrentRow();
                 Assert.True(Field<BarButtonItem>(form, "btnShare").Enabled);
             }
             var stored = _logbook.GetActivityById<Activity>(ride.Id);

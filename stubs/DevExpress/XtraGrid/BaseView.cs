@@ -115,10 +115,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (handle != GridControl.NewItemRowHandle && (handle < 0 || handle >= _rows.Count))
                 handle = _rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(handle, _rows.Count - 1));
             int previous = _focusedRowHandle;
+            if (previous != handle) CommitRow();
             _focusedRowHandle = handle;
             if (moveControl) ShowFocusedRow();
             if (previous == handle) return;
-            CommitRow();
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(handle));
             FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs());
         }

@@ -228,6 +228,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 form.Controls.Add(ok);
                 if (form.ShowDialog(GridControl?.FindForm()) != DialogResult.OK) return;
                 for (int i = 0; i < columns.Count; i++) SetRowCellValue(handle, columns[i], ParseEditText(handle, columns[i], boxes[i].Text));
+                CommitRow();
             }
         }
 
