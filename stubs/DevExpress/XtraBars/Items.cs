@@ -335,7 +335,7 @@ namespace DevExpress.XtraBars
         private bool _beginGroup;
 
         public BarItem Item { get; }
-        public bool BeginGroup { get => _beginGroup; set { _beginGroup = value; Owner?.Changed(); } }
+        public bool BeginGroup { get => _beginGroup; set { if (_beginGroup == value) return; _beginGroup = value; Owner?.Changed(); } }
 
         // The links collection this link is in.
         internal BarItemLinkCollection Owner { get; set; }
