@@ -262,14 +262,16 @@ namespace DevExpress.XtraBars
     // The skins menu: a few skin names that set the default look and feel.
     public class SkinBarSubItem : BarSubItem
     {
-        private static readonly string[] SkinNames = { "WXI", "Basic", "The Bezier", "Office 2019 Colorful", "Office 2019 Black" };
+        private static readonly string[] SkinNames = { "WXI", "WXI Compact", "Basic", "The Bezier", "Office 2019 Colorful", "Office 2019 Black" };
 
         public SkinBarSubItem()
         {
             foreach (var name in SkinNames)
             {
-                var item = new BarCheckItem { Caption = name, GroupIndex = 1 };
+                var item = new BarCheckItem { Caption = name, GroupIndex = 1, Checked = name == LookAndFeel.UserLookAndFeel.Default.ActiveSkinName };
                 item.ItemClick += (s, e) => LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(name);
+                // The items check the active skin only, whoever sets it.
+                LookAndFeel.UserLookAndFeel.Default.StyleChanged += (s, e) => item.Checked = name == LookAndFeel.UserLookAndFeel.Default.ActiveSkinName;
                 Links.Add(item);
             }
         }
