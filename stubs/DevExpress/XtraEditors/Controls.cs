@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -118,6 +119,20 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean ShowFocusRectangle { get; set; }
         public string ToolTip { get => _toolTip; set { _toolTip = value; Hints.Set(this, value); } }
         public SuperToolTip SuperTip { get => _superTip; set { _superTip = value; Hints.Set(this, value?.Text); } }
+
+        // Mono's Button gives its form the DialogResult before raising Click, and Mono closes a modal form at once. As on
+        // .NET, the form holds the result unannounced while the Click handlers run (they may change it), then closes with it.
+        protected override void OnClick(EventArgs e)
+        {
+            var result = DialogResult;
+            var form = result == DialogResult.None ? null : FindForm();
+            if (form == null) { base.OnClick(e); return; }
+            DialogResult = DialogResult.None;
+            typeof(Form).GetField("dialog_result", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, result);
+            try { base.OnClick(e); }
+            finally { DialogResult = result; }
+            form.DialogResult = form.DialogResult;
+        }
     }
 
     public class CheckButton : SimpleButton
