@@ -64,6 +64,9 @@ namespace DevExpress.XtraMap
         {
             if (item is MapElement element)
                 element.ParentElement = owner;
+            // A removed item is no longer its layer's selected item.
+            if (owner == null && _owner?.ParentElement is VectorItemsLayer layer && layer.SelectedItem == item)
+                layer.SelectedItem = null;
             _owner?.Changed();
         }
     }
