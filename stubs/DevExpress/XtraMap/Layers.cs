@@ -93,7 +93,7 @@ namespace DevExpress.XtraMap
         }
     }
 
-    public enum OpenStreetMapKind { Basic }
+    public enum OpenStreetMapKind { Basic, CycleMap, Hot, GrayScale, Transport, SeaMap, SkiMap }
 
     public class OpenStreetMapDataProvider : MapDataProviderBase
     {
