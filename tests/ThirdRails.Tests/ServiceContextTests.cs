@@ -89,6 +89,9 @@ namespace ThirdRails.Tests
             }
         }
 
+        private static ToolStripItem Tool(Form form, string text) =>
+            AllControls(form).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().First(i => i.Text == text);
+
         [Fact]
         public void TimetableFileGivesItsPathAndDuration()
         {
@@ -97,11 +100,37 @@ namespace ThirdRails.Tests
             PersistentHelper.SaveObject(file, new List<TimeTableRow>
             {
                 new TimeTableRow { Destination = "Amsterdam Centraal", Departure = "10:02" },
-                new TimeTableRow { Destination = "Utrecht Centraal", Arrival = "10:29", Departure = "10:31" },
-                new TimeTableRow { Destination = "Arnhem Centraal", Arrival = "11:07" }
+                new TimeTableRow { Destination = "Utrecht Centraal", Arrival = "10:29", Departure = "10:31" }
             }, ref error);
             try
             {
+                // The last stop is typed into the Timetable Editor's new row after opening the file.
+                using (var editor = new TimetableEditorForm())
+                {
+                    editor.Show();
+                    var timer = DriveDialogs(() =>
+                    {
+                        var dialog = OwnDialogs().FirstOrDefault(f => f.Text == "Open");
+                        if (dialog == null) return false;
+                        AllControls(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        AllControls(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                        return true;
+                    });
+                    Tool(editor, "Open...").PerformClick();
+                    timer.Dispose();
+                    var grid = AllControls(editor).OfType<DataGridView>().Single();
+                    Assert.Equal(3, grid.Rows.Count);
+                    foreach (var (column, text) in new[] { (0, "Arnhem Centraal"), (1, "11:07") })
+                    {
+                        grid.CurrentCell = grid.Rows[2].Cells[column];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = text;
+                        grid.NotifyCurrentCellDirty(true);
+                        grid.EndEdit();
+                    }
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    Tool(editor, "Save").PerformClick();
+                }
                 var info = ChooseServiceContext(RealDriveRegion.TimetableFile,
                     form => ChooseFile(Field<OpenFileDialog>(Field<ThirdRailsControl>(form, "thirdRailsControl1"), "openFileDialogTimeTable"), file), out var routeInfo);
 

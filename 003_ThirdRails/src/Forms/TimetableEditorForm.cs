@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using ThirdRails.Helpers;
 using ThirdRailsCore.Classes;
 using ThirdRailsCore.Helpers;
 
@@ -16,7 +17,6 @@ namespace ThirdRails.Forms
     public class TimetableEditorForm : XtraForm
     {
         private const string FileFilter = "ThirdRails TimeTable files|*.ttt";
-        private readonly BindingList<TimeTableRow> _rows = new BindingList<TimeTableRow>();
         private readonly DataGridView grid;
         private string _filePath;
 
@@ -31,7 +31,6 @@ namespace ThirdRails.Forms
             {
                 grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column, HeaderText = column });
             }
-            grid.DataSource = _rows;
 
             var tools = new ToolStrip();
             tools.Items.Add("New", null, (s, e) => SetRows(new List<TimeTableRow>(), null));
@@ -44,18 +43,22 @@ namespace ThirdRails.Forms
 
         private void SetRows(IEnumerable<TimeTableRow> rows, string filePath)
         {
-            _rows.Clear();
-            foreach (var row in rows)
+            // The grid holds its own rows, each with its stop as Tag: Mono's DataGridView ends the
+            // program when a stop is typed into the new row of a grid bound to a list.
+            grid.Rows.Clear();
+            grid.Rows.AddRange(rows.Select(row =>
             {
-                _rows.Add(row);
-            }
+                var line = new DataGridViewRow { Tag = row };
+                line.CreateCells(grid, grid.Columns.Cast<DataGridViewColumn>().Select(n => typeof(TimeTableRow).GetProperty(n.DataPropertyName).GetValue(row)).ToArray());
+                return line;
+            }).ToArray());
             _filePath = filePath;
             Text = "Timetable Editor" + (filePath == null ? string.Empty : " - " + System.IO.Path.GetFileName(filePath));
         }
 
         private void Open()
         {
-            using (var dialog = new OpenFileDialog { Filter = "All Timetable files|*.ttt;*.wtt|" + FileFilter })
+            using (var dialog = new OpenFileDialog { Filter = "All Timetable files|*.ttt;*.wtt|" + FileFilter, InitialDirectory = FileHelper.GetThirdRailsServicesPath() })
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {
@@ -79,7 +82,7 @@ namespace ThirdRails.Forms
             grid.EndEdit();
             if (filePath == null)
             {
-                using (var dialog = new SaveFileDialog { Filter = FileFilter, DefaultExt = "ttt" })
+                using (var dialog = new SaveFileDialog { Filter = FileFilter, DefaultExt = "ttt", InitialDirectory = FileHelper.GetThirdRailsServicesPath() })
                 {
                     if (dialog.ShowDialog(this) != DialogResult.OK)
                     {
@@ -88,10 +91,19 @@ namespace ThirdRails.Forms
                     filePath = dialog.FileName;
                 }
             }
-            string error = null;
-            if (PersistentHelper.SaveObject(filePath, _rows.ToList(), ref error))
+            var rows = grid.Rows.Cast<DataGridViewRow>().Where(n => !n.IsNewRow).Select(line =>
             {
-                SetRows(_rows.ToList(), filePath);
+                var row = line.Tag as TimeTableRow ?? new TimeTableRow();
+                foreach (DataGridViewCell cell in line.Cells)
+                {
+                    typeof(TimeTableRow).GetProperty(grid.Columns[cell.ColumnIndex].DataPropertyName).SetValue(row, cell.Value as string);
+                }
+                return row;
+            }).ToList();
+            string error = null;
+            if (PersistentHelper.SaveObject(filePath, rows, ref error))
+            {
+                SetRows(rows, filePath);
             }
             else
             {
