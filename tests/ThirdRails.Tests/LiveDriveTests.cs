@@ -292,6 +292,13 @@ namespace ThirdRails.Tests
                 Assert.Equal(4, ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).DataRowCount);
                 Assert.Equal("Bravo", Find<Control>(ebula, "lblCurrentDestination").Text);
                 Assert.Equal("Alpha", Find<Control>(ebula, "lblCurrentAt").Text);
+
+                // Approach before a guard voice is chosen: the service call, with the phrase's space.
+                string spoken = null;
+                ebula.OnAnnouncement += (s, e) => spoken = e.PublicAnnouncement;
+                Raise(ebula, "btnApproach_Click");
+                Assert.Contains("Not in Service service!", spoken);
+                Assert.EndsWith("Approaching: Bravo", spoken);
             }
         }
 
@@ -343,6 +350,12 @@ namespace ThirdRails.Tests
                 Assert.Equal(1, changes);
                 Assert.Equal(70, guard.SpeechSettings.Volume);
                 Assert.Equal("Volume - 70", Find<Control>(guard, "lblVolume").Text);
+
+                // The chosen voice's language code is the language of its phrases.
+                var voices = Find<ComboBoxEdit>(guard, "cboVoice");
+                voices.Properties.Items.Add(new GarnoLor.Classes.AnnouncementConfiguration { VoiceName = "Anna", Language = "de-DE" });
+                voices.SelectedIndex = voices.Properties.Items.Count - 1;
+                Assert.Equal(AnnouncementLanguage.German, guard.SpeechSettings.Language);
 
                 var mute = Find<CheckEdit>(guard, "chkMute");
                 Find<CheckEdit>(guard, "chkActive").Checked = true;

@@ -41,7 +41,8 @@ namespace ThirdRailsCore.Classes
             "The platform is on the right-hand side in driving direction"
         };
 
-        // One phrase per key above, in the same order.
+        // One phrase per key above, in the same order. "service" starts with a space, as it is
+        // appended straight after the destination.
         private static readonly string[] _englishGB =
         {
             "Our next stop will be our final destination",
@@ -50,7 +51,7 @@ namespace ThirdRailsCore.Classes
             "This is the",
             "o'clock",
             "to",
-            "service",
+            " service",
             "Calling at",
             "Calling at",
             "and final destination",
@@ -77,7 +78,7 @@ namespace ThirdRailsCore.Classes
             "This is the",
             "o'clock",
             "to",
-            "train",
+            " train",
             "Stopping at",
             "Now arriving at",
             "and final destination",
@@ -104,7 +105,7 @@ namespace ThirdRailsCore.Classes
             "Dies ist der",
             "Uhr",
             "nach",
-            "Zug",
+            " Zug",
             "mit Halt in",
             "Halt in",
             "und Endstation",
@@ -131,7 +132,7 @@ namespace ThirdRailsCore.Classes
             "Dit is de",
             "uur",
             "naar",
-            "trein",
+            " trein",
             "stopt in",
             "Halte",
             "en eindbestemming",
@@ -161,7 +162,17 @@ namespace ThirdRailsCore.Classes
         public static IEnumerable<string> Keys => _keys;
 
         public AnnouncementLanguage ActiveLanguage { get; set; }
-        public AnnouncementConfiguration Configuration { get; set; }
+        private AnnouncementConfiguration _configuration;
+
+        /// <summary>
+        /// The guard's configuration. Until a voice is chosen it is a default one, en-GB without
+        /// phrases of its own.
+        /// </summary>
+        public AnnouncementConfiguration Configuration
+        {
+            get { return _configuration ?? (_configuration = new AnnouncementConfiguration { Language = "en-GB" }); }
+            set { _configuration = value; }
+        }
         public List<AnnouncementConfiguration> VoiceConfigurations { get; set; }
         public bool UseRandomConfiguration { get; set; }
 
