@@ -88,6 +88,9 @@ namespace ThirdRails.Forms
             var row = gridAnnouncements.Rows[rowIndex];
             if (row.IsNewRow)
                 return;
+            // A double-click leaves the cell in edit; ended later, it would write its old text
+            // over the editor's.
+            gridAnnouncements.EndEdit();
 
             using (var editor = new AnnouncementEditor(row.Cells["Text"].Value as string ?? ""))
             using (var ttsSpeech = new TTSSpeech())

@@ -28,7 +28,7 @@ namespace ThirdRails.Usercontrols
 
         void OpenFile()
         {
-            using (var dialog = new OpenFileDialog { Filter = "PDF files|*.pdf", InitialDirectory = Path.GetDirectoryName(ActiveFile) ?? string.Empty })
+            using (var dialog = new OpenFileDialog { Filter = "PDF files|*.pdf", InitialDirectory = ActiveFile.Length == 0 ? string.Empty : Path.GetDirectoryName(ActiveFile) })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     LoadFile(dialog.FileName);

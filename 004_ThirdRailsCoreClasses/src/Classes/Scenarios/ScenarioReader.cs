@@ -23,7 +23,8 @@ namespace ThirdRailsCore.Classes
         }
 
         /// <summary>
-        /// startTime (seconds) stands for the departure of a train's first stop when that has none.
+        /// startTime (seconds) stands for the departure of a train's first stop when that has neither
+        /// an arrival nor a departure.
         /// </summary>
         public void ReadTimetable(string startTime, out List<PlayerDriverInfo> playerDriverInfos)
         {
@@ -46,7 +47,7 @@ namespace ThirdRailsCore.Classes
                 {
                     AddRows(info.TimeTable, instruction);
                 }
-                if (info.TimeTable.Count > 0 && string.IsNullOrEmpty(info.TimeTable[0].Departure))
+                if (info.TimeTable.Count > 0 && string.IsNullOrEmpty(info.TimeTable[0].Departure) && string.IsNullOrEmpty(info.TimeTable[0].Arrival))
                 {
                     info.TimeTable[0].Departure = TSXml.SecondsToTime(startTime);
                 }
