@@ -106,11 +106,14 @@ namespace ThirdRails.Tests
                         box.AcceptButton.PerformClick();
                     }, () => Field<SimpleButton>(form, "btnWBCreateAccount").PerformClick());
                     Assert.Equal(name, Field<LabelControl>(form, "lblWBUserName").Text);
+                    // The account is in User.db itself, not left in LiteDB's log that logging out leaves behind.
+                    Assert.False(File.Exists(Path.ChangeExtension(userFile, null) + "-log.db"));
                     Assert.False(string.IsNullOrEmpty(UserHelper.GetUser().Guid));
 
                     Answer(form, "Confirm", box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(),
                         () => Field<SimpleButton>(form, "btnWBLogout").PerformClick());
                     Assert.False(File.Exists(userFile));
+                    Assert.Null(UserHelper.GetUser());
                 }
             }
             finally

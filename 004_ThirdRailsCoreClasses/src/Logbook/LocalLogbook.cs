@@ -7,7 +7,7 @@ namespace ThirdRailsLogbook.Classes
 {
     /// <summary>
     /// The rides of the local logbook in a LiteDB file. Each method opens the file and closes it
-    /// before returning. T is ActivityBase for the list and Activity for the whole ride.
+    /// before returning, a write checkpointed into the .db file. T is ActivityBase for the list and Activity for the whole ride.
     /// </summary>
     public class LocalLogbook
     {
@@ -57,21 +57,40 @@ namespace ThirdRailsLogbook.Classes
             {
                 db.GetCollection<Activity>(_activityCollection).Insert(activity);
             }
+            Checkpoint();
         }
 
         public bool Update(Activity activity)
         {
+            bool updated;
             using (LiteDatabase db = new LiteDatabase(_dbFilePath))
             {
-                return db.GetCollection<Activity>(_activityCollection).Update(activity);
+                updated = db.GetCollection<Activity>(_activityCollection).Update(activity);
             }
+            Checkpoint();
+            return updated;
         }
 
         public bool Delete(Activity activity)
         {
+            bool deleted;
             using (LiteDatabase db = new LiteDatabase(_dbFilePath))
             {
-                return db.GetCollection<Activity>(_activityCollection).Delete(activity.Id);
+                deleted = db.GetCollection<Activity>(_activityCollection).Delete(activity.Id);
+            }
+            Checkpoint();
+            return deleted;
+        }
+
+        /// <summary>
+        /// Moves the writes from LiteDB's -log.db file into the .db file, which a backup copies.
+        /// Under Mono the LiteDatabase that wrote fails to read its log back, so a new one does it.
+        /// </summary>
+        private void Checkpoint()
+        {
+            using (LiteDatabase db = new LiteDatabase(_dbFilePath))
+            {
+                db.Checkpoint();
             }
         }
     }
