@@ -391,6 +391,7 @@ namespace ThirdRails.Forms
                     this.gridControl.RefreshDataSource();
 
                     UpdateTotals();
+                    FillChartControl(activities);
                 }
                 finally
                 {

@@ -11,7 +11,6 @@ namespace ThirdRailsLogbook.Classes
     /// </summary>
     public class Activity : ActivityBase
     {
-        public string Simulator { get; set; }
         public WeatherStory WeatherStory { get; set; }
         public List<Location> Locations { get; set; } = new List<Location>();
         public List<TimeTableRow> TimeTable { get; set; } = new List<TimeTableRow>();
@@ -19,7 +18,6 @@ namespace ThirdRailsLogbook.Classes
         public string User { get; set; }
         public string Guid { get; set; }
         public int Version { get; set; }
-        public string ActivityType { get; set; }
         public string Note { get; set; }
         public DateTime StartDateTime { get; set; }
         public DateTime EndDateTime { get; set; }

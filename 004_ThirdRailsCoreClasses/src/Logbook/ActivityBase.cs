@@ -27,6 +27,8 @@ namespace ThirdRailsLogbook.Classes
             get { return TRGeoUtils.MilesToKilometer(Distance); }
         }
         public TimeSpan Duration { get; set; }
+        public string Simulator { get; set; }
+        public string ActivityType { get; set; }
         /// <summary>
         /// True while the ride still has to be (re)published to the feed.
         /// </summary>
