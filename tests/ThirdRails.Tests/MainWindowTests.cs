@@ -153,6 +153,20 @@ namespace ThirdRails.Tests
                     Assert.Equal(POIType.Info, poi.POIType);
                     Assert.Equal(52.0, poi.Lat, 2);
                     Assert.Equal(pois.Count, LayerItems(form, "GetPOILayer").Count);
+
+                    // A POI placed after a delete gets a new id, so deleting it removes that POI only.
+                    Action<string> place = text => { Field<TextEdit>(form, "txtDescription").Text = text; Field<SimpleButton>(form, "btnPlacePOI").PerformClick(); };
+                    Action<string> delete = text =>
+                    {
+                        ((VectorItemsLayer)Call(form, typeof(MainForm), "GetPOILayer")).SelectedItem = LayerItems(form, "GetPOILayer").OfType<MapCallout>().First(c => c.Text.StartsWith(text + "<"));
+                        SettingsTests.Answer(form, "ThirdRails", box => All(box).OfType<Button>().First(b => b.Text == "Yes").PerformClick(), () => Field<BarButtonItem>(form, "btnDeletePOI").PerformClick());
+                    };
+                    place("Bravo");
+                    delete("Signal box");
+                    place("Charlie");
+                    delete("Charlie");
+                    Assert.Equal("Bravo", pois.Last().Description);
+                    Assert.Equal(pois.Count, LayerItems(form, "GetPOILayer").Count);
                 });
             }
         }
@@ -176,6 +190,12 @@ namespace ThirdRails.Tests
                     Assert.Equal("ThirdRails - " + Path.GetFileNameWithoutExtension(path), form.Text);
                     Assert.Equal("Platform 4", Assert.Single(Field<List<POI>>(form, "_POIS")).Description);
                     Assert.Single(LayerItems(form, "GetPOILayer"));
+
+                    // Starting a broadcast uploads the open project's POIs to the radar server.
+                    Call(form, typeof(MainForm), "StartBroadCast");
+                    using (var web = new System.Net.WebClient())
+                        WaitFor(() => web.DownloadString(AppBaseTests.Radar.Value + "/api/radar/pois?viewId=" + Field<TRMSettings>(form, "_settings").ThirdRailsId).Contains("Platform 4"));
+                    Call(form, typeof(MainForm), "StopBroadCast", false);
                 }
             }
             finally

@@ -147,13 +147,13 @@ namespace ThirdRails.Forms
                 var ok = StartRailDriver();
                 if (!ok)
                 {
-                    StopFollowing();
+                    Invoke((Action)StopFollowing);
                     // The settings dialog opens only on the first failure; later failures just
                     // return Location.Empty without asking the user again.
                     if (!_shownRailDriverNotStarted)
                     {
                         _shownRailDriverNotStarted = true;
-                        OpenRailDriverSettingForm("RailDriver not Found!");
+                        Invoke((Action)(() => OpenRailDriverSettingForm("RailDriver not Found!")));
                         return ThirdRailsCore.Classes.Location.Empty;
                     }
                 }
@@ -825,7 +825,7 @@ namespace ThirdRails.Forms
                 Long = longy,
                 TimeStamp = timeStamp,
                 TimeFromStart = timeFromStart,
-                Id = _POIS.Count + 1
+                Id = _POIS.Count == 0 ? 1 : _POIS.Max(n => n.Id) + 1
             };
             return poi;
         }

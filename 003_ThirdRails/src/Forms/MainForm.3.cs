@@ -302,7 +302,7 @@ namespace ThirdRails.Forms
                 tabWhistleBoard.PageVisible = true;
                 tabChart.PageVisible = true;
                 pageControl.SelectedTabPage = tabMap;
-                pageControl.ShowTabHeader = btnTabPages.Checked ? DefaultBoolean.False : DefaultBoolean.True;
+                pageControl.ShowTabHeader = btnTabPages.Checked ? DefaultBoolean.True : DefaultBoolean.False;
             }
             else
             {
@@ -568,9 +568,8 @@ namespace ThirdRails.Forms
                     // Elapsed time is measured from the first POI's timestamp, or from "00:00:00"
                     // when the list is empty or the first timestamp is blank.
                     poi.TimeFromStart = CommonUtils.GetTimeFromStart(location.TimeStamp, GetTimeStampStart());
-                    // The id is the list count plus one, so with three POIs the new one gets id 4.
-                    // Ids are only unique while POIs are never removed.
-                    poi.Id = _POIS.Count + 1;
+                    // The id is the next one after the highest, so ids stay unique after a delete.
+                    poi.Id = _POIS.Count == 0 ? 1 : _POIS.Max(n => n.Id) + 1;
                 }
             }
 

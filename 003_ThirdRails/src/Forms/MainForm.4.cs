@@ -399,6 +399,7 @@ namespace ThirdRails.Forms
                 (GetRoutePathLayer().Data as MapItemStorage)?.Items.Clear();
                 _mapPushPin = null;
                 _mapPolyline = null;
+                _accuracyCircle = null;
                 // Reset the flag first, because ClearServerPositions only deletes server points
                 // while it is false; it is async void and not awaited, so it may still be running
                 // when the map re-renders.

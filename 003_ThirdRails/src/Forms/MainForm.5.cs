@@ -420,15 +420,14 @@ namespace ThirdRails.Forms
 
         private void StartBroadCast()
         {
+            // The upload is started without waiting, so the broadcast begins at once and upload
+            // errors do not reach this method.
+            UploadPOIs();
             ClearMap();
             // Line drawing follows the setting for suspending the path during a broadcast;
             // StopBroadCast redraws it afterwards.
             this.chkSuspendLineRender.Checked = _settings.SuspendDrawingPathDuringBroadcast;
             ClearServerPositions();
-
-            // The upload is started without waiting, so the broadcast begins at once and upload
-            // errors do not reach this method.
-            UploadPOIs();
 
             IsBroadCasting = true;
 
