@@ -1,3 +1,6 @@
+using System.Reflection;
 using System.Runtime.CompilerServices;
+
+[assembly: AssemblyVersion("10.1.0.0")]
 
 [assembly: InternalsVisibleTo("ThirdRails.Tests")]
