@@ -240,5 +240,32 @@ namespace ThirdRails.Tests
             activity.Version = 0;
             Assert.False(FeedHelper.PostActivityToFeed(activity, ref response));
         }
+
+        [Fact]
+        public void HotKeyManager_RaisesHotKeyPressedForTheCombinationPressedOnTheDisplay()
+        {
+            HotKeyEventArgs pressed = null;
+            EventHandler<HotKeyEventArgs> handler = (sender, e) => pressed = e;
+            HotKeyManager.HotKeyPressed += handler;
+            var id = HotKeyManager.RegisterHotKey(Keys.J, KeyModifiers.Control | KeyModifiers.Shift);
+            try
+            {
+                System.Diagnostics.Process.Start("xdotool", "key ctrl+shift+j").WaitForExit();
+                var deadline = DateTime.UtcNow.AddSeconds(10);
+                while (pressed == null && DateTime.UtcNow < deadline)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.NotNull(pressed);
+                Assert.Equal(Keys.J, pressed.Key);
+                Assert.Equal(KeyModifiers.Control | KeyModifiers.Shift, pressed.Modifiers);
+            }
+            finally
+            {
+                HotKeyManager.HotKeyPressed -= handler;
+                HotKeyManager.UnregisterHotKey(id);
+            }
+        }
 }
 }
