@@ -135,10 +135,21 @@ namespace ThirdRails.Tests
         public void LogbookForm_EditedRideIsStoredAndMarkedForRepublishing()
         {
             var ride = AddRide(DateTime.Now.Date, "Class 377", 12);
+            var other = AddRide(DateTime.Now.Date.AddDays(-1), "Class 444", 20);
             using (var form = new LogbookForm(_dbPath))
             {
                 form.Show();
                 Assert.False(Field<BarButtonItem>(form, "btnShare").Enabled);
+                // A description typed into the ride's drop-down cell is stored on that ride when another ride is clicked.
+                var cells = Field<GridControl>(form, "gridControl").Controls.OfType<DataGridView>().Single();
+                cells.CurrentCell = cells[cells.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Field<object>(form, "colDescription")).Index, 0];
+                cells.BeginEdit(true);
+                LiveDriveTests.Pump(() => cells.Controls.OfType<ComboBox>().Any());
+                cells.Controls.OfType<ComboBox>().Single().Text = "1A02";
+                cells.CurrentCell = cells[0, 1];
+                Assert.Equal("1A02", _logbook.GetActivityById<Activity>(ride.Id).Description);
+                Assert.Equal("1A01", _logbook.GetActivityById<Activity>(other.Id).Description);
+                cells.CurrentCell = cells[0, 0];
                 // Fills in the edit form: the box after the "Origin" caption, then OK.
                 SettingsTests.Answer(form, "Edit", box =>
                 {

@@ -115,7 +115,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (handle != GridControl.NewItemRowHandle && (handle < 0 || handle >= _rows.Count))
                 handle = _rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(handle, _rows.Count - 1));
             int previous = _focusedRowHandle;
-            if (previous != handle) CommitRow();
+            if (previous != handle) { CloseEditor(); CommitRow(); }
             _focusedRowHandle = handle;
             if (moveControl) ShowFocusedRow();
             if (previous == handle) return;
@@ -365,6 +365,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal virtual void OnNewRowAdded(int rowHandle) { }
+        // An editor still open over the row is closed with its value before the focus leaves the row.
+        internal virtual void CloseEditor() { }
 
         internal void RemoveRow(int rowHandle)
         {

@@ -621,6 +621,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             _combo.DroppedDown = true;
         }
 
+        internal override void CloseEditor() => CloseCombo(true);
+
         private void CloseCombo(bool commit)
         {
             var combo = _combo;
