@@ -135,7 +135,8 @@ namespace ThirdRails.Tests
         public void LogbookForm_EditedRideIsStoredAndMarkedForRepublishing()
         {
             var ride = AddRide(DateTime.Now.Date, "Class 377", 12);
-            var other = AddRide(DateTime.Now.Date.AddDays(-1), "Class 444", 20);
+            var other = AddRide(DateTime.Now.Date.AddDays(-1), "Class 444", 20, "Victoria");
+            AddRide(DateTime.Now.Date.AddDays(-2), "Class 377", 5);
             using (var form = new LogbookForm(_dbPath))
             {
                 form.Show();
@@ -150,11 +151,15 @@ namespace ThirdRails.Tests
                 Assert.Equal("1A02", _logbook.GetActivityById<Activity>(ride.Id).Description);
                 Assert.Equal("1A01", _logbook.GetActivityById<Activity>(other.Id).Description);
                 cells.CurrentCell = cells[0, 0];
-                // Fills in the edit form: the box after the "Origin" caption, then OK.
+                // Fills in the edit form: the box after the "Origin" caption, whose drop-down lists the rides' origins, then OK.
                 SettingsTests.Answer(form, "Edit", box =>
                 {
                     var fields = box.Controls.OfType<TableLayoutPanel>().Single().Controls.Cast<Control>().ToList();
-                    fields[fields.FindIndex(c => c is Label && c.Text == "Origin") + 1].Text = "Clapham Junction";
+                    var origin = (ComboBoxEdit)fields[fields.FindIndex(c => c is Label && c.Text == "Origin") + 1];
+                    origin.Controls.OfType<ComboBox>().Single().DroppedDown = true;
+                    Assert.Equal(new object[] { "London Waterloo", "Victoria" }, origin.Properties.Items);
+                    origin.Controls.OfType<ComboBox>().Single().DroppedDown = false;
+                    origin.Text = "Clapham Junction";
                     box.AcceptButton.PerformClick();
                 }, () => Field<BarButtonItem>(form, "btnEdit").PerformClick());
                 Assert.True(Field<BarButtonItem>(form, "btnShare").Enabled);

@@ -64,6 +64,8 @@ namespace ThirdRails.Tests
             var kept = File.Exists(path) ? File.ReadAllText(path) : null;
             try
             {
+                // As on a new install: no Settings.ini yet, so the settings written keep their read defaults.
+                File.Delete(path);
                 using (var form = new SettingsForm(new TRMSettings(), SettingsTab.WhistleBoard))
                 {
                     form.Show();
@@ -77,6 +79,7 @@ namespace ThirdRails.Tests
                 Assert.Equal("Night Owl", read.ThirdRailsName);
                 Assert.Equal(750, read.RefreshRate);
                 Assert.False(read.OpenHUDRadarAuto);
+                Assert.Equal(70, read.GuardVolume);
             }
             finally
             {

@@ -172,7 +172,7 @@ namespace ThirdRails.Classes
 
         public bool? OpenServiceContextAfterFollow { get; set; } = null;
 
-        public int GuardVolume { get; set; }
+        public int GuardVolume { get; set; } = 70;
 
         public int? GuardConfig { get; set; } = null;
 

@@ -207,7 +207,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void HideCustomization() => CustomizationForm?.Close();
 
-        // A dialog with a text box per visible column; OK writes the values into the focused row.
+        // A dialog with a text box per visible column, or a combo box for a column with a combo box editor;
+        // OK writes the values into the focused row.
         public void ShowEditForm()
         {
             int handle = FocusedRowHandle;
@@ -217,7 +218,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             var boxes = columns.Select(c =>
             {
                 layout.Controls.Add(new Label { Text = c.DisplayCaption, AutoSize = true, Anchor = AnchorStyles.Left });
-                var box = new TextBox { Text = Convert.ToString(EditValue(handle, c)), Dock = DockStyle.Fill };
+                Control box;
+                if (c.ColumnEdit is RepositoryItemComboBox item)
+                {
+                    // The editor works on a copy of the column's item, whose drop-down raises the column item's QueryPopUp;
+                    // its binding to the row's field tells the handlers which field it edits and writes nothing itself.
+                    var copy = new RepositoryItemComboBox { TextEditStyle = item.TextEditStyle };
+                    copy.Items.AddRange(item.Items);
+                    copy.QueryPopUp += (s, e) => item.RaiseQueryPopUp(s, e);
+                    box = new XtraEditors.ComboBoxEdit(copy) { EditValue = EditValue(handle, c), Dock = DockStyle.Fill };
+                    box.DataBindings.Add(new Binding("EditValue", GetRow(handle), c.FieldName, true, DataSourceUpdateMode.Never));
+                }
+                else box = new TextBox { Text = Convert.ToString(EditValue(handle, c)), Dock = DockStyle.Fill };
                 layout.Controls.Add(box);
                 return box;
             }).ToList();

@@ -231,11 +231,11 @@ namespace DevExpress.XtraGrid.Views.Tile
                 Color color = enabled ? SystemColors.ControlText : SystemColors.GrayText;
                 using (var bold = new Font(Font, FontStyle.Bold))
                 {
-                    TextRenderer.DrawText(e.Graphics, lines[0], bold, text, color, TextFormatFlags.EndEllipsis);
+                    TextRenderer.DrawText(e.Graphics, lines[0], bold, text, color, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                     text.Y += bold.Height + 4;
                     text.Height -= bold.Height + 4;
                 }
-                TextRenderer.DrawText(e.Graphics, string.Join("\n", lines.Skip(1)), Font, text, color, TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis);
+                TextRenderer.DrawText(e.Graphics, string.Join("\n", lines.Skip(1)), Font, text, color, TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
             }
         }
     }
