@@ -156,9 +156,10 @@ namespace ThirdRails.Tests
                 {
                     var fields = box.Controls.OfType<TableLayoutPanel>().Single().Controls.Cast<Control>().ToList();
                     var origin = (ComboBoxEdit)fields[fields.FindIndex(c => c is Label && c.Text == "Origin") + 1];
-                    origin.Controls.OfType<ComboBox>().Single().DroppedDown = true;
-                    Assert.Equal(new object[] { "London Waterloo", "Victoria" }, origin.Properties.Items);
-                    origin.Controls.OfType<ComboBox>().Single().DroppedDown = false;
+                    var list = origin.Controls.OfType<ComboBox>().Single();
+                    list.DroppedDown = true;
+                    Assert.Equal(new object[] { "London Waterloo", "Victoria" }, list.Items.Cast<object>());
+                    list.DroppedDown = false;
                     origin.Text = "Clapham Junction";
                     box.AcceptButton.PerformClick();
                 }, () => Field<BarButtonItem>(form, "btnEdit").PerformClick());

@@ -129,6 +129,7 @@ namespace DevExpress.XtraEditors
     {
         private bool _itemsDirty = true;
         private int _lastIndex = -1;
+        private bool _reopening;
 
         public ComboBoxEdit() : this(new RepositoryItemComboBox()) { }
         internal ComboBoxEdit(RepositoryItemComboBox item) : base(item) { }
@@ -186,9 +187,19 @@ namespace DevExpress.XtraEditors
             };
             combo.DropDown += (s, e) =>
             {
+                if (_reopening) return;
                 var args = new CancelEventArgs();
                 Properties.RaiseQueryPopUp(this, args);
                 if (args.Cancel && IsHandleCreated) BeginInvoke(new Action(() => combo.DroppedDown = false));
+                else if (_itemsDirty)
+                {
+                    // Mono sizes the list before it raises DropDown, so a list the handlers filled shows when it opens again.
+                    Refresh(false);
+                    _reopening = true;
+                    combo.DroppedDown = false;
+                    combo.DroppedDown = true;
+                    _reopening = false;
+                }
             };
             return combo;
         }
