@@ -37,6 +37,7 @@ namespace ThirdRails.Usercontrols
             try
             {
                 trVolume.Value = guardVolume;
+                SetVolumeLabel();
             }
             finally
             {
