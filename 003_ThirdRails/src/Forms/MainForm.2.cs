@@ -825,10 +825,13 @@ namespace ThirdRails.Forms
                 Long = longy,
                 TimeStamp = timeStamp,
                 TimeFromStart = timeFromStart,
-                Id = _POIS.Count == 0 ? 1 : _POIS.Max(n => n.Id) + 1
+                Id = NextPOIId()
             };
             return poi;
         }
+
+        // The next id after the highest, so ids stay unique after a delete.
+        private int NextPOIId() => _POIS.Count == 0 ? 1 : _POIS.Max(n => n.Id) + 1;
 
         private string GetTimeStamp()
         {

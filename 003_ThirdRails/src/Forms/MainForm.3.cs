@@ -568,8 +568,7 @@ namespace ThirdRails.Forms
                     // Elapsed time is measured from the first POI's timestamp, or from "00:00:00"
                     // when the list is empty or the first timestamp is blank.
                     poi.TimeFromStart = CommonUtils.GetTimeFromStart(location.TimeStamp, GetTimeStampStart());
-                    // The id is the next one after the highest, so ids stay unique after a delete.
-                    poi.Id = _POIS.Count == 0 ? 1 : _POIS.Max(n => n.Id) + 1;
+                    poi.Id = NextPOIId();
                 }
             }
 
