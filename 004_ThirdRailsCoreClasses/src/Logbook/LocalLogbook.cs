@@ -57,7 +57,7 @@ namespace ThirdRailsLogbook.Classes
             {
                 db.GetCollection<Activity>(_activityCollection).Insert(activity);
             }
-            Checkpoint();
+            Checkpoint(_dbFilePath);
         }
 
         public bool Update(Activity activity)
@@ -67,7 +67,7 @@ namespace ThirdRailsLogbook.Classes
             {
                 updated = db.GetCollection<Activity>(_activityCollection).Update(activity);
             }
-            Checkpoint();
+            Checkpoint(_dbFilePath);
             return updated;
         }
 
@@ -78,17 +78,18 @@ namespace ThirdRailsLogbook.Classes
             {
                 deleted = db.GetCollection<Activity>(_activityCollection).Delete(activity.Id);
             }
-            Checkpoint();
+            Checkpoint(_dbFilePath);
             return deleted;
         }
 
         /// <summary>
-        /// Moves the writes from LiteDB's -log.db file into the .db file, which a backup copies.
-        /// Under Mono the LiteDatabase that wrote fails to read its log back, so a new one does it.
+        /// Moves the writes from LiteDB's -log.db file into the .db file, which a backup copies (and
+        /// logging out deletes, for UserStorage). Under Mono the LiteDatabase that wrote fails to read
+        /// its log back, so a new one does it.
         /// </summary>
-        private void Checkpoint()
+        internal static void Checkpoint(string dbFilePath)
         {
-            using (LiteDatabase db = new LiteDatabase(_dbFilePath))
+            using (LiteDatabase db = new LiteDatabase(dbFilePath))
             {
                 db.Checkpoint();
             }

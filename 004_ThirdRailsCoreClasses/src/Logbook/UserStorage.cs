@@ -23,19 +23,7 @@ namespace ThirdRailsLogbook.Classes
             {
                 db.GetCollection<User>(_userCollection).Upsert(UserId, user);
             }
-            Checkpoint();
-        }
-
-        /// <summary>
-        /// Moves the writes from LiteDB's -log.db file into the .db file, which logging out deletes.
-        /// Under Mono the LiteDatabase that wrote fails to read its log back, so a new one does it.
-        /// </summary>
-        private void Checkpoint()
-        {
-            using (LiteDatabase db = new LiteDatabase(_dbPath))
-            {
-                db.Checkpoint();
-            }
+            LocalLogbook.Checkpoint(_dbPath);
         }
 
         /// <summary>
