@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -8,6 +9,8 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using ThirdRails.Helpers;
+using TSWData.Helpers.TSWData.Classes;
+using TSWData.Models;
 using TSWData.Services;
 using Xunit;
 
@@ -135,6 +138,10 @@ namespace ThirdRails.Tests
                 Assert.False(await service.GetAWSWarningAlert());
                 Assert.True(await service.IsAWSFlowerActive());
             }
+
+            // With no exact reset name, the reset node is found by its parts, not a general AWS node listed first.
+            var findResetNode = NodeFinder.GetSearchFunctions(NodeFinder.AWSReset).nodeSearchFunc;
+            Assert.Equal("AWS_ResetButton", findResetNode(new List<Node> { new Node { Name = "AWS_V2" }, new Node { Name = "AWS_ResetButton" } }));
         }
 
         [Fact]

@@ -155,11 +155,11 @@ namespace TSWData.Helpers.TSWData.Classes
                 "AWS_Reset",
                 "AWS_Button"
             };
-            // Parts like "AWS" and "Reset" match broadly; the "TPWS" exclusion keeps combined
+            // Parts like "AWS_Button" and "Reset" match broadly; the "TPWS" exclusion keeps combined
             // AWS/TPWS nodes from being chosen as the reset node.
             var possibleNameParts = new List<string>
             {
-                "AWS",
+                "AWS_Button",
                 "Reset",
                 "AWS Reset",
                 "AWS_Reset"
