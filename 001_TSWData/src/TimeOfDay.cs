@@ -26,7 +26,7 @@ public class TimeOfDay
     public string SystemTimeISO8601 { get; set; }
 
     [JsonIgnore]
-    public string LocalTimeString => DateTimeOffset.TryParse(LocalTimeISO8601, out var parsedDateTime) ? parsedDateTime.ToLocalTime().ToString("HH:mm:ss", CultureInfo.InvariantCulture) : "Invalid";
+    public string LocalTimeString => DateTimeOffset.TryParse(LocalTimeISO8601, out var parsedDateTime) ? parsedDateTime.ToString("HH:mm:ss", CultureInfo.InvariantCulture) : "Invalid";
     [JsonIgnore]
     public string WorldTimeString => DateTimeOffset.TryParse(WorldTimeISO8601, out var parsedDateTime) ? parsedDateTime.ToLocalTime().ToString("HH:mm:ss", CultureInfo.InvariantCulture) : "Invalid";
 }
