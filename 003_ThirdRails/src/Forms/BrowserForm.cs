@@ -140,15 +140,18 @@ namespace ThirdRails.Forms
             LoadRadar(Constants.URL_THIRDRAILSRADAR, "Community Radar");
         }
         /// <summary>
-        /// CefSharp raises this event off the WinForms UI thread; any exception from updating the
-        /// bar items is swallowed.
+        /// CefSharp raises this event off the WinForms UI thread, so the bar items are updated on
+        /// the UI thread; any exception from posting that update is swallowed.
         /// </summary>
         private void _liveRadarBrowser_LoadingStateChanged(object sender, LoadingStateChangedEventArgs e)
         {
             try
             {
-                btnBack.Enabled = e.CanGoBack;
-                btnForward.Enabled = e.CanGoForward;
+                BeginInvoke(new Action(() =>
+                {
+                    btnBack.Enabled = e.CanGoBack;
+                    btnForward.Enabled = e.CanGoForward;
+                }));
             }
             catch
             {
