@@ -1339,9 +1339,12 @@ public partial class HUDForm : XtraForm
 			}
 			SetFocusToActiveSim();
 
-			// This re-docks to the remembered position while keeping the current Y, so the strip
+			// When docked top right, this re-docks while keeping the current Y, so the strip
 			// stays against the simulator's right edge.
-			SetPosition(CurrentHUDPosition, true);
+			if (CurrentHUDPosition == HUDPosition.TopRight)
+			{
+				SetPosition(CurrentHUDPosition, true);
+			}
 		}
 
 
@@ -1565,9 +1568,9 @@ public partial class HUDForm : XtraForm
 				_speedoMeterForm.Width = 280;
 				_speedoMeterForm.Height = 180;
 				_speedoMeterForm.Left = Left;
-				// The speedometer is placed above the HUD, offset upward by the HUD's own height
-				// plus a 5 px gap.
-				_speedoMeterForm.Top = Top - Height - 5;
+				// The speedometer is placed above the HUD, offset upward by the speedometer's own
+				// height plus a 5 px gap.
+				_speedoMeterForm.Top = Top - _speedoMeterForm.Height - 5;
 				_speedoMeterForm.Opacity = _isSimpleHUD ? Settings.HudOpacity : this.Opacity;
 				_speedoMeterForm.FormClosed += _speedoMeterForm_FormClosed;
 				_speedoMeterForm.OnTryResetAWS += _speedoMeterForm_OnTryResetAWS;
