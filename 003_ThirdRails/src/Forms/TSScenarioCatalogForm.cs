@@ -725,7 +725,7 @@ namespace ThirdRails.Forms
                         TimeTableRow tt = this.gvTimetable.GetRow(0) as TimeTableRow;
                         if (this.chkChangeStartTime.Checked && tt != null)
                         {
-                            startTime = -1;
+                            startTime = GetNewStartTime(tt);
                         }
 
                         string error;
