@@ -128,8 +128,8 @@ namespace ThirdRails.Helpers
             User result = null;
             var serializer = new JavaScriptSerializer();
             serializer.MaxJsonLength = int.MaxValue;
-            // The JSON here is not URL-encoded, unlike the activity post.
-            var parameters = "user=" + serializer.Serialize(user);
+            // The JSON here is URL-encoded, like the activity post.
+            var parameters = "user=" + HttpUtility.UrlEncode(serializer.Serialize(user), Encoding.UTF8);
             if (login)
             {
                 parameters = parameters + "&login=1";
@@ -149,8 +149,8 @@ namespace ThirdRails.Helpers
             // A '+' would decode as a space in form data, so the code is sent with a placeholder
             // that the server is expected to expand.
             code = code.Replace("+", "[PLUS]");              //Temporary fix;
-            // The values are joined into the form string without URL encoding.
-            var parameters = "requestresetpassword=1&username=" + userName + "&code=" + code + "&newpassword=" + newPassword;
+            // The user name and new password are URL-encoded; the code is joined as is.
+            var parameters = "requestresetpassword=1&username=" + HttpUtility.UrlEncode(userName, Encoding.UTF8) + "&code=" + code + "&newpassword=" + HttpUtility.UrlEncode(newPassword, Encoding.UTF8);
             response = PostData(parameters, Constants.TRMAccountUrl);
             return response;
         }
@@ -158,7 +158,7 @@ namespace ThirdRails.Helpers
         public static string RequestPasswordResetCode(string userName, string email)
         {
             var result = string.Empty;
-            var parameters = "requestresetcode=1&username=" + userName + "&email=" + email;
+            var parameters = "requestresetcode=1&username=" + HttpUtility.UrlEncode(userName, Encoding.UTF8) + "&email=" + HttpUtility.UrlEncode(email, Encoding.UTF8);
             result = PostData(parameters, Constants.TRMAccountUrl);
             return result;
         }
