@@ -17,7 +17,7 @@ namespace ThirdRailsCore.Classes
 
             try
             {
-                Uri uri = new Uri(Constants.TinyUrlApi + fromUrl);
+                Uri uri = new Uri(Constants.TinyUrlApi + Uri.EscapeDataString(fromUrl));
 
                 WebClient wc = new WebClient();
 
