@@ -148,6 +148,19 @@ namespace ThirdRails.Tests
                     .Invoke(control, new object[] { adhoc, new KeyEventArgs(Keys.Enter) });
                 Assert.Equal("Delay of five minutes", announced.Announcement);
                 Assert.Equal(CommunicationType.Service, announced.CommunicationType);
+
+                // The editor opened from the box and cancelled leaves the box's text as it was.
+                var timer = DriveDialogs(() =>
+                {
+                    var editor = OwnDialogs().OfType<AnnouncementEditor>().FirstOrDefault();
+                    if (editor == null)
+                        return false;
+                    editor.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
+                AllControls(adhoc).OfType<Button>().Single().PerformClick();
+                timer.Dispose();
+                Assert.Equal("Delay of five minutes", adhoc.Text);
             }
         }
 

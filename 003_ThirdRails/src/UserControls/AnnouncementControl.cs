@@ -289,7 +289,7 @@ namespace ThirdRails.Usercontrols
                     return announcementForm.Announcement;
                 }
             }
-            return string.Empty;
+            return initialText;
         }
 
         private void txtAdhocAnnouncement_ButtonClick(object sender, ButtonPressedEventArgs e)
