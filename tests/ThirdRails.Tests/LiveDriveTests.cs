@@ -300,6 +300,17 @@ namespace ThirdRails.Tests
                 Raise(ebula, "btnApproach_Click");
                 Assert.Contains("Not in Service service!", spoken);
                 Assert.EndsWith("Approaching: Bravo", spoken);
+
+                // An edit during the run keeps the next stop.
+                ebula.MoveStationForward();
+                var cells = grid.Controls.OfType<DataGridView>().Single();
+                cells.CurrentCell = cells[cells.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Platform").Index, 2];
+                cells.BeginEdit(true);
+                cells.EditingControl.Text = "4";
+                cells.EndEdit();
+                cells.CurrentCell = cells[cells.CurrentCell.ColumnIndex, 3];
+                Assert.Equal("4", ebula.GetTimeTable()[2].Platform);
+                Assert.StartsWith("Charlie", Find<Control>(ebula, "lblCurrentDestination").Text);
             }
         }
 

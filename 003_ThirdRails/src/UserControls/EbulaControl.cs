@@ -1319,9 +1319,9 @@ namespace ThirdRails.Usercontrols
 
         private void gvTimeTable_RowUpdated(object sender, RowObjectEventArgs e)
         {
-            // Every committed row edit reloads the same list. That clears the real arrival times
-            // and moves the next stop back to row 1.
-            UpdateHUDTimeTable();
+            // Every committed row edit refreshes the current and next stop labels, keeping the
+            // real arrival times and the next stop.
+            SetCurrentDestination();
         }
 
         private void btnPrintReport_ItemClick(object sender, ItemClickEventArgs e)
