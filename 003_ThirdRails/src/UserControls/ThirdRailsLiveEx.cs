@@ -168,9 +168,9 @@ namespace ThirdRails.Usercontrols
                 var tsMinutes = Convert.ToInt32(RailDriver.GetControllerValue(407));
                 var tsSeconds = Convert.ToInt32(RailDriver.GetControllerValue(408));
 
-                // The time is used only when hours, minutes and seconds are all non-zero, so any
-                // time with a zero part (for example 10:00:15) is ignored and null is returned.
-                if (tsHours != 0 && tsMinutes != 0 && tsSeconds != 0)
+                // The time is ignored and null is returned only when hours, minutes and seconds
+                // are all zero.
+                if (tsHours != 0 || tsMinutes != 0 || tsSeconds != 0)
                 {
                     // The scenario time is placed on today's date; only the time of day comes from
                     // the controller values.
@@ -254,6 +254,11 @@ namespace ThirdRails.Usercontrols
                 {
                     timeSettingControl1.Enabled = false;
                     btnPaused.Visible = false;
+                }
+                else
+                {
+                    timeSettingControl1.Enabled = _realDriveType != RealDriveType.RealTime;
+                    btnPaused.Visible = _realDriveType != RealDriveType.RealTime;
                 }
             }
         }
