@@ -129,7 +129,7 @@ namespace ThirdRails.Usercontrols
             // colAt
             // 
             this.colAt.Caption = "At";
-            this.colAt.FieldName = "TriggerValue ";
+            this.colAt.FieldName = "TriggerValue";
             this.colAt.Name = "colAt";
             this.colAt.Visible = true;
             this.colAt.VisibleIndex = 0;
