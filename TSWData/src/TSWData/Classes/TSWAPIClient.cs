@@ -85,8 +85,7 @@ namespace TSWData.Classes
                 var content = await response.Content.ReadAsStringAsync();
                 var deserialized = JsonConvert.DeserializeObject<ApiResponse>(content);
                 bool responseValid = deserialized != null && deserialized.Result != null && deserialized.Result.ToUpper() == "SUCCESS";
-                var isSuccessCode = response.IsSuccessStatusCode && responseValid;
-                return isSuccessCode;
+                return response.IsSuccessStatusCode && responseValid;
             }
             catch
             {

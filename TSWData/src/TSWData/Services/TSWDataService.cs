@@ -86,8 +86,8 @@ namespace TSWData.Services
         /// </summary>
         public async Task<TSWLocation> GetPlayerLocationAsync()
         {
-            var playerInfo = await _apiClient.GetDataAsync<ApiResponse>($"get/DriverAid.PlayerInfo");
-            var info = playerInfo.GetValuesAs<PlayerInfo>();
+            var response = await _apiClient.GetDataAsync<ApiResponse>($"get/DriverAid.PlayerInfo");
+            var info = response.GetValuesAs<PlayerInfo>();
             if (info != null)
             {
                 // Assumes GeoLocation is set whenever info is non-null. If it is null, a
@@ -230,8 +230,7 @@ namespace TSWData.Services
         {
             try
             {
-                var response = await _apiClient.GetDataAsync<TimetableResponse>("list/Timetable");
-                return response;
+                return await _apiClient.GetDataAsync<TimetableResponse>("list/Timetable");
             }
             catch (Exception ex)
             {
@@ -295,8 +294,7 @@ namespace TSWData.Services
                 {
                     // Fallback: the object class of formation entry 0. GetLocoNameAt returns null
                     // on failure, and that is mapped back to STR_UNKNOWNLOCO.
-                    var nodeResponse = await GetLocoNameAt(0);
-                    retrievedLocoName = nodeResponse;
+                    retrievedLocoName = await GetLocoNameAt(0);
                     if(string.IsNullOrEmpty(retrievedLocoName))
                         retrievedLocoName = STR_UNKNOWNLOCO;
                 }
@@ -392,12 +390,12 @@ namespace TSWData.Services
 
         public async Task<bool> IsAWSFlowerActive()
         {
-            return await GetFeatureStatus<bool>("AWSFlower");
+            return await GetFeatureStatus<bool>(TSWData.Helpers.TSWData.Classes.NodeFinder.AWSFlowerKey);
         }
 
         public async Task<bool> GetAWSWarningAlert()
         {
-            return await GetFeatureStatus<bool>("AWSWarning");
+            return await GetFeatureStatus<bool>(TSWData.Helpers.TSWData.Classes.NodeFinder.AWSWarningKey);
         }
 
         /// <summary>
@@ -415,9 +413,7 @@ namespace TSWData.Services
                 // If the fetch failed, cda is null. The next member access then throws, and the
                 // catch below turns that into default.
                 var cda = await GetCurrentDrivableActorAsync();
-                var getSearchFunctions = TSWData.Helpers.TSWData.Classes.NodeFinder.GetSearchFunctions(featureKey);
-                var nodeSearchFunc = getSearchFunctions.nodeSearchFunc;
-                var endpointSearchFunc = getSearchFunctions.endpointSearchFunc;
+                var (nodeSearchFunc, endpointSearchFunc) = TSWData.Helpers.TSWData.Classes.NodeFinder.GetSearchFunctions(featureKey);
 
                 if (nodeSearchFunc == null || endpointSearchFunc == null)
                 {
@@ -468,9 +464,7 @@ namespace TSWData.Services
             try
             {
                 var cda = await GetCurrentDrivableActorAsync();
-                var getSearchFunctions = TSWData.Helpers.TSWData.Classes.NodeFinder.GetSearchFunctions(featureKey);
-                var nodeSearchFunc = getSearchFunctions.nodeSearchFunc;
-                var endpointSearchFunc = getSearchFunctions.endpointSearchFunc;
+                var (nodeSearchFunc, endpointSearchFunc) = TSWData.Helpers.TSWData.Classes.NodeFinder.GetSearchFunctions(featureKey);
 
                 if (nodeSearchFunc == null || endpointSearchFunc == null)
                 {
@@ -535,11 +529,11 @@ namespace TSWData.Services
         {
             try
             {
-                var timetableResponse = await _apiClient.GetDataAsync<TimeOfDayResponse>("get/TimeOfDay.data");
+                var timeOfDayResponse = await _apiClient.GetDataAsync<TimeOfDayResponse>("get/TimeOfDay.data");
                 // Returns "Invalid" for a time that can't be parsed, and null when there is no
                 // response. If Values is null, the resulting exception is caught and "00:00:00" is
                 // returned.
-                return timetableResponse?.Values.LocalTimeString;
+                return timeOfDayResponse?.Values.LocalTimeString;
             }
             catch (Exception ex)
             {

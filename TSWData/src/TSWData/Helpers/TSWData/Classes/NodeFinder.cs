@@ -38,7 +38,7 @@ namespace TSWData.Helpers.TSWData.Classes
             };
         }
         
-        private static bool TryFindNode<T>(
+        private static bool TryFindByName<T>(
             List<T> items,
             List<string> exactNames,
             List<string> possibleNameParts,
@@ -90,7 +90,7 @@ namespace TSWData.Helpers.TSWData.Classes
             var possibleNameParts = new List<string> { "AWS", "TPWS" };
             var excludeNameParts = new List<string> { "Reset", "Isolate", "Isolated", "TPWS_Isolation", "_TrainStopOverride", "MCB" };
 
-            if (TryFindNode<Node>(nodes, exactNames, possibleNameParts, excludeNameParts, n => n.Name, out var found))
+            if (TryFindByName<Node>(nodes, exactNames, possibleNameParts, excludeNameParts, n => n.Name, out var found))
             {
                 // The name is URL-escaped, so "AWS/TPWS" becomes "AWS%2FTPWS" for use in a request
                 // path. The other finders return names unescaped.
@@ -111,7 +111,7 @@ namespace TSWData.Helpers.TSWData.Classes
             // isolation.
             var possibleNameParts = new List<string> { "Sunflower" };
             var excludeNameParts = new List<string> { "Reset", "Isolate", "Isolated" };
-            if (TryFindNode<Endpoint>(endpoints, exactNames, possibleNameParts, excludeNameParts, n => n.Name, out var found))
+            if (TryFindByName<Endpoint>(endpoints, exactNames, possibleNameParts, excludeNameParts, n => n.Name, out var found))
             {
                 return found.Name;
             }
@@ -129,7 +129,7 @@ namespace TSWData.Helpers.TSWData.Classes
             // its own.
             var possibleNameParts = new List<string> { "WarningHorn", "Warning" };
             var excludeNameParts = new List<string> { "Reset", "Isolate", "Isolated" };
-            if (TryFindNode<Endpoint>(endpoints, exactNames, possibleNameParts, excludeNameParts, n => n.Name, out var found))
+            if (TryFindByName<Endpoint>(endpoints, exactNames, possibleNameParts, excludeNameParts, n => n.Name, out var found))
             {
                 return found.Name;
             }
@@ -142,7 +142,7 @@ namespace TSWData.Helpers.TSWData.Classes
             var exactNames = new List<string> { "InputValue" };
             var possibleNameParts = new List<string> { };
             var excludeNameParts = new List<string> { };
-            if (TryFindNode<Endpoint>(endpoints, exactNames, possibleNameParts, excludeNameParts, n => n.Name, out var found))
+            if (TryFindByName<Endpoint>(endpoints, exactNames, possibleNameParts, excludeNameParts, n => n.Name, out var found))
             {
                 return found.Name;
             }
@@ -165,7 +165,7 @@ namespace TSWData.Helpers.TSWData.Classes
                 "AWS_Reset"
             };
             var excludeNameParts = new List<string> { "TPWS" };
-            if (TryFindNode<Node>(nodes, exactNames, possibleNameParts, excludeNameParts, n => n.Name, out var found))
+            if (TryFindByName<Node>(nodes, exactNames, possibleNameParts, excludeNameParts, n => n.Name, out var found))
             {
                 return found.Name;
             }
