@@ -20,9 +20,7 @@ namespace ThirdRailsCore.Classes
 
             if (HasVoices() == true)
             {
-                var firstVoice = _speechSynthesizer.GetInstalledVoices().First();
-                var info = firstVoice.VoiceInfo;
-                SelectVoice(info.Name);
+                SelectVoice(_speechSynthesizer.GetInstalledVoices().First().VoiceInfo.Name);
             }
 
             _speechSynthesizer.SpeakCompleted += _speechSynthesizer_SpeakCompleted;
@@ -37,9 +35,8 @@ namespace ThirdRailsCore.Classes
             {
                 _speechSynthesizer.SelectVoice(name);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string errorMessage = e.Message;
             }
         }
 
@@ -110,9 +107,7 @@ namespace ThirdRailsCore.Classes
 
         public InstalledVoice GetInstalledVoiceByName(string voiceName)
         {
-            var voice = _speechSynthesizer.GetInstalledVoices().Where(n => n.VoiceInfo.Name == voiceName).FirstOrDefault();
-
-            return voice;
+            return _speechSynthesizer.GetInstalledVoices().Where(n => n.VoiceInfo.Name == voiceName).FirstOrDefault();
         }
 
         public AnnouncementLanguage GetVoiceLanguage(string voiceName)

@@ -21,22 +21,22 @@ namespace GarnoLor.Classes
         public string GetText(string key)
         {
             //special case with 'Calling at' we want to take the last element
-            Announcement f = null;
+            Announcement announcement = null;
             // Only the exact key with a trailing space selects the last stored "CALLING AT" entry;
             // without the space it falls to the first-match branch.
             if (key.ToUpper() == "CALLING AT ")
             {
-                f = Announcements.Where(n => n.Key == "CALLING AT").LastOrDefault();
+                announcement = Announcements.Where(n => n.Key == "CALLING AT").LastOrDefault();
             }
             else
             {
                 // Stored keys are compared as is against the upper-cased key, so a stored
                 // lower-case key never matches. A null Announcements list throws here.
-                f = Announcements.FirstOrDefault(n => n.Key == key.ToUpper());
+                announcement = Announcements.FirstOrDefault(n => n.Key == key.ToUpper());
             }
-            if (f != null)
+            if (announcement != null)
             {
-                return f.Text;
+                return announcement.Text;
             }
 
             return "";

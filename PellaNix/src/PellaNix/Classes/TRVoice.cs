@@ -23,12 +23,12 @@ namespace PellaNix.Classes
             }
         }
         public bool IsAIVoice { get; set; }
-        public TRVoice(string name, string cultureInfo, string description, bool isAIVoice = false)
+        public TRVoice(string name, string culture, string description, bool isAIVoice = false)
         {
             Name = name;
             Description = description;
             IsAIVoice = isAIVoice;
-            Culture = cultureInfo;
+            Culture = culture;
         }
         public override string ToString()
         {

@@ -35,9 +35,8 @@ namespace PellaNix.Classes
                 // and the previous voice stays selected.
                 _speechSynthesizer.SelectVoice(name);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var test = ex.Message;
             }
 
         }
@@ -68,21 +67,17 @@ namespace PellaNix.Classes
             // touched; only enabled voices are returned.
             using (SpeechSynthesizer speech = new SpeechSynthesizer())
             {
-                var voices = speech.GetInstalledVoices()
+                return speech.GetInstalledVoices()
                     .Where(n => n.Enabled)
                     .Select(n => n.VoiceInfo.Name).ToList();
-
-                return voices;
             }
         }
-        public override List<InstalledVoice> GetInstalledVoices<InstalledVoice>()
+        public override List<T> GetInstalledVoices<T>()
         {
             using (SpeechSynthesizer speech = new SpeechSynthesizer())
             {
-                var voices = speech.GetInstalledVoices()
-                    .Where(n => n.Enabled).ToList() as List<InstalledVoice>;
-
-                return voices;
+                return speech.GetInstalledVoices()
+                    .Where(n => n.Enabled).ToList() as List<T>;
             }
         }
 
@@ -98,8 +93,7 @@ namespace PellaNix.Classes
 
         public InstalledVoice GetInstalledVoiceByName(string voiceName)
         {
-            var voice = _speechSynthesizer.GetInstalledVoices().Where(n => n.VoiceInfo.Name == voiceName).FirstOrDefault();
-            return voice;
+            return _speechSynthesizer.GetInstalledVoices().Where(n => n.VoiceInfo.Name == voiceName).FirstOrDefault();
         }
 
         public AnnouncementLanguage GetVoiceLanguage(string voiceName)
