@@ -238,15 +238,15 @@ namespace ThirdRails.Forms
             string tag;
             // The value is wrapped in double quotes as the attribute value, so "1000ms" gives
             // <break time="1000ms"/>.
-            string strippedValue = "\"" + value + "\"";
+            string quotedValue = "\"" + value + "\"";
 
             if (isTime)
             {
-                tag = "<break time=" + strippedValue + "/>";
+                tag = "<break time=" + quotedValue + "/>";
             }
             else
             {
-                tag = "<break strength=" + strippedValue + "/>";
+                tag = "<break strength=" + quotedValue + "/>";
             }
             InsertTag(tag);
         }

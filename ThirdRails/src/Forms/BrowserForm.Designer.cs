@@ -1464,7 +1464,7 @@ namespace ThirdRails.Forms
             this.Name = "BrowserForm";
             this.Text = "ThirdRails Live Navigator";
             this.ToolbarFormControl = this.toolbarFormControl1;
-            this.Load += new System.EventHandler(this.Mainform_Load);
+            this.Load += new System.EventHandler(this.BrowserForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.svgImageCollection1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.applicationMenu1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).EndInit();

@@ -157,7 +157,7 @@ namespace ThirdRails.Forms
             {
             }
         }
-        private void Mainform_Load(object sender, EventArgs e)
+        private void BrowserForm_Load(object sender, EventArgs e)
         {
             if (this.DesignMode == false)
             {

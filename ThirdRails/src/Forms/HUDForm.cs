@@ -428,7 +428,7 @@ public partial class HUDForm : XtraForm
 
 				// For On/Off rows, a timetable whose first row is a Start shows the stop icon;
 				// otherwise it shows the passenger icon.
-				bool lastValue = dataSource.First().Action == ActionType.Start;
+				bool startsWithStart = dataSource.First().Action == ActionType.Start;
 
 
 				if (selectedRow != null) {
@@ -438,7 +438,7 @@ public partial class HUDForm : XtraForm
 						break;
 						case ActionType.On:
 						case ActionType.Off:
-						if (lastValue) {
+						if (startsWithStart) {
 							imgStop.Visible = true;
 
 						} else {

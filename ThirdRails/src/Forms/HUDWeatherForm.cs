@@ -598,15 +598,15 @@ namespace ThirdRails.Forms
 
             _weatherServiceButtons.Clear();
 
-            var weatherItemLink = popupMenu.ItemLinks.FirstOrDefault(link => ReferenceEquals(link.Item, barCheckItemPause));
+            var pauseItemLink = popupMenu.ItemLinks.FirstOrDefault(link => ReferenceEquals(link.Item, barCheckItemPause));
             var hideItemLink = popupMenu.ItemLinks.FirstOrDefault(link => ReferenceEquals(link.Item, barButtonItemHideMenu));
             int insertIndex;
             // New service buttons go in just before the Pause item, or before Hide if Pause is
             // missing, or at the end otherwise. Incrementing the index keeps them in configuration
             // order.
-            if (weatherItemLink != null)
+            if (pauseItemLink != null)
             {
-                insertIndex = popupMenu.ItemLinks.IndexOf(weatherItemLink);
+                insertIndex = popupMenu.ItemLinks.IndexOf(pauseItemLink);
             }
             else if (hideItemLink != null)
             {
@@ -635,11 +635,11 @@ namespace ThirdRails.Forms
                 insertIndex++;
             }
 
-            if (weatherItemLink != null)
+            if (pauseItemLink != null)
             {
                 // A separator goes above Pause only when at least one service button sits before
                 // it.
-                weatherItemLink.BeginGroup = _weatherServiceButtons.Count > 0;
+                pauseItemLink.BeginGroup = _weatherServiceButtons.Count > 0;
             }
 
             if (hideItemLink != null)

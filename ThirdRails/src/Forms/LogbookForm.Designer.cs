@@ -258,7 +258,7 @@ namespace ThirdRails.Forms
             this.btnLogbookInfo.Hint = "Facts about your logbook";
             this.btnLogbookInfo.Id = 0;
             this.btnLogbookInfo.Name = "btnLogbookInfo";
-            this.btnLogbookInfo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnShrink_ItemClick);
+            this.btnLogbookInfo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnLogbookInfo_ItemClick);
             // 
             // barSubItem1
             // 

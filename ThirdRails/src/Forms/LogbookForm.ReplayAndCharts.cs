@@ -348,7 +348,7 @@ namespace ThirdRails.Forms
             this.btnShare.Enabled = true;
         }
 
-        private void btnShrink_ItemClick(object sender, ItemClickEventArgs e)
+        private void btnLogbookInfo_ItemClick(object sender, ItemClickEventArgs e)
         {
             using (var frm = new LogbookSettingsForm(this._localLogbook))
             {

@@ -184,50 +184,50 @@ namespace ThirdRails.Forms
             // The field bound to the combo box decides which activity column fills its drop-down.
             // The editor must have at least one data binding, or indexing DataBindings[0] throws.
             var databindingText = (sender as DevExpress.XtraEditors.ComboBoxEdit).DataBindings[0].BindingMemberInfo.BindingField;
-            var securedActivities = GetActiveActivities();
+            var activities = GetActiveActivities();
 
             (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.Clear();
             // Matching is case-insensitive through ToUpper. A bound field outside this list leaves
             // the drop-down empty, because the items were cleared above.
             if (databindingText.ToUpper() == "CLASS")
             {
-                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(securedActivities.Select(n => n.Class).Distinct().OrderBy(n => n).ToList());
+                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(activities.Select(n => n.Class).Distinct().OrderBy(n => n).ToList());
             }
             else if (databindingText.ToUpper() == "DESCRIPTION")
             {
-                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(securedActivities.Select(n => n.Description).Distinct().OrderBy(n => n).ToList());
+                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(activities.Select(n => n.Description).Distinct().OrderBy(n => n).ToList());
             }
             else if (databindingText.ToUpper() == "ORIGIN")
             {
-                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(securedActivities.Select(n => n.Origin).Distinct().OrderBy(n => n).ToList());
+                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(activities.Select(n => n.Origin).Distinct().OrderBy(n => n).ToList());
             }
             else if (databindingText.ToUpper() == "DESTINATION")
             {
-                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(securedActivities.Select(n => n.Destination).Distinct().OrderBy(n => n).ToList());
+                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(activities.Select(n => n.Destination).Distinct().OrderBy(n => n).ToList());
             }
             else if (databindingText.ToUpper() == "STOCK")
             {
-                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(securedActivities.Select(n => n.Stock).Distinct().OrderBy(n => n).ToList());
+                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(activities.Select(n => n.Stock).Distinct().OrderBy(n => n).ToList());
             }
             else if (databindingText.ToUpper() == "TOC")
             {
-                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(securedActivities.Select(n => n.TOC).Distinct().OrderBy(n => n).ToList());
+                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(activities.Select(n => n.TOC).Distinct().OrderBy(n => n).ToList());
             }
             else if (databindingText.ToUpper() == "COUNTRY")
             {
-                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(securedActivities.Select(n => n.Country).Distinct().OrderBy(n => n).ToList());
+                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(activities.Select(n => n.Country).Distinct().OrderBy(n => n).ToList());
             }
             else if (databindingText.ToUpper() == "ROUTE")
             {
-                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(securedActivities.Select(n => n.Route).Distinct().OrderBy(n => n).ToList());
+                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(activities.Select(n => n.Route).Distinct().OrderBy(n => n).ToList());
             }
             else if (databindingText.ToUpper() == "SCENARIO")
             {
-                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(securedActivities.Select(n => n.Scenario).Distinct().OrderBy(n => n).ToList());
+                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(activities.Select(n => n.Scenario).Distinct().OrderBy(n => n).ToList());
             }
             else if (databindingText.ToUpper() == "SCENARIOSOURCE")
             {
-                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(securedActivities.Select(n => n.ScenarioSource).Distinct().OrderBy(n => n).ToList());
+                (sender as DevExpress.XtraEditors.ComboBoxEdit).Properties.Items.AddRange(activities.Select(n => n.ScenarioSource).Distinct().OrderBy(n => n).ToList());
             }
         }
 

@@ -208,10 +208,10 @@ namespace ThirdRails.Forms
             if (_POIS != null && _POIS.Count > 0)
             {
                 JavaScriptSerializer js = new JavaScriptSerializer();
-                string poiUsers = js.Serialize(_POIS);
+                string poisJson = js.Serialize(_POIS);
 
                 string viewId = GetBroadCastViewId();
-                await PostPOISToApi(viewId, poiUsers);
+                await PostPOISToApi(viewId, poisJson);
             }
         }
 

@@ -418,15 +418,15 @@ namespace ThirdRails.Forms
             if (XtraMessageBox.Show("Are you sure you want delete this POI?", "ThirdRails", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 var vectorLayer = GetPOILayer();
-                var callCout = vectorLayer.SelectedItem as MapCallout;
-                if (callCout != null)
+                var callOut = vectorLayer.SelectedItem as MapCallout;
+                if (callOut != null)
                 {
-                    int id = Convert.ToInt32(callCout.Attributes["Id"].Value);
+                    int id = Convert.ToInt32(callOut.Attributes["Id"].Value);
                     // First throws if no POI has the callout's id; the list, the grid and the
                     // layer item are updated together to stay in step.
                     _POIS.Remove(_POIS.First(n => n.Id == id));
                     gridControlPOIS.RefreshDataSource();
-                    (vectorLayer.Data as MapItemStorage).Items.Remove(callCout);
+                    (vectorLayer.Data as MapItemStorage).Items.Remove(callOut);
                     CheckAutomaticAnnouncementState();
                 }
                 else

@@ -305,23 +305,23 @@ namespace ThirdRails.Forms
                 if (_routeOffsetXY == null && _locations.Count > 0)
                 {
                     var lastLocation = _locations.Last();
-                    var latValue = point.GetX();
-                    var longValue = point.GetY();
+                    var clickedLon = point.GetX();
+                    var clickedLat = point.GetY();
 
-                    // The screen point's Y is compared against the stored Lat and its X against
-                    // the stored Long, so despite the local names longValue holds the latitude and
-                    // latValue the longitude. The offset pair is (lat delta, long delta) of the
-                    // clicked point minus the last location.
-                    var twoPointsOffsetLat = Math.Abs(lastLocation.Lat - longValue);
-                    var twoPointsOffsetLong = Math.Abs(lastLocation.Long - latValue);
+                    // The screen point's Y is the latitude and its X the longitude, so clickedLat
+                    // is compared against the stored Lat and clickedLon against the stored Long.
+                    // The offset pair is (lat delta, long delta) of the clicked point minus the
+                    // last location.
+                    var twoPointsOffsetLat = Math.Abs(lastLocation.Lat - clickedLat);
+                    var twoPointsOffsetLong = Math.Abs(lastLocation.Long - clickedLon);
                     // The explicit sign flip keeps the delta signed: a click south of the last
                     // location gives a negative latitude offset, for example a last Lat of 51.50
                     // and a click at 51.48 gives -0.02.
-                    if (longValue < lastLocation.Lat)
+                    if (clickedLat < lastLocation.Lat)
                     {
                         twoPointsOffsetLat = 0 - twoPointsOffsetLat;
                     }
-                    if (latValue < lastLocation.Long)
+                    if (clickedLon < lastLocation.Long)
                     {
                         twoPointsOffsetLong = 0 - twoPointsOffsetLong;
                     }
@@ -875,10 +875,10 @@ namespace ThirdRails.Forms
 
         private void CheckAutomaticAnnouncementState()
         {
-            var announcements = this.gvPOIS.DataSource as List<POI>;
-            if (announcements != null)
+            var pois = this.gvPOIS.DataSource as List<POI>;
+            if (pois != null)
             {
-                this.AnnouncementsActive = announcements.Any(n => n.POIType == POIType.Announcement);
+                this.AnnouncementsActive = pois.Any(n => n.POIType == POIType.Announcement);
             }
         }
 

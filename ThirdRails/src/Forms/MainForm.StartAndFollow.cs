@@ -386,12 +386,12 @@ namespace ThirdRails.Forms
             // happens.
             if (UIMode != UIMode.Classic || pageControl.SelectedTabPage != tabRadar) return;
 
-            bool cache = false;
+            bool freeroamMode = false;
             var uniqueName = CommonUtils.GetUniqueName(_settings.ThirdRailsId);
             // The follow command is built as a JavaScript call, so the unique name is escaped to
             // keep quotes or backslashes in it from breaking the string literal, and the boolean
             // is lowered because C# prints "False" while JavaScript expects "false".
-            string script = "followFeature('" + HttpUtility.JavaScriptStringEncode(uniqueName) + "'," + cache.ToString().ToLower() + ")";
+            string script = "followFeature('" + HttpUtility.JavaScriptStringEncode(uniqueName) + "'," + freeroamMode.ToString().ToLower() + ")";
             webradar.ExecuteScriptAsync(script);
         }
 
@@ -794,10 +794,10 @@ namespace ThirdRails.Forms
                 // The show-tabs option defaults to on when the key is missing or empty; the other
                 // flags default to off unless set to "1".
                 btnTabPages.Checked = showTabs == "1" || showTabs == "" ? true : false;
-                var lm = configFile.IniReadValue(Constants.FORMSECTION, Constants.FORMLASTUSEDMAP);
-                if (!string.IsNullOrEmpty(lm))
+                var lastUsedMap = configFile.IniReadValue(Constants.FORMSECTION, Constants.FORMLASTUSEDMAP);
+                if (!string.IsNullOrEmpty(lastUsedMap))
                 {
-                    _currentMapTypeSetting = lm;
+                    _currentMapTypeSetting = lastUsedMap;
                 }
             }
             string barManagerPath = FileHelper.GetBarManagerSettingFilePath();

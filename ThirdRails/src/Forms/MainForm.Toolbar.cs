@@ -336,8 +336,8 @@ namespace ThirdRails.Forms
 
         private void btnShareUrl_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string? id = BroadCastInfo?.Tag;
-            using (UrlShareForm frmUrlShare = new UrlShareForm(_settings.ThirdRailsId, id))
+            string? tag = BroadCastInfo?.Tag;
+            using (UrlShareForm frmUrlShare = new UrlShareForm(_settings.ThirdRailsId, tag))
             {
                 frmUrlShare.TopMost = this.TopMost;
                 frmUrlShare.ShowDialog();

@@ -96,10 +96,10 @@ namespace ThirdRails.Forms
                         // Example: 10 m/s becomes 36 km/h, rounded to 2 decimals.
                         currentSpeed = TRGeoUtils.ConvertMetersPerSecond(currentSpeed, SpeedUnit.KilometersPerHour, 2); // TSW uses m/s
                         newLocation.Speed = (float)currentSpeed;
-                        var altitude = await tswDataService.GetGradientAsync();
+                        var gradientPercent = await tswDataService.GetGradientAsync();
                         // The gradient is divided by 100 and stored in Elevation, e.g. 150 becomes
                         // 1.5.
-                        var gradient = altitude / 100f;
+                        var gradient = gradientPercent / 100f;
                         newLocation.Elevation = (float)gradient;
                         var timestamp = DateTime.Now.ToString("HH:mm:ss");
                         var timefromstart = CommonUtils.GetTimeFromStart(timestamp, GetTimeStampStart());
@@ -814,7 +814,7 @@ namespace ThirdRails.Forms
                 }));
             }
         }
-        private POI CreatePOI(string description, POIType type, double lat, double longy, string timeStamp, string timeFromStart, string extraInfo)
+        private POI CreatePOI(string description, POIType type, double lat, double longitude, string timeStamp, string timeFromStart, string extraInfo)
         {
             var poi = new POI()
             {
@@ -822,7 +822,7 @@ namespace ThirdRails.Forms
                 ExtraInfo = extraInfo,
                 POIType = type,
                 Lat = lat,
-                Long = longy,
+                Long = longitude,
                 TimeStamp = timeStamp,
                 TimeFromStart = timeFromStart,
                 Id = NextPOIId()

@@ -329,30 +329,30 @@ namespace ThirdRails.Forms
 
                 // Both values are rounded to two decimals before they reach the map label, the
                 // speedometer, the live form and the HUD, so every display shows the same figures.
-                var km = CommonUtils.GetRoundedTwoDigitsDouble(_totalDistanceTravelled);
-                var miles = CommonUtils.GetRoundedTwoDigitsDouble(TRGeoUtils.MilesToKilometer(_totalDistanceTravelled));
+                var miles = CommonUtils.GetRoundedTwoDigitsDouble(_totalDistanceTravelled);
+                var km = CommonUtils.GetRoundedTwoDigitsDouble(TRGeoUtils.MilesToKilometer(_totalDistanceTravelled));
                 var overlay2 = mapControl1.Overlays.First().Items.First() as MapOverlayTextItem;
                 if (overlay2 != null)
                 {
                     overlay2.Visible = true;
-                    overlay2.Text = $"Total distance: {km} mi / {miles} km";
+                    overlay2.Text = $"Total distance: {miles} mi / {km} km";
                 }
 
-                var height = _locations.Last() != null ? _locations.Last().Elevation : 0;
+                var elevation = _locations.Last() != null ? _locations.Last().Elevation : 0;
 
                 // Each companion window is optional and only receives the distance while it
                 // exists. A window opened later picks up the value on the next accepted point.
                 if (_speedMeterForm != null)
                 {
-                    _speedMeterForm.SetDistance(km, miles);
+                    _speedMeterForm.SetDistance(miles, km);
                 }
                 if (liveForm != null)
                 {
-                    liveForm.SetDistance(km, miles, height);
+                    liveForm.SetDistance(miles, km, elevation);
                 }
                 if(_hudForm != null)
                 {
-                    _hudForm.SetDistance(km, miles, height);
+                    _hudForm.SetDistance(miles, km, elevation);
                 }
 
 

@@ -123,13 +123,13 @@ namespace ThirdRails.Forms
                 this.lblCompressed.Visible = route.IsPacked;
                 ClearScenarioDetails();
 
-                List<Scenario> scenario = this.RouteReader.GetListOfScenarios(route);
+                List<Scenario> scenarios = this.RouteReader.GetListOfScenarios(route);
 
                 //Filtering
-                scenario = scenario.Where(n => n.ScenarioType.ToUpper() != "T" && n.ScenarioType.ToUpper() != "F" && !n.Name.ToUpper().StartsWith("[RAILFAN]")).OrderBy(s => s.Name).ToList();
+                scenarios = scenarios.Where(n => n.ScenarioType.ToUpper() != "T" && n.ScenarioType.ToUpper() != "F" && !n.Name.ToUpper().StartsWith("[RAILFAN]")).OrderBy(s => s.Name).ToList();
 
                 //Seems a duplicate route file is possible. That's why we only show a distinct scenario list
-                scenario = scenario.GroupBy(x => x.Name).Select(x => x.First()).ToList();
+                scenarios = scenarios.GroupBy(x => x.Name).Select(x => x.First()).ToList();
 
 
                 // Reset filters, search and grouping left over from the previous route so the new
@@ -140,14 +140,14 @@ namespace ThirdRails.Forms
                 this.gvScenarios.ClearInHeaderSearchText();
 
 
-                this.gridControlScenarios.DataSource = scenario;
+                this.gridControlScenarios.DataSource = scenarios;
 
-                if (scenario.Count > 0)
+                if (scenarios.Count > 0)
                 {
-                    FillScenarioDetails(scenario.First());
+                    FillScenarioDetails(scenarios.First());
                 }
 
-                lblScenarios.Text = String.Format("Select a Scenario from Route - {0} ({1})", route.Name, scenario.Count);
+                lblScenarios.Text = String.Format("Select a Scenario from Route - {0} ({1})", route.Name, scenarios.Count);
 
                 // Grouping by type is applied after binding, then all groups are expanded so no
                 // scenario is hidden in a collapsed group.

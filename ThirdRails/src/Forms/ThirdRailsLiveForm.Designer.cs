@@ -92,7 +92,7 @@ namespace ThirdRails.Forms
             this.thirdRailsLiveEx1.OnToggleHUD += new System.EventHandler(this.thirdRailsLiveEx1_OnToggleHUD);
             this.thirdRailsLiveEx1.OnVisibleClicked += new System.EventHandler(this.thirdRailsLiveEx1_OnVisibleClicked);
             this.thirdRailsLiveEx1.OnAnnouncement += new ThirdRails.Helpers.AnnouncementEventHandler(this.thirdRailsLiveEx1_OnAnnouncement);
-            this.thirdRailsLiveEx1.OnSpeechSettingsChanged += new ThirdRails.Helpers.SpeechSettingsEventHandler(this.thirdRailsLiveEx1_OnSpeedSettingsChanged);
+            this.thirdRailsLiveEx1.OnSpeechSettingsChanged += new ThirdRails.Helpers.SpeechSettingsEventHandler(this.thirdRailsLiveEx1_OnSpeechSettingsChanged);
             this.thirdRailsLiveEx1.OnTimeTableInfoRequest += new ThirdRails.Helpers.TimeTableInfoEventHandler(this.thirdRailsLiveEx1_OnTimeTableInfoRequest);
             this.thirdRailsLiveEx1.OnAnnouncementTimerStopped += new System.EventHandler(this.thirdRailsLiveEx1_OnAnnouncementTimerStopped);
             this.thirdRailsLiveEx1.OnNextStop += new System.EventHandler(this.thirdRailsLiveEx1_OnNextStop);

@@ -87,13 +87,13 @@ namespace ThirdRails.Forms
                 {
                     if (!string.IsNullOrEmpty(ebulaControl.StartDepartureTime))
                     {
-                        var dat = ebulaControl.StartDepartureTime;
+                        var startDeparture = ebulaControl.StartDepartureTime;
                         // Text without a colon clears the start time. A non-numeric part throws
                         // FormatException, and an hour outside 0–23 or a minute outside 0–59
                         // throws from the DateTime constructor.
-                        if(dat.Contains(":"))
+                        if(startDeparture.Contains(":"))
                         {
-                            var parts = dat.Split(':');
+                            var parts = startDeparture.Split(':');
                             var hr = Convert.ToInt32(parts[0]);
                             var min = Convert.ToInt32(parts[1]);
                             var dt = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, hr, min, 0);
@@ -387,7 +387,7 @@ namespace ThirdRails.Forms
             }
         }
 
-        private void thirdRailsLiveEx1_OnSpeedSettingsChanged(object sender, SpeechSettingsEventArgs e)
+        private void thirdRailsLiveEx1_OnSpeechSettingsChanged(object sender, SpeechSettingsEventArgs e)
         {
             if (OnSpeechSettingsChanged != null)
             {

@@ -16,7 +16,7 @@ namespace ThirdRails.Helpers
     /// </summary>
     public static class FileHelper
     {
-        private static string GetThirdRailsDocumentExpecteFilePath()
+        private static string GetExpectedThirdRailsDocumentPath()
         {
             var myDocuments = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             var trPath = Path.Combine(myDocuments, "ThirdRails");
@@ -29,7 +29,7 @@ namespace ThirdRails.Helpers
         /// </summary>
         public static string GetThirdRailsMyDocumentPath()
         {
-            var result = GetThirdRailsDocumentExpecteFilePath();
+            var result = GetExpectedThirdRailsDocumentPath();
             return ForceDirectories(result);
         }
 
@@ -38,7 +38,7 @@ namespace ThirdRails.Helpers
         /// </summary>
         public static bool ThirdRailsDocumentPathExists()
         {
-            return Directory.Exists(GetThirdRailsDocumentExpecteFilePath());
+            return Directory.Exists(GetExpectedThirdRailsDocumentPath());
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace ThirdRails.Helpers
         /// </summary>
         public static string GetThirdRailsBroadCastFileName(BroadCastLookupDataType lookupType)
         {
-            var filenamewithpath = GetThirdRailsBroadCastDataPath();
+            var dataFolder = GetThirdRailsBroadCastDataPath();
             var result = "";
             switch (lookupType)
             {
@@ -178,7 +178,7 @@ namespace ThirdRails.Helpers
                     break;
             }
 
-            return Path.Combine(filenamewithpath, result);
+            return Path.Combine(dataFolder, result);
         }
 
         /// <summary>

@@ -782,9 +782,9 @@ namespace ThirdRails.Usercontrols
                 }
                 else if (delay.EndsWith("E") || delay.EndsWith("L"))
                 {
-                    string prefix = delay.Substring(delay.Length - 1);
+                    string suffix = delay.Substring(delay.Length - 1);
                     string tempDelay = delay.Substring(0, delay.Length - 1);
-                    if (prefix== "E")
+                    if (suffix== "E")
                     {
                         text = tempDelay + " minute(s) Early";
                     }
@@ -1094,8 +1094,8 @@ namespace ThirdRails.Usercontrols
 
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    var waypoints = form.GetSelectedTimetable();
-                    LoadTimetableRows(waypoints);
+                    var timetableRows = form.GetSelectedTimetable();
+                    LoadTimetableRows(timetableRows);
                     this.RealDriveType = RealDriveType.None;
                     OnLiveTimetableSet?.Invoke(this, EventArgs.Empty);
                 }
@@ -1110,13 +1110,13 @@ namespace ThirdRails.Usercontrols
 
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    var waypoints = form.GetTimeTableRows();
-                    if (waypoints != null)
+                    var timetableRows = form.GetTimeTableRows();
+                    if (timetableRows != null)
                     {
                         var realTimeDrive = form.GetRealtimeDrive() ? RealDriveType.Forecast : RealDriveType.Fulfilled;
                         // The search dialog passes "-1" as the service id. Forecast is used when
                         // real-time drive is chosen, otherwise Fulfilled.
-                        SetLiveTimeTable(waypoints, "-1", realTimeDrive);
+                        SetLiveTimeTable(timetableRows, "-1", realTimeDrive);
                         string chosenService =  form.GetChosenService();
                         if (!string.IsNullOrEmpty(chosenService))
                         {
@@ -1135,11 +1135,11 @@ namespace ThirdRails.Usercontrols
 
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    var waypoints = form.GetSelectedTimetable();
-                    if (waypoints != null)
+                    var timetableRows = form.GetSelectedTimetable();
+                    if (timetableRows != null)
                     {
                         var realTimeDrive = form.RealTimeDrive ? RealDriveType.Forecast : RealDriveType.Fulfilled;
-                        SetLiveTimeTable(waypoints, string.Empty, realTimeDrive);
+                        SetLiveTimeTable(timetableRows, string.Empty, realTimeDrive);
                         string chosenService = form.GetServiceName();
                         if (!string.IsNullOrEmpty(chosenService))
                         {

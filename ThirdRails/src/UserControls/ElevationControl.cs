@@ -54,9 +54,9 @@ namespace ThirdRails.Usercontrols
                 strSteepnessPercentage = " (" + ThirdRailsCore.Helpers.CommonUtils.GetRoundedTwoDigitsDouble(Percentage) + "%)";
             }
 
-            string strElevation = elevation < 0 ? "-" : "";
+            string sign = elevation < 0 ? "-" : "";
 
-            string strText = steepness == 0 || Math.Abs(steepness) > 20000 ? "0:0" : string.Format("{0}1:{1}", strElevation, Math.Abs(steepness));
+            string strText = steepness == 0 || Math.Abs(steepness) > 20000 ? "0:0" : string.Format("{0}1:{1}", sign, Math.Abs(steepness));
 
             strText += strSteepnessPercentage;
 

@@ -559,7 +559,7 @@ namespace ThirdRails.UserControls
                     var timetableRows = dlg.GetTimeTableRows();
                     if (timetableRows != null)
                     {
-                        string tocStockInfo = dlg.GetTOC();
+                        string toc = dlg.GetTOC();
                         string description = dlg.GetChosenService();
                         // Each row's Destination holds a stop name, so the first and last rows
                         // give origin and destination. An empty list gives empty strings.
@@ -570,7 +570,7 @@ namespace ThirdRails.UserControls
                         cboTrainNumber.Text = description;
                         cboOrigin.Text = origin;
                         cboDestination.Text = destination;
-                        cboTOC.Text = tocStockInfo;
+                        cboTOC.Text = toc;
                         // The LiveTimetable assignment below runs after this and hides the label
                         // again when a timetable file path is set.
                         lblRealtimeService.Visible = true;

@@ -322,23 +322,23 @@ namespace ThirdRails.Usercontrols
                 if (OnAnnouncement != null)
                 {
                     var eventArgs = new AnnouncementEventArgs(announcement, _currentCommunicationType);
-                    string public1 = string.Empty;
+                    string publicAnnouncement = string.Empty;
                     // The public text stays empty for Greet and any type other than NextStop or
                     // Service.
                     if (_currentCommunicationType != CommunicationType.Greet)
                     {
                         if (_currentCommunicationType == CommunicationType.NextStop)
                         {
-                            public1 = $"{LanguageRepository.GetLocalization("Next Stop")}: {announcement}";
+                            publicAnnouncement = $"{LanguageRepository.GetLocalization("Next Stop")}: {announcement}";
                         }
                         else if (_currentCommunicationType == CommunicationType.Service)
                         {
-                            public1 = announcement;
+                            publicAnnouncement = announcement;
                         }
                     }
 
                     //Add public or private words
-                    eventArgs.PublicAnnouncement = public1;
+                    eventArgs.PublicAnnouncement = publicAnnouncement;
                     OnAnnouncement(this, eventArgs);
                 }
                 StartTimer();
@@ -775,8 +775,8 @@ namespace ThirdRails.Usercontrols
             //Check if language recorded file is found
             if (!string.IsNullOrEmpty(foundFile))
             {
-                bool playerInitialized1 = await (new PellaNix.Classes.TRSoundPlayer()).PlaySoundAsync(foundFile);
-                if (!playerInitialized1)
+                bool played = await (new PellaNix.Classes.TRSoundPlayer()).PlaySoundAsync(foundFile);
+                if (!played)
                 {
                     error = $"Could not play the file {foundFile}";
                 }
@@ -983,10 +983,10 @@ namespace ThirdRails.Usercontrols
 
         private void SwitchToHud()
         {
-            bool IntitializedAlready = true;
+            bool alreadyInitialized = true;
             if (_hud == null)
             {
-                IntitializedAlready = false;
+                alreadyInitialized = false;
                 _hud = new HUDForm(false);
                 HookHUDEvents();
                 _hud.TopMost = true;
@@ -1000,7 +1000,7 @@ namespace ThirdRails.Usercontrols
             _hud.Show();
             // The position is restored only when the HUD is first created. With no saved location
             // the HUD goes to the top right.
-            if (!IntitializedAlready)
+            if (!alreadyInitialized)
             {
                 HUDPosition position = HUDPosition.TopRight;
                 if (WindowPlacementStore.RestoreLocation(_hud))
