@@ -284,8 +284,8 @@ namespace ThirdRails
 
         private void ShowHint(string hint)
         {
-            ((EBulaForm)this.FindForm()).toolTipController1.HideHint();
-            ((EBulaForm)this.FindForm()).toolTipController1.ShowHint(hint);
+            toolTipController1.HideHint();
+            toolTipController1.ShowHint(hint);
         }
 
         private void pnlBrightness_MouseEnter(object sender, EventArgs e)
@@ -296,7 +296,7 @@ namespace ThirdRails
 
         private void HideHint()
         {
-            ((EBulaForm)this.FindForm()).toolTipController1.HideHint();
+            toolTipController1.HideHint();
         }
 
         private void pnlClose_MouseLeave(object sender, EventArgs e)

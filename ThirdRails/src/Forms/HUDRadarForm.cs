@@ -621,10 +621,10 @@ namespace ThirdRails.Forms
             var json = JsonConvert.SerializeObject(
        new List<ScheduleItem>
        {
-        new ScheduleItem { title = "Hamburg Hbf", arrival="12:37", departure="12:39", platform="P2", lat = (double?)null, lon = (double?)null },
-        new ScheduleItem { title = "Hamburg-Harburg", arrival="12:49", departure="12:50", platform="5", lat = (double?)null, lon = (double?)null },
-        new ScheduleItem { title = "Rotenburg (Wümme)", arrival="13:19", departure="13:20", platform="2", lat = (double?)null, lon = (double?)null },
-        new ScheduleItem { title = "Bremen Hbf", arrival="13:45", departure="—", platform="6", lat = (double?)null, lon = (double?)null }
+        new ScheduleItem { title = "Hamburg Hbf", arrival="12:37", departure="12:39", platform="P2", lat = null, lon = null },
+        new ScheduleItem { title = "Hamburg-Harburg", arrival="12:49", departure="12:50", platform="5", lat = null, lon = null },
+        new ScheduleItem { title = "Rotenburg (Wümme)", arrival="13:19", departure="13:20", platform="2", lat = null, lon = null },
+        new ScheduleItem { title = "Bremen Hbf", arrival="13:45", departure="—", platform="6", lat = null, lon = null }
        },
        new JsonSerializerSettings
        {

@@ -397,8 +397,7 @@ namespace ThirdRails.Forms
         /// </summary>
         private DXMenuItem CreateCheckItem(string caption, GridColumn column, System.Drawing.Image image)
         {
-            DXMenuItem item = new DXMenuItem(caption, new EventHandler(OnShowGroupFooterItemClick));
-            return item;
+            return new DXMenuItem(caption, new EventHandler(OnShowGroupFooterItemClick));
         }
 
 

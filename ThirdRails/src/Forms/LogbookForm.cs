@@ -511,8 +511,7 @@ namespace ThirdRails.Forms
             {
                 // The grid holds ActivityBase rows. The full Activity, with locations and
                 // timetable, is loaded by its Id.
-                var activity = _localLogbook.GetActivityById<Activity>(currentActivity.Id);
-                return activity;
+                return _localLogbook.GetActivityById<Activity>(currentActivity.Id);
             }
             return null;
         }

@@ -41,7 +41,7 @@ namespace ThirdRails.Forms
                 // A RailDriver failure on close is caught so that shutdown is not interrupted.
                 RailDriver.Close();
             }
-            catch (Exception dx) { var error = dx.Message; }
+            catch (Exception) { }
         }
 
         private void labelControl1_Click(object sender, EventArgs e)
@@ -361,7 +361,7 @@ namespace ThirdRails.Forms
                     if (callOut != null)
                     {
                         layer.SelectedItem = callOut;
-                        mapControl1.CenterPoint = ((MapPointer)callOut).Location;
+                        mapControl1.CenterPoint = callOut.Location;
                     }
                 }
             }

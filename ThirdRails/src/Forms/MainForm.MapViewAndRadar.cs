@@ -288,7 +288,7 @@ namespace ThirdRails.Forms
                 {
                     var lastLocation = _locations.Last();
                     var distance = TRGeoUtils.Distance(point.GetY(), point.GetX(),
-                                            lastLocation.Lat, lastLocation.Long, System.Convert.ToChar('K'));
+                                            lastLocation.Lat, lastLocation.Long, 'K');
                     // Distance is asked for in kilometres ('K'), so multiplying by 1000 stores
                     // metres. For example, 0.215 km becomes 215.
                     this.btnTrainLength.EditValue = Math.Abs(distance * 1000);

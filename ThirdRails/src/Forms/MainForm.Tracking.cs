@@ -100,7 +100,7 @@ namespace ThirdRails.Forms
                         // The gradient is divided by 100 and stored in Elevation, e.g. 150 becomes
                         // 1.5.
                         var gradient = gradientPercent / 100f;
-                        newLocation.Elevation = (float)gradient;
+                        newLocation.Elevation = gradient;
                         var timestamp = DateTime.Now.ToString("HH:mm:ss");
                         var timefromstart = CommonUtils.GetTimeFromStart(timestamp, GetTimeStampStart());
                         newLocation.TimeStamp = timestamp;
@@ -842,8 +842,7 @@ namespace ThirdRails.Forms
             string hourAsString = CommonUtils.GetTwodigitFloatString(hour);
             string minuteAsString = CommonUtils.GetTwodigitFloatString(minute);
             string secondAsString = CommonUtils.GetTwodigitFloatString(second);
-            string timestamp = hourAsString + ":" + minuteAsString + ":" + secondAsString;
-            return timestamp;
+            return hourAsString + ":" + minuteAsString + ":" + secondAsString;
         }
 
         private string GetRailDriverFilePathFromConfig()

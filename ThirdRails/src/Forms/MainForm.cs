@@ -141,7 +141,6 @@ namespace ThirdRails.Forms
 
             // A stored size with a negative height or width means no saved size, and the designer
             // size is kept.
-            var size = ThirdRails.Properties.Settings.Default.WindowSize;
             if (ThirdRails.Properties.Settings.Default.WindowSize.Height > -1
                 && ThirdRails.Properties.Settings.Default.WindowSize.Width > -1) {
 

@@ -432,7 +432,7 @@ namespace ThirdRails.Forms
             double startTimeInSeconds;
             if (double.TryParse(startTime, out startTimeInSeconds))
             {
-                TimeSpan ts = TimeSpan.FromSeconds(Convert.ToDouble(startTimeInSeconds));
+                TimeSpan ts = TimeSpan.FromSeconds(startTimeInSeconds);
                 ts = ts.Round(TimeSpanRoundingType.Seconds, MidpointRounding.ToEven);
                 return string.Format("{0:hh\\:mm}", ts);
             }

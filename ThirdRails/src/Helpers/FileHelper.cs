@@ -19,8 +19,7 @@ namespace ThirdRails.Helpers
         private static string GetExpectedThirdRailsDocumentPath()
         {
             var myDocuments = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            var trPath = Path.Combine(myDocuments, "ThirdRails");
-            return trPath;
+            return Path.Combine(myDocuments, "ThirdRails");
         }
 
         /// <summary>

@@ -15,8 +15,7 @@ namespace ThirdRails.Helpers
 
             // Removes anything between angle brackets, so a literal '<' that starts such a span
             // strips text up to the next '>'.
-            string plainText = Regex.Replace(text, @"<[^>]+>", "");
-            return plainText;
+            return Regex.Replace(text, @"<[^>]+>", "");
         }
 
         public static string PrepareTextForWeb(string text)

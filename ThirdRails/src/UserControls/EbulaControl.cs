@@ -1342,18 +1342,18 @@ namespace ThirdRails.Usercontrols
                 if (dataItemList == null)
                     return;
 
-                int focusedRowHandle = ((ColumnView)gridView).FocusedRowHandle;
+                int focusedRowHandle = gridView.FocusedRowHandle;
                 // New rows go right after the focused row, mapped to its data source index. With
                 // no focused row they go at the end.
-                int insertAtIndex = focusedRowHandle >= 0 ? ((ColumnView)gridView).GetDataSourceRowIndex(focusedRowHandle) + 1 : dataItemList.Count;
+                int insertAtIndex = focusedRowHandle >= 0 ? gridView.GetDataSourceRowIndex(focusedRowHandle) + 1 : dataItemList.Count;
                 TimeTableRow newDataItem = new TimeTableRow();
                 dataItemList.Insert(insertAtIndex, newDataItem);
 
                 // Refresh the GridView to display the new item
                 gridView.RefreshData();
 
-                int newRowHandle = ((ColumnView)gridView).GetRowHandle(insertAtIndex);
-                ((ColumnView)gridView).FocusedRowHandle = newRowHandle;
+                int newRowHandle = gridView.GetRowHandle(insertAtIndex);
+                gridView.FocusedRowHandle = newRowHandle;
                 gridView.ShowEditor();
             }
         }

@@ -217,8 +217,7 @@ namespace ThirdRails.Usercontrols
 			using (HttpClient client = new HttpClient())
 			{
 				// Synchronously get the response and read the content
-				string response = client.GetStringAsync(apiUrl).Result;
-				return response;
+				return client.GetStringAsync(apiUrl).Result;
 			}
 		}
 

@@ -661,7 +661,7 @@ namespace ThirdRails.Usercontrols
         /// </summary>
         private static WeatherProfileType StepProfile(WeatherProfileType from, WeatherProfileType? to)
         {
-            var catalog = ((WeatherProfileType[])Enum.GetValues(typeof(WeatherProfileType))).ToArray();
+            var catalog = (WeatherProfileType[])Enum.GetValues(typeof(WeatherProfileType));
             int fromIndex = Array.IndexOf(catalog, from);
             if (fromIndex < 0) return from;
             int toIndex = to.HasValue ? Array.IndexOf(catalog, to.Value) : catalog.Length - 1;

@@ -464,7 +464,7 @@ namespace ThirdRails.Usercontrols
 
             // The division applies only to the spacing, placing the line inside the gap after the
             // fog or temperature block. For example, with fog and Right = 150, the line is at 154.
-            var x = (this._fogLabel ?? (Control)this._temperatureLabel).Right + (this._fogLabel != null ? EnvironmentSeparatorSpacing : HorizontalPadding) / 2;
+            var x = (this._fogLabel ?? this._temperatureLabel).Right + (this._fogLabel != null ? EnvironmentSeparatorSpacing : HorizontalPadding) / 2;
             var top = this._temperatureLabel.Top + 5;
             // The line is inset 5 pixels at each end and clamped to the control's height. It is
             // skipped when nothing is left.
