@@ -4,6 +4,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
+using ThirdRails.Classes;
 
 public static class TswDetector
 {
@@ -73,7 +74,7 @@ public static class TswDetector
     {
         string[] processNames =
         {
-            "TrainSimWorld",
+            Constants.TSWProcessName,
             "TrainSimWorld-WinGDK-Shipping"
         };
 

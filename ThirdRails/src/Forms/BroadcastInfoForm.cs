@@ -441,7 +441,7 @@ namespace ThirdRails.Forms
         {
             story.Validate();
             // Only the upper limit of 12 anchors is checked here.
-            if (story.Anchors.Count > 12)
+            if (story.Anchors.Count > WeatherEditorControl.MaxAnchorCount)
             {
                 throw new InvalidOperationException("Use between 2 and 12 anchors.");
             }

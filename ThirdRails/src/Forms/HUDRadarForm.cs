@@ -139,7 +139,6 @@ namespace ThirdRails.Forms
             else
             {
                 // Guard: saved size too small → reset
-                const int MinW = 380, MinH = 290;
                 // Restored placement can come from an older, smaller size. Anything under the
                 // minimum falls back to the default 380×290.
                 if (Width < MinW || Height < MinH)
@@ -402,8 +401,8 @@ namespace ThirdRails.Forms
 
         private void btnShrink_Click(object sender, EventArgs e)
         {
-            this.Width = 380;
-            this.Height = 290;
+            this.Width = MinW;
+            this.Height = MinH;
             DoRadarSizeSettings(true);
         }
 

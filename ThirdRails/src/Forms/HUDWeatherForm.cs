@@ -528,7 +528,7 @@ namespace ThirdRails.Forms
                 // 420x320 is the size btnShrink_Click sets, so only that exact size counts as
                 // shrunk. A restored or hand-resized window of any other size shows the shrink
                 // button instead.
-                var isShrinked = (this.Width == 420 && this.Height == 320);
+                var isShrinked = (this.Width == _defaultSize.Width && this.Height == _defaultSize.Height);
                 this.DoWeatherPanelSizeSettings(isShrinked);
             }
             // Services are loaded even in design mode. This is the first point where a provider is
@@ -832,8 +832,8 @@ namespace ThirdRails.Forms
         private void btnShrink_Click(object sender, EventArgs e)
         {
             //Shrink the panel
-            this.Width = 420;
-            this.Height = 320;
+            this.Width = _defaultSize.Width;
+            this.Height = _defaultSize.Height;
             this.DoWeatherPanelSizeSettings(true);
 
         }

@@ -180,7 +180,7 @@ namespace ThirdRails.Forms
         {
             // Menu items tagged 0 select OpenStreetMap and any other tag selects Bing; the caption
             // of the clicked item must equal an enum literal, or Enum.Parse throws.
-            var mapType = (ThirdRails.Classes.MapType)((int)e.Item.Tag == 0 ? 0 : 1);
+            var mapType = (int)e.Item.Tag == (int)MapType.OpenStreetMap ? MapType.OpenStreetMap : MapType.BingMaps;
             int mapKind;
             if (mapType == MapType.OpenStreetMap) {
                 var osmMapkind = (OpenStreetMapKind)Enum.Parse(typeof(OpenStreetMapKind), e.Link.Item.Caption);
@@ -197,7 +197,7 @@ namespace ThirdRails.Forms
         {
             var mapSettings = GetSelectMapKind();
             var mapKind = mapSettings.Item2;                        
-            MenuUtils.AddCheckItemsToBarSubItem(btnOSMLayers,barManager, CommonUtils.GetLiterals<DevExpress.XtraMap.OpenStreetMapKind>().ToList<String>(), mapKind, 98, 0, chkMapKind_CheckedChanged);
+            MenuUtils.AddCheckItemsToBarSubItem(btnOSMLayers,barManager, CommonUtils.GetLiterals<DevExpress.XtraMap.OpenStreetMapKind>().ToList<String>(), mapKind, 98, (int)MapType.OpenStreetMap, chkMapKind_CheckedChanged);
             btnBingLayers.Visibility = BarItemVisibility.Never;
             // The map type is fixed to OpenStreetMap here, so the Bing branch below is never taken
             // from this method, and the Bing menu is hidden.

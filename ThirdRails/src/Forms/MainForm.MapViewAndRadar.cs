@@ -803,7 +803,7 @@ namespace ThirdRails.Forms
         {
             // Index 3 is the announcement type, which enables the phrase list button and the guard
             // language label.
-            if (rgType.SelectedIndex == 3)
+            if ((POIType)rgType.SelectedIndex == POIType.Announcement)
             {
                 this.txtExtraInfo.Properties.NullValuePrompt = @"Your announcement";
                 this.txtExtraInfo.Properties.Buttons.First().Visible = true;

@@ -30,7 +30,7 @@ namespace ThirdRails.Helpers
 
         public static string GetRefererRadarUrl(string viewId) 
         {
-            return Constants.RADARBaseUrl + "/?RefererViewId=" + viewId;
+            return Constants.TRMRefererRadarUrl + viewId;
         }
         public static string GetPersonlRadarUrl(string viewId)
         {

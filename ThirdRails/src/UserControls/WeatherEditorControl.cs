@@ -26,7 +26,7 @@ namespace ThirdRails.Usercontrols
 {
     public partial class WeatherEditorControl : UserControl
     {
-        private const int MaxAnchorCount = 12;
+        internal const int MaxAnchorCount = 12;
 
         private readonly BindingList<WeatherAnchor> _anchors = new BindingList<WeatherAnchor>();
         private bool _suppressForecastChanges = true;
@@ -651,7 +651,7 @@ namespace ThirdRails.Usercontrols
             var previous = _anchors[_anchors.Count - 1];
             double amount = Convert.ToDouble(cboDefaultAnchorStep.EditValue, CultureInfo.InvariantCulture);
             double value = previous.TriggerValue
-                + (amount * (SelectedTriggerMode == WeatherTriggerMode.Time ? 60.0 : 1000.0));
+                + (amount * FitUnit);
             return CreateAnchor(value, StepProfile(previous.WeatherProfile, null));
         }
 
