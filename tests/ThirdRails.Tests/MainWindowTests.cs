@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -124,13 +125,56 @@ namespace ThirdRails.Tests
             using (Game())
             using (var form = Start())
             {
-                Following(form, () =>
+                // A desktop whose time separator is a dot still stamps the positions hh:mm:ss.
+                CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("fi-FI");
+                try
                 {
-                    var last = Locations(form).Last();
-                    Assert.Equal(52.0, last.Lat, 2);
-                    Assert.True(last.Long > 5.0, "the train runs east");
-                    Assert.Contains(LayerItems(form, "GetRoutePathLayer"), item => item is MapPolyline);
-                });
+                    Following(form, () =>
+                    {
+                        var last = Locations(form).Last();
+                        Assert.Equal(52.0, last.Lat, 2);
+                        Assert.True(last.Long > 5.0, "the train runs east");
+                        Assert.Contains(LayerItems(form, "GetRoutePathLayer"), item => item is MapPolyline);
+                        Assert.Matches(@"^\d\d:\d\d:\d\d$", last.TimeStamp);
+                    });
+                }
+                finally
+                {
+                    CultureInfo.DefaultThreadCurrentCulture = null;
+                }
+            }
+        }
+
+        [Fact]
+        public void Follow_WithoutTheGamesApiKeyStopsAndExplainsOnTheWindowsThread()
+        {
+            using (Game())
+            using (var form = Start())
+            {
+                var keyFile = FileHelper.GetTSWAPIKeyFilePath(TswDetector.DetectRunningTswVersion());
+                var key = File.ReadAllText(keyFile);
+                File.Delete(keyFile);
+                var follow = Field<BarCheckItem>(form, "btnFollow");
+                bool? onWindowsThread = null;
+                try
+                {
+                    SettingsTests.Answer(form, "Train Sim World API", dialog =>
+                    {
+                        onWindowsThread = !dialog.InvokeRequired;
+                        dialog.BeginInvoke((Action)dialog.Close);
+                    }, () =>
+                    {
+                        follow.Checked = true;
+                        WaitFor(() => onWindowsThread.HasValue);
+                    });
+                    Assert.True(onWindowsThread);
+                    WaitFor(() => !follow.Checked);
+                }
+                finally
+                {
+                    follow.Checked = false;
+                    File.WriteAllText(keyFile, key);
+                }
             }
         }
 

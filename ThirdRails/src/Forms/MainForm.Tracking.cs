@@ -15,6 +15,7 @@ using DevExpress.XtraSplashScreen;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -101,7 +102,7 @@ namespace ThirdRails.Forms
                         // 1.5.
                         var gradient = gradientPercent / 100f;
                         newLocation.Elevation = gradient;
-                        var timestamp = DateTime.Now.ToString("HH:mm:ss");
+                        var timestamp = DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
                         var timefromstart = CommonUtils.GetTimeFromStart(timestamp, GetTimeStampStart());
                         newLocation.TimeStamp = timestamp;
                         newLocation.TimeFromStart = timefromstart;
@@ -344,6 +345,13 @@ namespace ThirdRails.Forms
 
         private void SetActiveSimulatorOptions(SimulatorType simulatorType)
         {
+            // The location read also reads the simulator type on a pool thread; the icons change
+            // on the form's thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke((Action)(() => SetActiveSimulatorOptions(simulatorType)));
+                return;
+            }
             imgSimulatorTSC.Visibility = simulatorType == SimulatorType.TSC ? BarItemVisibility.Always : BarItemVisibility.Never;
             imgSimulatorTSW.Visibility = simulatorType == SimulatorType.TSW ? BarItemVisibility.Always : BarItemVisibility.Never;
         }
@@ -367,7 +375,8 @@ namespace ThirdRails.Forms
                 Location currentLocation = null;
 
                 // The location read runs off the UI thread because it may block on the simulator;
-                // only the continuation hands the result back to the form through BeginInvoke.
+                // the continuation hands the result back to the form through BeginInvoke, and what
+                // the read itself shows (icons, stopping, dialogs) is posted to the form's thread.
                 Task.Factory.StartNew(() =>
                 {
                     try
@@ -376,7 +385,7 @@ namespace ThirdRails.Forms
                     }
                     catch (Exception ex)
                     {
-                        LogTickException("Error retrieving location [Timertick]", ex);
+                        this.BeginInvoke((Action)(() => LogTickException("Error retrieving location [Timertick]", ex)));
 
                     }
                 }).ContinueWith(t =>

@@ -403,7 +403,8 @@ namespace ThirdRails.Forms
                 _tswDataService = result.DataService;
 
                 // Errors are only surfaced while the TSW process is running. When the game is
-                // closed, a failed connection is expected and stays silent.
+                // closed, a failed connection is expected and stays silent. The location read
+                // calls this on a pool thread, so what it shows is posted to the form's thread.
                 if (!result.IsSuccess && ProcessHelper.TSWIsrunning())
                 {
                     switch (result.Error)
@@ -411,11 +412,11 @@ namespace ThirdRails.Forms
                         case ServiceError.MissingApiKey:
                             // A missing API key stops following before the instruction dialog
                             // opens. Otherwise each timer tick would keep failing in the same way.
-                            StopFollowing();
+                            BeginInvoke((Action)StopFollowing);
                             if (!_shownTSWMissingApi && !_shownTSWMissingApi)
                             {
                                 _shownTSWMissingApi = true;
-                                OpenTSWAPIInstructionForm();
+                                BeginInvoke((Action)OpenTSWAPIInstructionForm);
                             }
                             break;
                         case ServiceError.DriveableActorUnavailable:
@@ -423,12 +424,12 @@ namespace ThirdRails.Forms
                             // shown on every failed attempt.
                             if (!_shownTSWMissingDriveableActor)
                             {
-                                ShowSilentMessage("TSW: No Drivable Actor found", "No active driver, start driving", 2000);
+                                BeginInvoke((Action)(() => ShowSilentMessage("TSW: No Drivable Actor found", "No active driver, start driving", 2000)));
                                 _shownTSWMissingDriveableActor = true;
                             }
                             break;
                         case ServiceError.UnknownError:
-                            ShowSilentMessage("TSW: Unknown error", "Unknown error", 2000);
+                            BeginInvoke((Action)(() => ShowSilentMessage("TSW: Unknown error", "Unknown error", 2000)));
                             break;
                     }
                 }
