@@ -6,10 +6,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ThirdRails.Forms;
+using ThirdRails.Helpers;
 using ThirdRails.UserControls;
 using ThirdRailsCore.Classes;
 using ThirdRailsCore.Enums;
 using ThirdRailsCore.Helpers;
+using ThirdRailsLogbook.Classes;
 using Xunit;
 using static ThirdRails.Tests.AnnouncementScreensTests;
 
@@ -172,11 +174,31 @@ namespace ThirdRails.Tests
 
             var railDriverPath = Properties.Settings.Default.RailDriverPath;
             Properties.Settings.Default.RailDriverPath = Path.Combine(root, "plugins");
+            // A logbook ride, which brings its distance, is chosen before the scenario.
+            var logbook = new LocalLogbook(FileHelper.GetLocalLogbookFileName());
+            var ride = new Activity { Date = DateTime.Now, Description = "Ride " + Guid.NewGuid().ToString("N"), Distance = 10,
+                TimeTable = new List<TimeTableRow> { new TimeTableRow { Destination = "Yard A", Departure = "09:00" }, new TimeTableRow { Destination = "Yard C", Arrival = "09:20" } } };
+            logbook.AddActivity(ride);
             try
             {
                 int retrieved = 0;
-                var info = ChooseServiceContext(RealDriveRegion.ScenarioCatalog, form =>
+                bool scenarioOpened = false;
+                var info = ChooseServiceContext(RealDriveRegion.Logbook, form =>
                 {
+                    var picker = OwnDialogs().OfType<ActivityPickerForm>().FirstOrDefault();
+                    if (picker != null)
+                    {
+                        var grid = AllControls(picker).OfType<DataGridView>().Single();
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == ride.Description).Cells[0];
+                        Button(picker, "OK").PerformClick();
+                        return false;
+                    }
+                    if (!scenarioOpened)
+                    {
+                        scenarioOpened = true;
+                        form.BeginInvoke((Action)(() => Field<DevExpress.XtraBars.BarButtonItem>(Field<ThirdRailsControl>(form, "thirdRailsControl1"), "btnTSScenario").PerformClick()));
+                        return false;
+                    }
                     var dialog = OwnDialogs().OfType<TSScenarioCatalogForm>().FirstOrDefault();
                     if (dialog == null || ((dialog.Controls.Find("gridControlScenarios", true).FirstOrDefault() as DevExpress.XtraGrid.GridControl)?.DataSource == null))
                         return false;
@@ -197,9 +219,21 @@ namespace ThirdRails.Tests
                 Assert.Equal(ActionType.FreightOperation, info.LiveTimeTable[0].Action);
                 Assert.Equal("10:00", info.LiveTimeTable[0].Departure);
                 Assert.Equal("Yard B", info.Destination);
+                // The scenario gives a duration and no distance: the ride's is not kept.
+                Assert.Equal("00:40:00", routeInfo);
+
+                // Clearing the chosen service leaves no scenario behind.
+                using (var form = new BroadcastInfoForm(false, false, RealDriveRegion.None) { BroadCastInfo = info })
+                {
+                    form.Show();
+                    var label = Field<LabelControl>(Field<ThirdRailsControl>(form, "thirdRailsControl1"), "lblRealtimeService");
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
+                    Assert.False(form.BroadCastInfo.IsScenarioFromTS);
+                }
             }
             finally
             {
+                logbook.Delete(ride);
                 Properties.Settings.Default.RailDriverPath = railDriverPath;
                 Directory.Delete(root, true);
             }

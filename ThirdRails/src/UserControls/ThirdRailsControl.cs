@@ -584,6 +584,7 @@ namespace ThirdRails.UserControls
                         IsScenarioFromTS = false; ;
                         RealDriveType = realdrive ? RealDriveType.RealTime : RealDriveType.Adhoc;
                         RouteDuration = TimetableHelper.GetTotalDuration(timetableRows);
+                        RouteDistanceKm = null;
                         RouteContextChanged?.Invoke(this, EventArgs.Empty);
                     }
                 }
@@ -618,7 +619,7 @@ namespace ThirdRails.UserControls
                         RealDriveType = realdrive ? RealDriveType.RealTime : RealDriveType.Adhoc;
                         RouteDuration = TimetableHelper.GetTotalDuration(timetableRows);
                         // The logbook activity carries its own distance. The search, scenario and
-                        // live rail sources do not set one.
+                        // live rail sources have none and clear it.
                         RouteDistanceKm = activity.DistanceKm;
                         RouteContextChanged?.Invoke(this, EventArgs.Empty);
                     }
@@ -717,6 +718,7 @@ namespace ThirdRails.UserControls
 
                         SelectedRouteScenario = dlg.SelectedRouteScenario;
                         RouteDuration = TimetableHelper.GetTotalDuration(timetableRows);
+                        RouteDistanceKm = null;
                         RouteContextChanged?.Invoke(this, EventArgs.Empty);
                     }
                     //Get the service name
@@ -791,6 +793,7 @@ namespace ThirdRails.UserControls
                         IsScenarioFromTS = false;
                         RealDriveType = dlg.RealTimeDrive ? RealDriveType.RealTime : RealDriveType.Adhoc;
                         RouteDuration = TimetableHelper.GetTotalDuration(timetableRows);
+                        RouteDistanceKm = null;
                         RouteContextChanged?.Invoke(this, EventArgs.Empty);
                     }
                 }
@@ -805,8 +808,8 @@ namespace ThirdRails.UserControls
 
         /// <summary>
         /// Returns the panel to file-timetable mode. It drops the live timetable and id, hides the
-        /// label, resets the drive type and clears the route context, then notifies listeners once
-        /// at the end.
+        /// label, resets the drive type and the live-rail and scenario flags and clears the route
+        /// context, then notifies listeners once at the end.
         /// </summary>
         private void ClearRealtimeServiceData()
         {
@@ -819,6 +822,8 @@ namespace ThirdRails.UserControls
             // Setting None re-enables the tag composer button and leaves the label caption as it
             // was.
             RealDriveType = RealDriveType.None;
+            IsRTTUKDrive = false;
+            IsScenarioFromTS = false;
             RouteDuration = null;
             RouteDistanceKm = null;
             RouteContextChanged?.Invoke(this, EventArgs.Empty);
