@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -403,7 +404,7 @@ namespace ThirdRails.Usercontrols
 			// time before formatting, so "10:15:00+02:00" shows in the machine's zone. Unparseable
 			// text yields "".
 			if (DateTime.TryParse(timeString, out DateTime dt))
-				return dt.ToString("HH:mm");
+				return dt.ToString("HH:mm", CultureInfo.InvariantCulture);
 
 			return "";
 		}
