@@ -156,17 +156,18 @@ namespace ThirdRails.Tests
                 File.Delete(keyFile);
                 var follow = Field<BarCheckItem>(form, "btnFollow");
                 bool? onWindowsThread = null;
+                // Answered from a thread of its own, as a dialog shown on another thread would block the window's.
+                using (new System.Threading.Timer(_ =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Train Sim World API" && f.Visible);
+                    if (dialog == null || onWindowsThread.HasValue) return;
+                    onWindowsThread = (bool)dialog.Invoke((Func<bool>)(() => !form.InvokeRequired));
+                    dialog.BeginInvoke((Action)dialog.Close);
+                }, null, 200, 200))
                 try
                 {
-                    SettingsTests.Answer(form, "Train Sim World API", dialog =>
-                    {
-                        onWindowsThread = !dialog.InvokeRequired;
-                        dialog.BeginInvoke((Action)dialog.Close);
-                    }, () =>
-                    {
-                        follow.Checked = true;
-                        WaitFor(() => onWindowsThread.HasValue);
-                    });
+                    follow.Checked = true;
+                    WaitFor(() => onWindowsThread.HasValue);
                     Assert.True(onWindowsThread);
                     WaitFor(() => !follow.Checked);
                 }
