@@ -227,7 +227,7 @@ namespace ThirdRails.Tests
                 {
                     form.Show();
                     var label = Field<LabelControl>(Field<ThirdRailsControl>(form, "thirdRailsControl1"), "lblRealtimeService");
-                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
+                    WeatherScreensTests.InvokeOnClick(label);
                     Assert.False(form.BroadCastInfo.IsScenarioFromTS);
                 }
             }

@@ -345,7 +345,7 @@ namespace ThirdRails.Tests
             }
         }
 
-        private static void InvokeOnClick(Control control)
+        internal static void InvokeOnClick(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
